@@ -1,0 +1,25 @@
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+
+namespace App.Tables
+{
+    public partial class ComponentPanel : XtraUserControl
+    {
+        protected override void Dispose(bool disposing)
+        {
+            bool flag = disposing;
+            // Skipped on the finalizer path, where owned components may already be finalized.
+            if (flag)
+            {
+                bool flag2 = components != null;
+                if (flag2)
+                {
+                    components.Dispose();
+                }
+            }
+            // Base cleanup runs on both paths.
+            base.Dispose(disposing);
+        }
+    }
+}
