@@ -4,7 +4,7 @@ using XFrame2d;
 
 namespace App.Tables
 {
-    /// <summary>The largest deflection of a beam (relative to the chord of its sub-beam, upwards) in mm.</summary>
+    /// <summary>The largest deflection of a beam relative to the chord of its displaced ends (f, upwards, at x) and that chord there (dz), in mm.</summary>
     public class DisplacementEntry
     {
         public int ibeam;
@@ -186,20 +186,30 @@ namespace App.Tables
             {
                 DisplacementEntry entry = new DisplacementEntry { ibeam = beam.m_nr };
                 double axial = 0;
-                foreach (ISubBeam sub in beam.m_subbeam)
+                if (beam.m_subbeam.Count > 0)
                 {
-                    double[] u = Local(elements[sub.ntrigA], displacements[lc - 1]);
-                    foreach (double x in Samples(sub.ntrigA, lc))
+                    // The chord joins the displaced ends of the whole beam.
+                    ISubBeam first = beam.m_subbeam[0], last = beam.m_subbeam[beam.m_subbeam.Count - 1];
+                    double vA = Local(elements[first.ntrigA], displacements[lc - 1])[1], vE = Local(elements[last.ntrigA], displacements[lc - 1])[4];
+                    double length = beam.GetDeflectionLimitNetLength();
+                    foreach (ISubBeam sub in beam.m_subbeam)
                     {
-                        double n, v, m, r, w;
-                        Evaluate(sub.ntrigA, lc, x, out n, out v, out m, out r, out w);
-                        if (Math.Abs(w) > entry.amount)
+                        double L = elements[sub.ntrigA].L;
+                        double[] u = Local(elements[sub.ntrigA], displacements[lc - 1]);
+                        foreach (double x in Samples(sub.ntrigA, lc))
                         {
-                            entry.amount = Math.Abs(w);
-                            entry.f = -w;
-                            entry.x = sub.m_sectionA + x;
-                            entry.dz = u[1] + (u[4] - u[1]) * x / elements[sub.ntrigA].L;
-                            axial = u[0] + (u[3] - u[0]) * x / elements[sub.ntrigA].L;
+                            double n, v, m, r, w;
+                            Evaluate(sub.ntrigA, lc, x, out n, out v, out m, out r, out w);
+                            double chord = vA + (vE - vA) * (sub.m_sectionA + x - first.m_sectionA) / length;
+                            double f = u[1] + (u[4] - u[1]) * x / L - w - chord;
+                            if (Math.Abs(f) > entry.amount)
+                            {
+                                entry.amount = Math.Abs(f);
+                                entry.f = f;
+                                entry.x = sub.m_sectionA + x;
+                                entry.dz = chord;
+                                axial = u[0] + (u[3] - u[0]) * x / L;
+                            }
                         }
                     }
                 }
@@ -251,7 +261,6 @@ namespace App.Tables
                     s[0] = double.MinValue;
                     s[1] = double.MaxValue;
                 }
-                bool any = false;
                 for (int c = 0; c < Model.ICombination.Count; c++)
                 {
                     if (Model.ICombination[c].m_comtype != CombinationType.C_STR)
@@ -266,19 +275,17 @@ namespace App.Tables
                                 Evaluate(sub.ntrigA, lc, elements[sub.ntrigA].L, out n, out v, out m, out r, out d);
                                 Widen(mod.MEdl, m);
                                 Widen(mod.VEdl, v);
-                                any = true;
                             }
                             if (sub.m_nrA == im.m_node)
                             {
                                 Evaluate(sub.ntrigA, lc, 0, out n, out v, out m, out r, out d);
                                 Widen(mod.MEdr, m);
                                 Widen(mod.VEdr, v);
-                                any = true;
                             }
                         }
                 }
                 foreach (double[] s in sets)
-                    if (!any || s[0] == double.MinValue)
+                    if (s[0] == double.MinValue)
                         s[0] = s[1] = 0;
             }
         }
