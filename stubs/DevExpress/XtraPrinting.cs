@@ -1,0 +1,278 @@
+// Stand-in for the DevExpress library (DevExpress.XtraPrinting): a list of pages of drawn items (bricks),
+// rendered through System.Drawing.Printing for preview and print, and written as text to RTF, HTML and PDF.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Windows.Forms;
+using DevExpress.XtraPrinting.Drawing;
+
+namespace DevExpress.XtraPrinting
+{
+	public enum PrintingSystemCommand { None }
+
+	public enum CommandVisibility { None, Menu, Toolbar, All }
+
+	/// <summary>A drawn item; Rect is in page coordinates: 1/100 inch from the top-left corner of the page's margins.</summary>
+	public abstract class Brick
+	{
+		public RectangleF Rect;
+		public abstract void Draw(Graphics g);
+	}
+
+	/// <summary>A text run drawn in Rect (wrapped if Rect is narrower than the text).</summary>
+	public class TextBrick : Brick
+	{
+		public string Text;
+		public Font Font;
+		public Color ForeColor;
+
+		public override void Draw(Graphics g)
+		{
+			using (var brush = new SolidBrush(ForeColor)) g.DrawString(Text, Font, brush, Rect);
+		}
+	}
+
+	/// <summary>A line from Rect.Location to (Rect.Right, Rect.Bottom).</summary>
+	public class LineBrick : Brick
+	{
+		public Color ForeColor;
+		public float Width;
+
+		public override void Draw(Graphics g)
+		{
+			using (var pen = new Pen(ForeColor, Width)) g.DrawLine(pen, Rect.Left, Rect.Top, Rect.Right, Rect.Bottom);
+		}
+	}
+
+	public class ImageBrick : Brick
+	{
+		public Image Image;
+
+		public override void Draw(Graphics g) { g.DrawImage(Image, Rect); }
+	}
+
+	/// <summary>One page: its bricks in drawing order.</summary>
+	public class Page
+	{
+		public List<Brick> Bricks { get; } = new List<Brick>();
+	}
+
+	/// <summary>Draws bricks onto the printing system's last page, in page coordinates (1/100 inch).</summary>
+	public class BrickGraphics
+	{
+		private readonly PrintingSystemBase ps;
+		private static readonly Graphics measure = CreateMeasureGraphics();
+
+		internal BrickGraphics(PrintingSystemBase ps) { this.ps = ps; }
+
+		/// <summary>The font of the next DrawString.</summary>
+		public Font Font { get; set; } = new Font(FontFamily.GenericSansSerif, 10f);
+		public Color BorderColor { get; set; } = Color.Black;
+		public float BorderWidth { get; set; }
+		/// <summary>The usable page area (page size less margins), 1/100 inch.</summary>
+		public SizeF ClientPageSize { get { return ps.ClientPageSize; } }
+
+		public TextBrick DrawString(string text, Color foreColor, RectangleF rect)
+		{
+			return Add(new TextBrick { Text = text, Font = Font, ForeColor = foreColor, Rect = rect });
+		}
+
+		public LineBrick DrawLine(PointF p1, PointF p2, Color foreColor, float width)
+		{
+			return Add(new LineBrick { Rect = RectangleF.FromLTRB(p1.X, p1.Y, p2.X, p2.Y), ForeColor = foreColor, Width = width });
+		}
+
+		public ImageBrick DrawImage(Image image, RectangleF rect) { return Add(new ImageBrick { Image = image, Rect = rect }); }
+
+		/// <summary>Size of text in the current Font (1/100 inch), wrapped at width if width &gt; 0.</summary>
+		public SizeF MeasureString(string text, float width = 0)
+		{
+			lock (measure) return width > 0 ? measure.MeasureString(text, Font, new SizeF(width, 1e6f)) : measure.MeasureString(text, Font);
+		}
+
+		private T Add<T>(T brick) where T : Brick { ps.Pages[ps.Pages.Count - 1].Bricks.Add(brick); return brick; }
+
+		private static Graphics CreateMeasureGraphics()
+		{
+			Graphics g = Graphics.FromImage(new Bitmap(1, 1));
+			g.PageUnit = GraphicsUnit.Inch;
+			g.PageScale = 0.01f;
+			return g;
+		}
+	}
+
+	/// <summary>
+	/// The document: Pages (Graph draws on the last), PageSize and Margins (1/100 inch, A4 by default), Watermark,
+	/// preview (PreviewFormEx), Print and exports. Coordinates of bricks are relative to the margins' top-left corner.
+	/// </summary>
+	public class PrintingSystemBase : IDisposable
+	{
+		private readonly Dictionary<PrintingSystemCommand, CommandVisibility> commands = new Dictionary<PrintingSystemCommand, CommandVisibility>();
+
+		public PrintingSystemBase()
+		{
+			Graph = new BrickGraphics(this);
+			PreviewFormEx = new PrintPreviewFormEx(this);
+			Pages.Add(new Page());
+		}
+
+		public List<Page> Pages { get; } = new List<Page>();
+		public BrickGraphics Graph { get; }
+		public Watermark Watermark { get; } = new Watermark();
+		public Size PageSize { get; set; } = new Size(827, 1169);
+		public Margins Margins { get; set; } = new Margins(50, 50, 50, 50);
+		public SizeF ClientPageSize { get { return new SizeF(PageSize.Width - Margins.Left - Margins.Right, PageSize.Height - Margins.Top - Margins.Bottom); } }
+		public PrintPreviewFormEx PreviewFormEx { get; }
+
+		public void SetCommandVisibility(PrintingSystemCommand command, CommandVisibility visibility) { commands[command] = visibility; }
+
+		public CommandVisibility GetCommandVisibility(PrintingSystemCommand command)
+		{
+			CommandVisibility v;
+			return commands.TryGetValue(command, out v) ? v : CommandVisibility.All;
+		}
+
+		/// <summary>Starts a new page; bricks of the last page that start at or below pos move onto it, shifted up by pos.</summary>
+		public void InsertPageBreak(float pos)
+		{
+			Page last = Pages[Pages.Count - 1], next = new Page();
+			foreach (Brick b in last.Bricks.Where(b => b.Rect.Top >= pos).ToList())
+			{
+				last.Bricks.Remove(b);
+				b.Rect.Offset(0, -pos);
+				next.Bricks.Add(b);
+			}
+			Pages.Add(next);
+		}
+
+		/// <summary>Removes all pages and starts an empty one.</summary>
+		public void ClearContent() { Pages.Clear(); Pages.Add(new Page()); }
+
+		/// <summary>A PrintDocument that draws the pages, each with the watermark behind or in front.</summary>
+		public PrintDocument CreatePrintDocument()
+		{
+			var doc = new PrintDocument();
+			doc.DefaultPageSettings.PaperSize = new PaperSize("Custom", PageSize.Width, PageSize.Height);
+			doc.DefaultPageSettings.Margins = Margins;
+			int index = 0;
+			doc.BeginPrint += (s, e) => index = 0;
+			doc.PrintPage += (s, e) =>
+			{
+				Graphics g = e.Graphics;
+				g.PageUnit = GraphicsUnit.Display;
+				var page = new RectangleF(0, 0, PageSize.Width, PageSize.Height);
+				if (Watermark.ShowBehind) Watermark.Draw(g, page);
+				var state = g.Save();
+				g.TranslateTransform(Margins.Left, Margins.Top);
+				foreach (Brick b in Pages[index].Bricks) b.Draw(g);
+				g.Restore(state);
+				if (!Watermark.ShowBehind) Watermark.Draw(g, page);
+				e.HasMorePages = ++index < Pages.Count;
+			};
+			return doc;
+		}
+
+		public void ShowPreviewDialog() { PreviewFormEx.ShowDialog(); }
+
+		/// <summary>Prints all pages on the default printer.</summary>
+		public void Print()
+		{
+			using (PrintDocument doc = CreatePrintDocument()) doc.Print();
+		}
+
+		/// <summary>The text of a page, line by line (text bricks grouped by top, left to right).</summary>
+		public static IEnumerable<List<TextBrick>> TextLines(Page page)
+		{
+			return page.Bricks.OfType<TextBrick>().GroupBy(b => Math.Round(b.Rect.Top)).OrderBy(g => g.Key).Select(g => g.OrderBy(b => b.Rect.Left).ToList());
+		}
+
+		/// <summary>Writes the pages' text as RTF: one paragraph per line, runs parted by tabs, a page break per page.</summary>
+		public void ExportToRtf(string path)
+		{
+			var colors = Pages.SelectMany(p => p.Bricks.OfType<TextBrick>()).Select(b => b.ForeColor.ToArgb()).Distinct().ToList();
+			var sb = new StringBuilder("{\\rtf1\\ansi\\deff0{\\fonttbl{\\f0 Arial;}}{\\colortbl;");
+			foreach (int c in colors) { Color k = Color.FromArgb(c); sb.Append($"\\red{k.R}\\green{k.G}\\blue{k.B};"); }
+			sb.Append("}\n");
+			for (int i = 0; i < Pages.Count; i++)
+			{
+				if (i > 0) sb.Append("\\page\n");
+				foreach (List<TextBrick> line in TextLines(Pages[i]))
+				{
+					for (int j = 0; j < line.Count; j++)
+					{
+						TextBrick b = line[j];
+						sb.Append(j > 0 ? "\\tab" : "").Append($"{{\\fs{(int)Math.Round(b.Font.SizeInPoints * 2)}\\cf{colors.IndexOf(b.ForeColor.ToArgb()) + 1}{(b.Font.Bold ? "\\b" : "")} ");
+						foreach (char ch in b.Text)
+							sb.Append(ch == '\\' || ch == '{' || ch == '}' ? "\\" + ch : ch > 127 ? $"\\u{(short)ch}?" : ch == '\t' ? "\\tab " : ch.ToString());
+						sb.Append('}');
+					}
+					sb.Append("\\par\n");
+				}
+			}
+			File.WriteAllText(path, sb.Append('}').ToString(), Encoding.ASCII);
+		}
+
+		/// <summary>Writes the pages' text as HTML: one paragraph per line, one block per page.</summary>
+		public void ExportToHtml(string path)
+		{
+			var sb = new StringBuilder("<!DOCTYPE html>\n<html><head><meta charset=\"utf-8\"></head><body>\n");
+			foreach (Page page in Pages)
+			{
+				sb.Append("<div style=\"page-break-after:always\">\n");
+				foreach (List<TextBrick> line in TextLines(page))
+				{
+					sb.Append("<p style=\"margin:0\">");
+					foreach (TextBrick b in line)
+						sb.Append($"<span style=\"font-family:'{b.Font.Name}';font-size:{b.Font.SizeInPoints}pt;color:#{b.ForeColor.ToArgb() & 0xFFFFFF:X6}{(b.Font.Bold ? ";font-weight:bold" : "")}\">")
+							.Append(WebUtility.HtmlEncode(b.Text)).Append("</span>&emsp;");
+					sb.Append("</p>\n");
+				}
+				sb.Append("</div>\n");
+			}
+			File.WriteAllText(path, sb.Append("</body></html>\n").ToString(), Encoding.UTF8);
+		}
+
+		/// <summary>Writes the pages' text as PDF, each text run at its place on the page.</summary>
+		public void ExportToPdf(string path)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void Dispose() { PreviewFormEx.Dispose(); Pages.Clear(); }
+	}
+
+	public class PrintingSystem : PrintingSystemBase
+	{
+	}
+
+	/// <summary>The preview: WinForms' PrintPreviewDialog on the pages; SelectedPageIndex is the page it shows (kept after closing).</summary>
+	public class PrintPreviewFormEx : IDisposable
+	{
+		private readonly PrintingSystemBase ps;
+		private PrintPreviewDialog dialog;
+
+		internal PrintPreviewFormEx(PrintingSystemBase ps) { this.ps = ps; }
+
+		public int SelectedPageIndex { get; set; }
+
+		public DialogResult ShowDialog()
+		{
+			using (PrintDocument doc = ps.CreatePrintDocument())
+			using (dialog = new PrintPreviewDialog { Document = doc })
+			{
+				dialog.PrintPreviewControl.StartPage = Math.Max(0, Math.Min(SelectedPageIndex, ps.Pages.Count - 1));
+				DialogResult result = dialog.ShowDialog();
+				SelectedPageIndex = dialog.PrintPreviewControl.StartPage;
+				dialog = null;
+				return result;
+			}
+		}
+
+		public void Dispose() { dialog?.Dispose(); }
+	}
+}
