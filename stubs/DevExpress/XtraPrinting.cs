@@ -10,6 +10,9 @@ using System.Net;
 using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraPrinting.Drawing;
+using PdfSharp.Drawing;
+using PdfSharp.Fonts;
+using PdfSharp.Pdf;
 
 namespace DevExpress.XtraPrinting
 {
@@ -99,10 +102,9 @@ namespace DevExpress.XtraPrinting
 
 		private static Graphics CreateMeasureGraphics()
 		{
-			Graphics g = Graphics.FromImage(new Bitmap(1, 1));
-			g.PageUnit = GraphicsUnit.Inch;
-			g.PageScale = 0.01f;
-			return g;
+			var image = new Bitmap(1, 1);
+			image.SetResolution(100, 100);
+			return Graphics.FromImage(image);
 		}
 	}
 
@@ -163,18 +165,36 @@ namespace DevExpress.XtraPrinting
 			doc.BeginPrint += (s, e) => index = 0;
 			doc.PrintPage += (s, e) =>
 			{
-				Graphics g = e.Graphics;
-				g.PageUnit = GraphicsUnit.Display;
-				var page = new RectangleF(0, 0, PageSize.Width, PageSize.Height);
-				if (Watermark.ShowBehind) Watermark.Draw(g, page);
-				var state = g.Save();
-				g.TranslateTransform(Margins.Left, Margins.Top);
-				foreach (Brick b in Pages[index].Bricks) b.Draw(g);
-				g.Restore(state);
-				if (!Watermark.ShowBehind) Watermark.Draw(g, page);
+				e.Graphics.PageUnit = GraphicsUnit.Display;
+				RenderPage(e.Graphics, index);
 				e.HasMorePages = ++index < Pages.Count;
 			};
 			return doc;
+		}
+
+		/// <summary>Draws page index (watermark behind or in front) on g, whose unit is 1/100 inch.</summary>
+		public void RenderPage(Graphics g, int index)
+		{
+			var page = new RectangleF(0, 0, PageSize.Width, PageSize.Height);
+			if (Watermark.ShowBehind) Watermark.Draw(g, page);
+			var state = g.Save();
+			g.TranslateTransform(Margins.Left, Margins.Top);
+			foreach (Brick b in Pages[index].Bricks) b.Draw(g);
+			g.Restore(state);
+			if (!Watermark.ShowBehind) Watermark.Draw(g, page);
+		}
+
+		/// <summary>Page index as an image on white, one pixel per 1/100 inch.</summary>
+		public Bitmap RenderPageImage(int index)
+		{
+			var image = new Bitmap(PageSize.Width, PageSize.Height);
+			image.SetResolution(100, 100);
+			using (Graphics g = Graphics.FromImage(image))
+			{
+				g.Clear(Color.White);
+				RenderPage(g, index);
+			}
+			return image;
 		}
 
 		public void ShowPreviewDialog() { PreviewFormEx.ShowDialog(); }
@@ -237,42 +257,135 @@ namespace DevExpress.XtraPrinting
 			File.WriteAllText(path, sb.Append("</body></html>\n").ToString(), Encoding.UTF8);
 		}
 
-		/// <summary>Writes the pages' text as PDF, each text run at its place on the page.</summary>
+		/// <summary>Writes the pages as PDF (PDFsharp, content uncompressed): text runs, lines and images at their places, and the watermark.</summary>
 		public void ExportToPdf(string path)
 		{
-			throw new NotImplementedException();
+			if (GlobalFontSettings.FontResolver == null) GlobalFontSettings.FontResolver = new FontFiles();
+			Func<Font, XFont> font = f => new XFont(f.Name, f.SizeInPoints, (XFontStyleEx)(int)f.Style);
+			Func<Color, XColor> color = c => XColor.FromArgb(c.ToArgb());
+			using (var pdf = new PdfDocument())
+			{
+				pdf.Options.CompressContentStreams = false;
+				foreach (Page page in Pages)
+				{
+					PdfPage p = pdf.AddPage();
+					p.Width = XUnit.FromPoint(PageSize.Width * 0.72);
+					p.Height = XUnit.FromPoint(PageSize.Height * 0.72);
+					using (XGraphics g = XGraphics.FromPdfPage(p))
+					{
+						Action watermark = () =>
+						{
+							if (string.IsNullOrEmpty(Watermark.Text)) return;
+							XGraphicsState state = g.Save();
+							g.TranslateTransform(p.Width.Point / 2, p.Height.Point / 2);
+							g.RotateTransform(-Math.Atan2(p.Height.Point, p.Width.Point) * 180 / Math.PI);
+							int alpha = 255 - Math.Max(0, Math.Min(255, Watermark.TextTransparency));
+							g.DrawString(Watermark.Text, font(Watermark.Font), new XSolidBrush(XColor.FromArgb(alpha, color(Watermark.ForeColor))), new XPoint(0, 0), XStringFormats.Center);
+							g.Restore(state);
+						};
+						if (Watermark.ShowBehind) watermark();
+						foreach (Brick b in page.Bricks)
+						{
+							RectangleF r = b.Rect;
+							r.Offset(Margins.Left, Margins.Top);
+							var x = new XRect(r.X * 0.72, r.Y * 0.72, Math.Abs(r.Width) * 0.72, Math.Abs(r.Height) * 0.72);
+							var t = b as TextBrick;
+							var l = b as LineBrick;
+							var i = b as ImageBrick;
+							if (t != null) g.DrawString(t.Text, font(t.Font), new XSolidBrush(color(t.ForeColor)), x, XStringFormats.TopLeft);
+							else if (l != null) g.DrawLine(new XPen(color(l.ForeColor), l.Width * 0.72), r.Left * 0.72, r.Top * 0.72, r.Right * 0.72, r.Bottom * 0.72);
+							else if (i != null)
+								using (var png = new MemoryStream())
+								{
+									i.Image.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+									png.Position = 0;
+									g.DrawImage(XImage.FromStream(png), x);
+								}
+						}
+						if (!Watermark.ShowBehind) watermark();
+					}
+				}
+				pdf.Save(path);
+			}
 		}
 
-		public void Dispose() { PreviewFormEx.Dispose(); Pages.Clear(); }
+		public void Dispose() { Pages.Clear(); }
 	}
 
 	public class PrintingSystem : PrintingSystemBase
 	{
 	}
 
-	/// <summary>The preview: WinForms' PrintPreviewDialog on the pages; SelectedPageIndex is the page it shows (kept after closing).</summary>
-	public class PrintPreviewFormEx : IDisposable
+	/// <summary>The preview of the pages; SelectedPageIndex is the page it shows (kept after closing).</summary>
+	public class PrintPreviewFormEx
 	{
 		private readonly PrintingSystemBase ps;
-		private PrintPreviewDialog dialog;
 
 		internal PrintPreviewFormEx(PrintingSystemBase ps) { this.ps = ps; }
 
 		public int SelectedPageIndex { get; set; }
 
+		/// <summary>WinForms' PrintPreviewDialog where a printer is installed (it needs one), else a plain page viewer.</summary>
 		public DialogResult ShowDialog()
 		{
+			SelectedPageIndex = Math.Max(0, Math.Min(SelectedPageIndex, ps.Pages.Count - 1));
+			if (!new PrinterSettings().IsValid) return ShowPages();
 			using (PrintDocument doc = ps.CreatePrintDocument())
-			using (dialog = new PrintPreviewDialog { Document = doc })
+			using (var dialog = new PrintPreviewDialog { Document = doc })
 			{
-				dialog.PrintPreviewControl.StartPage = Math.Max(0, Math.Min(SelectedPageIndex, ps.Pages.Count - 1));
+				dialog.PrintPreviewControl.StartPage = SelectedPageIndex;
 				DialogResult result = dialog.ShowDialog();
 				SelectedPageIndex = dialog.PrintPreviewControl.StartPage;
-				dialog = null;
 				return result;
 			}
 		}
 
-		public void Dispose() { dialog?.Dispose(); }
+		private DialogResult ShowPages()
+		{
+			using (var dialog = new Form { Text = "Preview", Size = new Size(900, 1000), StartPosition = FormStartPosition.CenterScreen })
+			{
+				var picture = new PictureBox { SizeMode = PictureBoxSizeMode.AutoSize };
+				var view = new Panel { Dock = DockStyle.Fill, AutoScroll = true, BackColor = Color.Gray };
+				var bar = new ToolStrip();
+				var label = new ToolStripLabel();
+				Action show = () =>
+				{
+					picture.Image?.Dispose();
+					picture.Image = ps.RenderPageImage(SelectedPageIndex);
+					label.Text = $"{SelectedPageIndex + 1} / {ps.Pages.Count}";
+				};
+				bar.Items.Add("<", null, (s, e) => { if (SelectedPageIndex > 0) { SelectedPageIndex--; show(); } });
+				bar.Items.Add(label);
+				bar.Items.Add(">", null, (s, e) => { if (SelectedPageIndex < ps.Pages.Count - 1) { SelectedPageIndex++; show(); } });
+				view.Controls.Add(picture);
+				dialog.Controls.Add(view);
+				dialog.Controls.Add(bar);
+				show();
+				DialogResult result = dialog.ShowDialog();
+				picture.Image?.Dispose();
+				return result;
+			}
+		}
+	}
+
+	/// <summary>PDFsharp's fonts: the .ttf file whose name starts with the family (else DejaVu Sans), matched on bold/italic.</summary>
+	internal class FontFiles : IFontResolver
+	{
+		private static readonly string[] files = new[] { Environment.GetFolderPath(Environment.SpecialFolder.Fonts), "/usr/share/fonts", "/usr/local/share/fonts" }
+			.Where(d => d != "" && Directory.Exists(d)).SelectMany(d => Directory.GetFiles(d, "*.ttf", SearchOption.AllDirectories)).OrderBy(f => f.Length).ToArray();
+
+		private static string Key(string s) { return Path.GetFileName(s).Replace(" ", "").ToLowerInvariant(); }
+		private static bool Bold(string f) { return Key(f).Contains("bold"); }
+		private static bool Italic(string f) { return Key(f).Contains("italic") || Key(f).Contains("oblique"); }
+
+		public FontResolverInfo ResolveTypeface(string familyName, bool bold, bool italic)
+		{
+			string[] named = files.Where(f => Key(f).StartsWith(Key(familyName))).ToArray();
+			if (named.Length == 0) named = files.Where(f => Key(f).StartsWith("dejavusans")).DefaultIfEmpty(files[0]).ToArray();
+			string file = named.FirstOrDefault(f => Bold(f) == bold && Italic(f) == italic) ?? named[0];
+			return new FontResolverInfo(file, bold && !Bold(file), italic && !Italic(file));
+		}
+
+		public byte[] GetFont(string faceName) { return File.ReadAllBytes(faceName); }
 	}
 }
