@@ -246,11 +246,9 @@ namespace DevExpress.XtraPrinting
 				sb.Append("<div style=\"page-break-after:always\">\n");
 				foreach (List<TextBrick> line in TextLines(page))
 				{
-					sb.Append("<p style=\"margin:0\">");
-					foreach (TextBrick b in line)
-						sb.Append($"<span style=\"font-family:'{b.Font.Name}';font-size:{b.Font.SizeInPoints}pt;color:#{b.ForeColor.ToArgb() & 0xFFFFFF:X6}{(b.Font.Bold ? ";font-weight:bold" : "")}\">")
-							.Append(WebUtility.HtmlEncode(b.Text)).Append("</span>&emsp;");
-					sb.Append("</p>\n");
+					sb.Append("<p style=\"margin:0\">").Append(string.Join("&emsp;", line.Select(b =>
+						$"<span style=\"font-family:'{b.Font.Name}';font-size:{b.Font.SizeInPoints.ToString(System.Globalization.CultureInfo.InvariantCulture)}pt;color:#{b.ForeColor.ToArgb() & 0xFFFFFF:X6}{(b.Font.Bold ? ";font-weight:bold" : "")}\">"
+						+ WebUtility.HtmlEncode(b.Text) + "</span>"))).Append("</p>\n");
 				}
 				sb.Append("</div>\n");
 			}
