@@ -54,16 +54,15 @@ namespace App.Tables
             endForces.Clear();
             loads.Clear();
             cachedCase = -1;
+            model.Prepare();
             foreach (IBeam beam in model.IBeam)
             {
-                IProfile prof = model.IProfile.Find(p => p.m_nr == beam.m_prof);
+                IProfile prof = beam.m_profile;
                 if (prof == null)
                     throw new KeyNotFoundException("Profile " + beam.m_prof);
                 foreach (ISubBeam sub in beam.m_subbeam)
                 {
                     Element el = new Element { a = Find_Node(sub.m_nrA), e = Find_Node(sub.m_nrE), EA = prof.m_E * prof.m_A, EI = prof.m_E * prof.m_I };
-                    if (el.a == -1 || el.e == -1)
-                        throw new KeyNotFoundException("Node " + (el.a == -1 ? sub.m_nrA : sub.m_nrE));
                     double dx = model.INodes[el.e].m_x - model.INodes[el.a].m_x, dz = model.INodes[el.e].m_z - model.INodes[el.a].m_z;
                     el.L = Math.Sqrt(dx * dx + dz * dz);
                     el.c = dx / el.L;

@@ -25,17 +25,16 @@ namespace XFrame2d
         public bool IsSteel { get { return IBeam.Exists(b => b.IsSteel); } }
         public bool IsTimber { get { return IBeam.Exists(b => b.IsTimber); } }
 
-        /// <summary>Reads a model file; throws when it is missing or is not a model.</summary>
+        /// <summary>Reads a model file (BeamMath.Analyse prepares it); throws when it is missing or is not a model.</summary>
         public static IStructure Load(string path)
         {
             IStructure model = JsonConvert.DeserializeObject<IStructure>(File.ReadAllText(path));
             if (model == null)
                 throw new InvalidDataException(path);
-            model.Prepare();
             return model;
         }
 
-        public INode FindNode(int nr)
+        INode FindNode(int nr)
         {
             INode node = INodes.Find(n => n.m_nr == nr);
             if (node == null)

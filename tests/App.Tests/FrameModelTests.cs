@@ -29,7 +29,6 @@ namespace App.Tests
             m.IBeam.Add(new IBeam { m_nr = 1, m_prof = 1, m_subbeam = { new ISubBeam { m_nrA = 1, m_nrE = 2 } } });
             m.ICase.Add(new ICase { m_nr = 1 });
             m.ICase[0].m_beamloads.AddRange(loads);
-            m.Prepare();
             BeamMath.Analyse(m);
             return m;
         }
