@@ -1,30 +1,18 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Xfrmlib;
-using DevExpress.Data;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
-using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraBars;
-using DevExpress.XtraNavBar;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views;
-using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Registrator;
-using DevExpress.XtraGrid.Drawing;
 using System.Drawing.Drawing2D;
-using DevExpress.XtraVerticalGrid;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json.Converters;
 using EN1991Library;
-using EC1992_Library;
 namespace App.Tables
 {
 public partial class ActionCalculator

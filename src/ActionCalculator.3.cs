@@ -131,6 +131,14 @@ namespace App.Tables
             return Value;
         }
         /// <summary>
+        /// The tabulated value for a height, kind and selector (the ShapeCoefficientTable lookup);
+        /// caseNumber does not change it.
+        /// </summary>
+        double c8efbcb0e3306d3a52654b742095d3f28(double value, ResultKind kind, ValueSelector selector, int caseNumber)
+        {
+            return InterpolateCoefficient(value, kind, selector);
+        }
+        /// <summary>
         /// Any selector other than the first two falls through to the Z coordinate.
         /// </summary>
         private double SelectZoneValue(Point3D point, ValueSelector selector)

@@ -105,4 +105,26 @@ namespace App.Tables
             this.Material = material;
         }
     }
+
+    /// <summary>
+    /// Roof-edge type of a flat-roof pressure row. A reference type, so an unset Section is null.
+    /// </summary>
+    public sealed class ElementSection
+    {
+        public static readonly ElementSection SharpEaves = new ElementSection();
+        public static readonly ElementSection Parapets = new ElementSection();
+        public static readonly ElementSection CurvedEaves = new ElementSection();
+        public static readonly ElementSection MansardEaves = new ElementSection();
+    }
+
+    /// <summary>
+    /// Pressure case of a table row: CaseA and CaseB, or Default for rows with a single case.
+    /// A reference type, so an unset Material is null.
+    /// </summary>
+    public sealed class ElementMaterial
+    {
+        public static readonly ElementMaterial CaseA = new ElementMaterial();
+        public static readonly ElementMaterial CaseB = new ElementMaterial();
+        public static readonly ElementMaterial Default = new ElementMaterial();
+    }
 }

@@ -1,4 +1,3 @@
-using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using System.Windows.Forms;

@@ -1,8 +1,4 @@
-using App.Core;
-using App.Models;
 using App.Settings;
-using App.Solver;
-using App.Enums;
 using System.Collections.Generic;
 
 /// <summary>

@@ -1,5 +1,3 @@
-using App.Models;
-using App.Enums;
 
 /// <summary>
 /// 单元

@@ -1,4 +1,3 @@
-using App.Models;
 using System;
 
 namespace App.Tables

@@ -99,6 +99,20 @@ namespace App.Tables
         }
     }
 
+    /// <summary>
+    /// Classification of a check result line. Results are saved as int, so the values are fixed.
+    /// </summary>
+    public enum CalcInfo
+    {
+        不影响结果 = 0,
+        Error = 1,
+        Success = 2
+    }
+
+    public class Section
+    {
+    }
+
     public class Dimensions
     {
         public Section Profile;

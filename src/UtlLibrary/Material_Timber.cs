@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.Serialization;
 using System.Data;
+using App.Tables;
 
 
 namespace UtlLibrary
@@ -32,6 +33,7 @@ namespace UtlLibrary
         public double m_alpha;
 
         public bool m_bstandaard;
+        public Options.BorderStyle m_klimaatklasse;
         //------------------------------------------------
         public Material_Timber() { }
 
@@ -66,6 +68,7 @@ namespace UtlLibrary
             m_alpha = (double)info.             GetValue("alpha", typeof(double));
 
             m_bstandaard = (bool)info.          GetValue("bstandaard", typeof(bool));
+            m_klimaatklasse = (Options.BorderStyle)info.GetValue("klimaatklasse", typeof(Options.BorderStyle));
         }
         //===================================================================================
         public void GetObjectData(SerializationInfo info, StreamingContext context)
@@ -94,6 +97,7 @@ namespace UtlLibrary
             info.   AddValue("poisson",         m_poisson);
             info.   AddValue("alpha",           m_alpha);
             info.   AddValue("bstandaard",      m_bstandaard);
+            info.   AddValue("klimaatklasse",   m_klimaatklasse);
            
         }
         //---------------------------------------------------------------

@@ -1,0 +1,6 @@
+namespace App.Settings
+{
+    public class NetworkOptions
+    {
+    }
+}
