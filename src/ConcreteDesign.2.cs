@@ -35,11 +35,11 @@ namespace App.Tables
 			// matches, the three band values stay 0 and the result is 0.
 			for (int i = 0; i < otherPoints.Count - 1; i++)
 			{
-				if (points[i].Position < position && position <= points[i + 1].Position)
+				if (otherPoints[i].X < position && position <= otherPoints[i + 1].X)
 				{
-					d3 = Geometry.Interpolate(points[i].Position, otherPoints[i].ValueHigh, points[i + 1].Position, otherPoints[i + 1].ValueHigh, position);
-					d4 = Geometry.Interpolate(points[i].Position, otherPoints[i].ValueMid, points[i + 1].Position, otherPoints[i + 1].ValueMid, position);
-					d5 = Geometry.Interpolate(points[i].Position, otherPoints[i].ValueLow, points[i + 1].Position, otherPoints[i + 1].ValueLow, position);
+					d3 = Geometry.Interpolate(otherPoints[i].X, otherPoints[i].High, otherPoints[i + 1].X, otherPoints[i + 1].High, position);
+					d4 = Geometry.Interpolate(otherPoints[i].X, otherPoints[i].Mid, otherPoints[i + 1].X, otherPoints[i + 1].Mid, position);
+					d5 = Geometry.Interpolate(otherPoints[i].X, otherPoints[i].Low, otherPoints[i + 1].X, otherPoints[i + 1].Low, position);
 				}
 			}
 			// A ratio of 0.4 or more takes the high band, below 0.2 the low band. In between, it

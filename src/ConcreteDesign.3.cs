@@ -3,20 +3,13 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Alerter;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid;
 
-using DevExpress.XtraNavBar;
 using DevExpress.XtraTab;
-using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using UtlLibrary;
 using EN1992Library;
-using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraEditors;
-using DevExpress.XtraNavBar.ViewInfo;
-using DevExpress.XtraVerticalGrid.Rows;
 
 
 namespace App.Tables {
@@ -149,7 +142,7 @@ namespace App.Tables {
                         check.AddLine(text);
 
                         c5e08039c3c2b6853817a0be4799c7fb3 = (2.6 + 35 * Math.Pow((90 - c9fc71438e07c2a479901ff01b5482abd) / 100, 4)) / 1000;
-                        text = string.Format(ResourceStrings.ReadString(361484), fck, c910e9341c7c118ad864538aa8cb1ec67 * 1000, note);
+                        text = string.Format(ResourceStrings.ReadString(361484), fck, c5e08039c3c2b6853817a0be4799c7fb3 * 1000, note);
                         check.AddLine(text);
                     } else {
                         // At and below 50 the strain limits are fixed and do not depend on the

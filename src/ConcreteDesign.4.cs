@@ -17,7 +17,7 @@ namespace App.Tables {
                 section = design;
                 Curves.Clear();
                 new EN1992Library.EN1992_CalcCheck(design.Verbose);
-                LoadReinforcements();
+                AddDefaultBars();
 
                 YieldStrength = 0;
                 // A bar matches by its exact name or by its name with the resource string removed.
@@ -328,19 +328,19 @@ namespace App.Tables {
 
         public class ProfileSegment {
             public double X;
-            public double A;
-            public double B;
-            public double C;
+            public double High;
+            public double Mid;
+            public double Low;
             public ProfileSegment(double x, double a, double b, double c) {
                 X = x;
-                A = a;
-                B = b;
-                C = c;
+                High = a;
+                Mid = b;
+                Low = c;
             }
         }
 
         public enum RestraintCondition {
-            HeightToValue,
+            Straight,
             ValueToHeight,
             ValueToHalfHeight
         }
@@ -401,7 +401,7 @@ namespace App.Tables {
         }
 
         public enum LoadCategory {
-            Permanent,
+            Good,
             Variable,
         }
 

@@ -6,7 +6,6 @@ using DevExpress.XtraBars;
 using EN1992Library;
 using Newtonsoft.Json.Linq;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraVerticalGrid.Rows;
 
 // ====================================================================================
 
