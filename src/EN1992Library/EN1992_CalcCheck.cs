@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 
 namespace EN1992Library
