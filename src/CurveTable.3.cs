@@ -19,7 +19,7 @@ namespace App.Tables
 				case Level.Band02:
 				return 30;
 				case Level.Band03:
-				return 600;
+				return 60;
 				case Level.Band04:
 				return 90;
 				case Level.Band05:

@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Timers;
 using System.Windows.Forms;
-using DevExpress.XtraPrinting.Export.Pdf;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using DevExpress.XtraNavBar;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraBars;
 
