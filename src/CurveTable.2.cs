@@ -203,18 +203,18 @@ namespace App.Tables
             //Sort
             Crossings.Sort(delegate( CurvePoint first, CurvePoint second)
             {
-                // Ordering by station makes neighbouring entries adjacent curves, which the
-                // bracket search below relies on.
-                return first.Station.CompareTo(second.Station);
+                // Ordering by X along the line makes neighbouring entries adjacent curves, which
+                // the bracket search below relies on.
+                return first.X.CompareTo(second.X);
             });
             
             if(Crossings.Count>0)
             {
-                // When x lies before the first crossing, the lowest station stands. With no
+                // When x lies before the first crossing, its station stands. With no
                 // crossings at all the result stays 0.
                 result = Crossings[0].Station;
                 // There is no break, so when several pairs bracket x the last matching pair in
-                // station order decides.
+                // X order decides.
                 for (int j = 0; j < Crossings.Count - 1; j++)
                 {
                     if (x >= Crossings[j].X)
@@ -235,7 +235,7 @@ namespace App.Tables
                     }
                 }
 
-                // At or beyond the X of the highest-station crossing, the result is that station.
+                // At or beyond the X of the last crossing, the result is its station.
                 if (x >= Crossings[Crossings.Count - 1].X)
                 {
                     result = Crossings[Crossings.Count - 1].Station;
