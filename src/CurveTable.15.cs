@@ -17,6 +17,7 @@ namespace App.Tables
         {
             List<CurvePoint> curve = new List<CurvePoint>();
             double seconds = GetDays(level) * 60;
+            // Sixty cells across half the width, or across the radius; sizes are in mm.
             int cells = 60;
             List<int> linkA = new List<int>();
             List<int> linkB = new List<int>();
@@ -44,6 +45,8 @@ namespace App.Tables
                 exposed[0] = radius / 1000;
                 double[] temperature = SolveHeat(area, exposed, linkA, linkB, linkG, seconds);
 
+                // Each arc is a quarter circle in coordinates from the centre, running from X 0
+                // round to Y 0, so its point at X 0 lies at the isotherm's radius.
                 for (double station = 1000; station >= 100; station -= 100)
                 {
                     for (int i = 0; i < cells; i++)
