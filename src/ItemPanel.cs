@@ -2,13 +2,8 @@ using System;
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 using System.Windows.Forms;
-using DevExpress.LookAndFeel;
-using DevExpress.Skins;
 using DevExpress.Utils;
-using DevExpress.Utils.Paint;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.ViewInfo;
-using DevExpress.XtraEditors.Drawing;
 using System.Drawing.Printing;
 namespace App.Tables {
     public partial class ItemPanel : DevExpress.XtraEditors.XtraUserControl {

@@ -1,0 +1,6 @@
+namespace XFrame2d
+{
+    public interface ILoadGenerator
+    {
+    }
+}
