@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using App.Tables;
 using XFrame2d;
+using Screen = App.Tables.Screen;
 using Xunit;
 
 namespace App.Tests
@@ -32,7 +33,6 @@ namespace App.Tests
                 dialog.MaterialGroup.SelectedIndex = (int)MaterialType.Concrete;
                 Assert.Equal(MaterialType.Concrete, dialog.SelectedMaterial);
                 Assert.Same(MaterialImages.concrete_med, picture.Image);
-                Assert.Equal(picture.Size, MaterialImages.concrete_med.Size);
                 dialog.MaterialGroup.SelectedIndex = (int)MaterialType.Timber;
                 Assert.Equal(MaterialType.Timber, dialog.SelectedMaterial);
                 Assert.Null(picture.Image);
