@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -123,6 +124,28 @@ namespace App.Tests
                 screen.SetMode((Screen.Mode)0);
                 Assert.Equal(0, screen.state);
             }
+        }
+
+        [Fact]
+        public void LibraryExampleRunsAndPrintsItsValues()
+        {
+            TextWriter console = Console.Out;
+            var output = new StringWriter();
+            Console.SetOut(output);
+            try
+            {
+                LibraryExample.Program.Main(new string[0]);
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+            string text = output.ToString();
+            Assert.Contains("fctm 2.90 MPa", text);
+            Assert.Contains("fyd 434.8 MPa", text);
+            Assert.Contains("largest bar 16 mm", text);
+            Assert.Contains("pressure 0.9375 kN/m2", text);
+            Assert.Contains("fm,k 24 MPa, rho_k 350 kg/m3", text);
         }
     }
 }
