@@ -1,0 +1,493 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Docking;
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraEditors;
+using DevExpress.XtraTab;
+
+namespace App.Tables
+{
+    public enum DiagramKind { Moment, Normal, Shear, ShearEnvelope, Deflection }
+
+    /// <summary>Single: one load case or combination; Envelope: the envelope of the combinations of one type.</summary>
+    public enum DiagramSide { Single, Envelope }
+
+    public enum ReportAction { PrintPreview, PrintPreviewAll, Print, Export_RTF, Export_HTML, Export_PDF }
+
+    public enum ReportMode { Normal, Diagramm_Ex_position, ModelBuilder }
+
+    public enum DesignCheckType { RCS, POS }
+
+    public enum LoadDirection { Positive, Negative }
+
+    /// <summary>What the canvas shows: the whole frame, or the selected beam straightened.</summary>
+    public enum ViewMode { Frame, Beam }
+
+    /// <summary>The design checks of one beam.</summary>
+    public class BeamEntry
+    {
+        public List<CheckEntry> Checks = new List<CheckEntry>();
+
+        public class CheckEntry
+        {
+            public EN1993Library.EN1993_CalcCheck SteelCheck;
+            public EN1995Library.EN1995_CalcCheck TimberCheck;
+            public ResultRow Result;
+        }
+    }
+
+    /// <summary>The design forces a check was made at.</summary>
+    public class ResultRow
+    {
+        public int RegionNr;
+        public string Characteristic;
+        public double Bx;
+        public double By;
+        public double SigmaXEd;
+    }
+
+    public class MomentCalculator
+    {
+        public MomentSolver Solver = new MomentSolver();
+
+        public class MomentSolver
+        {
+            public void Prepare(XFrame2d.IMoment moment)
+            {
+                throw new NotImplementedException();
+            }
+        }
+    }
+
+    /// <summary>A small tool window showing one measured value.</summary>
+    public class ReadoutForm : XtraForm
+    {
+        public TextEdit cdff2c6ea336a80a9f3c91952bdd70294;
+
+        public ReadoutForm()
+        {
+            this.cdff2c6ea336a80a9f3c91952bdd70294 = new TextEdit();
+            this.SuspendLayout();
+            this.cdff2c6ea336a80a9f3c91952bdd70294.Dock = DockStyle.Fill;
+            this.cdff2c6ea336a80a9f3c91952bdd70294.ReadOnly = true;
+            this.cdff2c6ea336a80a9f3c91952bdd70294.TabStop = false;
+            this.ClientSize = new Size(90, 20);
+            this.Controls.Add(this.cdff2c6ea336a80a9f3c91952bdd70294);
+            this.FormBorderStyle = FormBorderStyle.None;
+            this.ShowInTaskbar = false;
+            this.StartPosition = FormStartPosition.Manual;
+            this.TopMost = true;
+            this.ResumeLayout(false);
+        }
+    }
+
+    public class Styles
+    {
+        public Pen c99573b0f85ba6fcbac0b14710521ab54 = new Pen(Color.Red);
+    }
+
+    /// <summary>The display options of the side panel.</summary>
+    public class OptionsForm : XtraUserControl
+    {
+        public CheckEdit cbAnalyticalValues;
+
+        public OptionsForm()
+        {
+            this.cbAnalyticalValues = new CheckEdit();
+            this.SuspendLayout();
+            this.cbAnalyticalValues.Location = new Point(8, 8);
+            this.cbAnalyticalValues.Size = new Size(150, 20);
+            this.cbAnalyticalValues.TabIndex = 0;
+            this.Controls.Add(this.cbAnalyticalValues);
+            this.Size = new Size(166, 40);
+            this.ResumeLayout(false);
+        }
+    }
+
+    /// <summary>The report settings: cover page, page header, numbering, page numbers.</summary>
+    public class ReportOptions : XtraUserControl
+    {
+        public CheckEdit CoverPageCheck;
+        public CheckEdit PageHeaderCheck;
+        public CheckEdit NumberingCheck;
+        public CheckEdit PageNumbersCheck;
+
+        public ReportOptions()
+        {
+            this.CoverPageCheck = new CheckEdit();
+            this.PageHeaderCheck = new CheckEdit();
+            this.NumberingCheck = new CheckEdit();
+            this.PageNumbersCheck = new CheckEdit();
+            this.SuspendLayout();
+            CheckEdit[] checks = { CoverPageCheck, PageHeaderCheck, NumberingCheck, PageNumbersCheck };
+            for (int i = 0; i < checks.Length; i++)
+            {
+                checks[i].Location = new Point(8, 8 + 24 * i);
+                checks[i].Size = new Size(200, 20);
+                checks[i].TabIndex = i;
+                this.Controls.Add(checks[i]);
+            }
+            this.Size = new Size(220, 110);
+            this.ResumeLayout(false);
+        }
+    }
+
+    public partial class DiagramForm : RibbonForm
+    {
+        public enum MarkerShape { None, GradientSquare, Rectangle2, Polygon, Cross, FilledCircle }
+
+        private XFrame2d.IStructure AnalysisModel;
+        private XFrame2d.IStructure CombinationTable;
+        private XFrame2d.IStructure CurrentModel;
+        public XFrame2d.IStructure Structure;
+        public MessageResources Language = new MessageResources();
+        private Plotter Plotter = new Plotter();
+        private double factorMoment = 1;
+        private double factorNormal = 1;
+        private double factorShear = 1;
+        private double factorDeflection = 1;
+        /// <summary>Pixels per model unit of the canvas; hides Control.Scale.</summary>
+        private new double Scale = 1;
+        private List<XFrame2d.EnvelopeRow> envelopeTable;
+        private List<XFrame2d.EnvelopeRow> shearStr, shearSgn, shearEnvStr, shearEnvSgn, normalStr, normalSgn, momentStr, momentSgn;
+        private CombinationType mcombtyp = CombinationType.C_STR;
+        private double minNormal, minShear, maxShear;
+        private bool bHideLabels;
+        private List<DisplacementEntry> DisplacementList = new List<DisplacementEntry>();
+        private List<XFrame2d.DeltaEntry> mlist_delta;
+        private Options TimberLibrary;
+        private List<BeamEntry> BeamList = new List<BeamEntry>();
+        private MomentCalculator momentCalculator;
+        private int currentCase;
+
+        private double OriginX, OriginY;
+        private double PointX, PointY;
+        private double LastX, LastY;
+        private int TickSize = 200;
+        private int Length = 400;
+        private float MinArcRadius = 6f;
+        private Styles Styles = new Styles();
+        private ReadoutForm PrimaryWindow, SecondaryWindow, TertiaryWindow, ReadoutWindow;
+
+        private ReportGraphics report;
+        private ViewMode viewMode = ViewMode.Frame;
+        private ReportMode reportMode = ReportMode.Normal;
+        private DesignCheckType designCheckType;
+        private string appTitle = Application.ProductName;
+        private string versionText = Application.ProductVersion;
+        private string exportCaption = Application.ProductName;
+        private string projectFileName = "";
+        private Font fontNormal = new Font(FontFamily.GenericSansSerif, 9f);
+        private Font fontSmall = new Font(FontFamily.GenericSansSerif, 7f);
+        private Font fontHeading = new Font(FontFamily.GenericSansSerif, 11f, FontStyle.Bold);
+        private Font fontCheck = new Font(FontFamily.GenericSansSerif, 9f, FontStyle.Italic);
+        private Font fontBold = new Font(FontFamily.GenericSansSerif, 9f, FontStyle.Bold);
+        private bool firstPage = true;
+        private int previewPageIndex = -1;
+
+        private System.ComponentModel.IContainer components;
+        private XtraTabControl tabControl;
+        private XtraTabPage framePage;
+        private XtraTabPage beamPage;
+        private XtraTabPage reportPage;
+        private PictureBox Canvas;
+        private DockPanel SidePanel;
+        private OptionsForm OptionsForm;
+        private ReportOptions ReportOptions;
+        private StatusStrip statusBar;
+        private ToolStripStatusLabel statusLabel;
+        private RibbonPage resultPage;
+        private RibbonPageGroup resultGroup;
+        private RibbonPage diagramPage;
+        private RibbonPageGroup kindGroup;
+        private RibbonPageGroup sideGroup;
+        private BarCheckItem momentItem, normalItem, shearItem, shearEnvelopeItem, deflectionItem;
+        private BarCheckItem singleItem, envelopeStrItem, envelopeSgnItem;
+        private BarCheckItem labelsItem;
+
+        public DiagramForm(XFrame2d.IStructure model)
+        {
+            InitializeComponent();
+            AnalysisModel = CurrentModel = CombinationTable = Structure = model ?? new XFrame2d.IStructure();
+            NumericHelpers.Context.AnalysisModel = AnalysisModel;
+            TimberLibrary = new Options(Language);
+            PrimaryWindow = new ReadoutForm();
+            SecondaryWindow = new ReadoutForm();
+            TertiaryWindow = new ReadoutForm();
+            ReadoutWindow = new ReadoutForm();
+        }
+
+        private MessageResources StringTable
+        {
+            get { return Language; }
+        }
+
+        private string StatusText
+        {
+            get { return statusLabel.Text; }
+            set { statusLabel.Text = value; }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.tabControl = new XtraTabControl();
+            this.framePage = new XtraTabPage();
+            this.beamPage = new XtraTabPage();
+            this.reportPage = new XtraTabPage();
+            this.Canvas = new PictureBox();
+            this.SidePanel = new DockPanel();
+            this.OptionsForm = new OptionsForm();
+            this.ReportOptions = new ReportOptions();
+            this.statusBar = new StatusStrip();
+            this.statusLabel = new ToolStripStatusLabel();
+            this.resultPage = new RibbonPage();
+            this.resultGroup = new RibbonPageGroup();
+            this.diagramPage = new RibbonPage();
+            this.kindGroup = new RibbonPageGroup();
+            this.sideGroup = new RibbonPageGroup();
+            this.momentItem = new BarCheckItem();
+            this.normalItem = new BarCheckItem();
+            this.shearItem = new BarCheckItem();
+            this.shearEnvelopeItem = new BarCheckItem();
+            this.deflectionItem = new BarCheckItem();
+            this.singleItem = new BarCheckItem();
+            this.envelopeStrItem = new BarCheckItem();
+            this.envelopeSgnItem = new BarCheckItem();
+            this.labelsItem = new BarCheckItem();
+            ((System.ComponentModel.ISupportInitialize)(this.Canvas)).BeginInit();
+            this.tabControl.SuspendLayout();
+            this.SidePanel.SuspendLayout();
+            this.SuspendLayout();
+
+            this.kindGroup.ItemLinks.Add(this.momentItem);
+            this.kindGroup.ItemLinks.Add(this.normalItem);
+            this.kindGroup.ItemLinks.Add(this.shearItem);
+            this.kindGroup.ItemLinks.Add(this.shearEnvelopeItem);
+            this.kindGroup.ItemLinks.Add(this.deflectionItem);
+            this.sideGroup.ItemLinks.Add(this.singleItem);
+            this.sideGroup.ItemLinks.Add(this.envelopeStrItem);
+            this.sideGroup.ItemLinks.Add(this.envelopeSgnItem);
+            this.sideGroup.ItemLinks.Add(this.labelsItem);
+            this.momentItem.Checked = true;
+            this.singleItem.Checked = true;
+            this.labelsItem.Checked = true;
+            this.momentItem.Tag = DiagramKind.Moment;
+            this.normalItem.Tag = DiagramKind.Normal;
+            this.shearItem.Tag = DiagramKind.Shear;
+            this.shearEnvelopeItem.Tag = DiagramKind.ShearEnvelope;
+            this.deflectionItem.Tag = DiagramKind.Deflection;
+            this.singleItem.Tag = CombinationType.C_STR;
+            this.envelopeStrItem.Tag = CombinationType.C_STR;
+            this.envelopeSgnItem.Tag = CombinationType.C_SGN;
+            foreach (BarItem item in new BarItem[] { momentItem, normalItem, shearItem, shearEnvelopeItem, deflectionItem })
+            {
+                item.ItemClick += new ItemClickEventHandler(this.KindItem_ItemClick);
+            }
+            foreach (BarItem item in new BarItem[] { singleItem, envelopeStrItem, envelopeSgnItem })
+            {
+                item.ItemClick += new ItemClickEventHandler(this.SideItem_ItemClick);
+            }
+            this.labelsItem.ItemClick += new ItemClickEventHandler(this.LabelsItem_ItemClick);
+            this.resultPage.Groups.Add(this.resultGroup);
+            this.diagramPage.Groups.Add(this.kindGroup);
+            this.diagramPage.Groups.Add(this.sideGroup);
+            this.Ribbon.Pages.Add(this.resultPage);
+            this.Ribbon.Pages.Add(this.diagramPage);
+
+            this.Canvas.BackColor = Color.White;
+            this.Canvas.Dock = DockStyle.Fill;
+            this.Canvas.TabStop = false;
+            this.Canvas.Paint += new PaintEventHandler(this.Canvas_Paint);
+            this.Canvas.MouseDown += new MouseEventHandler(this.Canvas_MouseDown);
+            this.Canvas.Resize += new EventHandler(this.Canvas_Resize);
+
+            this.framePage.Controls.Add(this.Canvas);
+            this.framePage.TabIndex = 0;
+            this.beamPage.TabIndex = 1;
+            this.reportPage.Controls.Add(this.ReportOptions);
+            this.reportPage.TabIndex = 2;
+            this.ReportOptions.Location = new Point(8, 8);
+            this.tabControl.Controls.Add(this.framePage);
+            this.tabControl.Controls.Add(this.beamPage);
+            this.tabControl.Controls.Add(this.reportPage);
+            this.tabControl.Dock = DockStyle.Fill;
+            this.tabControl.TabIndex = 0;
+            this.tabControl.SelectedIndexChanged += new EventHandler(this.TabControl_SelectedIndexChanged);
+
+            this.OptionsForm.Dock = DockStyle.Top;
+            this.OptionsForm.cbAnalyticalValues.CheckedChanged += new EventHandler(this.Option_Changed);
+            this.SidePanel.Controls.Add(this.OptionsForm);
+            this.SidePanel.Dock = DockingStyle.Left;
+            this.SidePanel.Width = 170;
+            this.SidePanel.TabIndex = 1;
+
+            this.statusBar.Items.Add(this.statusLabel);
+
+            this.AutoScaleDimensions = new SizeF(6F, 13F);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.ClientSize = new Size(1000, 700);
+            this.Controls.Add(this.tabControl);
+            this.Controls.Add(this.SidePanel);
+            this.Controls.Add(this.statusBar);
+            this.Controls.SetChildIndex(this.Ribbon, this.Controls.Count - 1);
+            this.StartPosition = FormStartPosition.CenterScreen;
+            this.Text = appTitle;
+            this.Load += new EventHandler(this.DiagramForm_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.Canvas)).EndInit();
+            this.tabControl.ResumeLayout(false);
+            this.SidePanel.ResumeLayout(false);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        private void DiagramForm_Load(object sender, EventArgs e)
+        {
+        }
+
+        private void Canvas_Paint(object sender, PaintEventArgs e)
+        {
+        }
+
+        private void Canvas_MouseDown(object sender, MouseEventArgs e)
+        {
+        }
+
+        private void Canvas_Resize(object sender, EventArgs e)
+        {
+            Canvas.Invalidate();
+        }
+
+        private void TabControl_SelectedIndexChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void KindItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+        }
+
+        private void SideItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+        }
+
+        private void LabelsItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+        }
+
+        private void Option_Changed(object sender, EventArgs e)
+        {
+            Canvas.Invalidate();
+        }
+
+        /// <summary>The index in INodes of the node numbered nodeNumber, -1 if there is none.</summary>
+        private int Find_Node(int nodeNumber)
+        {
+            for (int i = 0; i < AnalysisModel.INodes.Count; i++)
+            {
+                if (AnalysisModel.INodes[i].m_nr == nodeNumber)
+                {
+                    return i;
+                }
+            }
+            return -1;
+        }
+
+        /// <summary>The row of the beam in the envelope tables (one row per beam, in beam order), -1 if none.</summary>
+        private int Find_IBeam(int beamIndex)
+        {
+            return envelopeTable != null && beamIndex >= 0 && beamIndex < envelopeTable.Count ? beamIndex : -1;
+        }
+
+        private double EnvelopeValue(int beamIndex, SegmentEnd end, DiagramKind kind, double offset, double xBeam)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void Brush_Text(double x, double y, string text, StringAlignment alignment, StringAlignment lineAlignment, int mode)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void MaxInBrush(double xStart, double xEnd, double xCentroid, double yCentroid, DiagramKind kind)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void GetDelta(int beamNumber, out List<XFrame2d.DeltaEntry> list)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void GetBeamMinMaxDeflection(int beamNumber, int resultCase, int run, out double factor, out double deflection)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void cebbb59d446ee0814d1abe8f20b3bfa6c(Graphics g, double x, double y, double angle, Brush brush)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void cae4aa2c2d0198b78d44b075418034811(Graphics g, Pen pen, double x, double y, double angle)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void CommitEdits()
+        {
+            throw new NotImplementedException();
+        }
+
+        private void PrepareReport()
+        {
+            throw new NotImplementedException();
+        }
+
+        private string GetCheckName(SteelCheckKind kind)
+        {
+            throw new NotImplementedException();
+        }
+
+        private string RegionName(int regionNr)
+        {
+            throw new NotImplementedException();
+        }
+
+        private List<double> MaxEdgeTensionStressInterval(int beamIndex, LoadDirection direction)
+        {
+            throw new NotImplementedException();
+        }
+
+        private int FindProfileIndex(object profile)
+        {
+            throw new NotImplementedException();
+        }
+
+        private Options.MarginSettings GetLoadDuration(int regionNr)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void ResetNodeResults(int nodeIndex)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void CopyHtmlReport(string source, string destination)
+        {
+            throw new NotImplementedException();
+        }
+    }
+}
