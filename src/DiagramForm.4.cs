@@ -162,6 +162,12 @@ namespace App.Tables
         private List<BeamEntry> BeamList = new List<BeamEntry>();
         private MomentCalculator momentCalculator;
         private int currentCase;
+        private DiagramKind diagramKind = DiagramKind.Moment;
+        private DiagramSide diagramSide = DiagramSide.Single;
+        private CombinationType envelopeType = CombinationType.C_STR;
+        private int selectedBeam = -1;
+        /// <summary>Position along its beam of the sub-beam being drawn; Brush_Text's x is counted along the beam.</summary>
+        private double labelSection;
 
         private double OriginX, OriginY;
         private double PointX, PointY;
@@ -355,14 +361,101 @@ namespace App.Tables
 
         private void DiagramForm_Load(object sender, EventArgs e)
         {
+            this.resultPage.Text = Language.GetText(7101);
+            this.diagramPage.Text = Language.GetText(7102);
+            this.momentItem.Caption = Language.GetText(7103);
+            this.normalItem.Caption = Language.GetText(7104);
+            this.shearItem.Caption = Language.GetText(7105);
+            this.shearEnvelopeItem.Caption = Language.GetText(7106);
+            this.deflectionItem.Caption = Language.GetText(7107);
+            this.singleItem.Caption = Language.GetText(7108);
+            this.envelopeStrItem.Caption = Language.GetText(7109);
+            this.envelopeSgnItem.Caption = Language.GetText(7110);
+            this.labelsItem.Caption = Language.GetText(7111);
+            this.OptionsForm.cbAnalyticalValues.Text = Language.GetText(7112);
+            this.framePage.Text = Language.GetText(7113);
+            this.beamPage.Text = Language.GetText(7114);
+            this.reportPage.Text = Language.GetText(7115);
+            this.ReportOptions.CoverPageCheck.Text = Language.GetText(7118);
+            this.ReportOptions.PageHeaderCheck.Text = Language.GetText(7119);
+            this.ReportOptions.NumberingCheck.Text = Language.GetText(7120);
+            this.ReportOptions.PageNumbersCheck.Text = Language.GetText(7121);
+            RunAnalysis();
         }
 
-        private void Canvas_Paint(object sender, PaintEventArgs e)
+        /// <summary>Analyses the model, lists its result sets on the ribbon and repaints.</summary>
+        private void RunAnalysis()
         {
+            resultGroup.ItemLinks.Clear();
+            if (AnalysisModel.INodes.Count > 0 && AnalysisModel.IBeam.Count > 0)
+            {
+                BeamMath.Analyse(AnalysisModel);
+            }
+            for (int i = 0; i < AnalysisModel.ICase.Count + AnalysisModel.ICombination.Count; i++)
+            {
+                BarCheckItem item = new BarCheckItem();
+                if (i < AnalysisModel.ICase.Count)
+                {
+                    item.Caption = string.IsNullOrEmpty(AnalysisModel.ICase[i].m_name) ? string.Format(Language.GetText(7116), AnalysisModel.ICase[i].m_nr) : AnalysisModel.ICase[i].m_name;
+                }
+                else
+                {
+                    XFrame2d.ICombination combination = AnalysisModel.ICombination[i - AnalysisModel.ICase.Count];
+                    item.Caption = string.IsNullOrEmpty(combination.m_name) ? string.Format(Language.GetText(7117), combination.m_nr) : combination.m_name;
+                }
+                item.Tag = i;
+                item.ItemClick += new ItemClickEventHandler(this.ResultItem_ItemClick);
+                resultGroup.ItemLinks.Add(item);
+            }
+            SelectResult(Math.Max(0, Math.Min(currentCase, resultGroup.ItemLinks.Count - 1)));
         }
 
-        private void Canvas_MouseDown(object sender, MouseEventArgs e)
+        private void SelectResult(int index)
         {
+            currentCase = AnalysisModel.result_combination = AnalysisModel.current_case = index;
+            foreach (BarItem item in resultGroup.ItemLinks)
+            {
+                item.Checked = (int)item.Tag == index;
+            }
+            FillDisplacements();
+            Canvas.Invalidate();
+        }
+
+        private void ResultItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            SelectResult((int)e.Item.Tag);
+        }
+
+        private void KindItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            diagramKind = (DiagramKind)e.Item.Tag;
+            foreach (BarItem item in kindGroup.ItemLinks)
+            {
+                item.Checked = item == e.Item;
+            }
+            Canvas.Invalidate();
+        }
+
+        private void SideItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            diagramSide = e.Item == singleItem ? DiagramSide.Single : DiagramSide.Envelope;
+            envelopeType = (CombinationType)e.Item.Tag;
+            foreach (BarItem item in new BarItem[] { singleItem, envelopeStrItem, envelopeSgnItem })
+            {
+                item.Checked = item == e.Item;
+            }
+            Canvas.Invalidate();
+        }
+
+        private void LabelsItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            bHideLabels = !labelsItem.Checked;
+            Canvas.Invalidate();
+        }
+
+        private void Option_Changed(object sender, EventArgs e)
+        {
+            Canvas.Invalidate();
         }
 
         private void Canvas_Resize(object sender, EventArgs e)
@@ -370,25 +463,226 @@ namespace App.Tables
             Canvas.Invalidate();
         }
 
+        /// <summary>Pages 0 and 1 show the canvas: the frame, or the selected beam straightened.</summary>
         private void TabControl_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (tabControl.SelectedIndex == 0 || tabControl.SelectedIndex == 1)
+            {
+                viewMode = tabControl.SelectedIndex == 0 ? ViewMode.Frame : ViewMode.Beam;
+                tabControl.SelectedTab.Controls.Add(Canvas);
+                Canvas.Invalidate();
+            }
         }
 
-        private void KindItem_ItemClick(object sender, ItemClickEventArgs e)
+        /// <summary>A click near a beam of the frame selects it.</summary>
+        private void Canvas_MouseDown(object sender, MouseEventArgs e)
         {
-        }
-
-        private void SideItem_ItemClick(object sender, ItemClickEventArgs e)
-        {
-        }
-
-        private void LabelsItem_ItemClick(object sender, ItemClickEventArgs e)
-        {
-        }
-
-        private void Option_Changed(object sender, EventArgs e)
-        {
+            if (viewMode != ViewMode.Frame || e.Button != MouseButtons.Left)
+            {
+                return;
+            }
+            int found = -1;
+            double best = 8;
+            for (int b = 0; b < AnalysisModel.IBeam.Count; b++)
+            {
+                foreach (XFrame2d.ISubBeam sub in AnalysisModel.IBeam[b].m_subbeam)
+                {
+                    int nA = Find_Node(sub.m_nrA), nE = Find_Node(sub.m_nrE);
+                    if (nA == -1 || nE == -1)
+                    {
+                        continue;
+                    }
+                    double xA = OriginX + AnalysisModel.INodes[nA].m_x * Scale, yA = OriginY - AnalysisModel.INodes[nA].m_z * Scale;
+                    double xE = OriginX + AnalysisModel.INodes[nE].m_x * Scale, yE = OriginY - AnalysisModel.INodes[nE].m_z * Scale;
+                    double l2 = (xE - xA) * (xE - xA) + (yE - yA) * (yE - yA);
+                    double t = l2 > 0 ? Math.Max(0, Math.Min(1, ((e.X - xA) * (xE - xA) + (e.Y - yA) * (yE - yA)) / l2)) : 0;
+                    double d = Geometry.Distance(e.X, e.Y, xA + t * (xE - xA), yA + t * (yE - yA));
+                    if (d < best)
+                    {
+                        best = d;
+                        found = b;
+                    }
+                }
+            }
+            selectedBeam = found;
             Canvas.Invalidate();
+        }
+
+        /// <summary>
+        /// Draws the frame and the chosen diagram along every sub-beam, or, in the beam view, the selected
+        /// beam straightened with its own diagram.
+        /// </summary>
+        private void Canvas_Paint(object sender, PaintEventArgs e)
+        {
+            Plotter.dc = e.Graphics;
+            bool root = viewMode == ViewMode.Beam;
+            if (AnalysisModel.INodes.Count == 0 || (root && (selectedBeam < 0 || selectedBeam >= AnalysisModel.IBeam.Count)))
+            {
+                return;
+            }
+            DiagramKind kind = diagramKind;
+            DiagramSide side = kind == DiagramKind.Deflection ? DiagramSide.Single : kind == DiagramKind.ShearEnvelope ? DiagramSide.Envelope : diagramSide;
+            bool results = AnalysisModel.ICase.Count > 0 && currentCase < BeamMath.ILastCase;
+            FitView(root, kind, side, results);
+            DrawFrame(root);
+            if (!results)
+            {
+                return;
+            }
+            minNormal = minShear = maxShear = 0;
+            bool hideLabels = bHideLabels;
+            // The shear envelope has no value labels.
+            bHideLabels |= kind == DiagramKind.ShearEnvelope;
+            for (int b = 0; b < AnalysisModel.IBeam.Count; b++)
+            {
+                if (root && b != selectedBeam)
+                {
+                    continue;
+                }
+                for (int s = 0; s < AnalysisModel.IBeam[b].m_subbeam.Count; s++)
+                {
+                    labelSection = AnalysisModel.IBeam[b].m_subbeam[s].m_sectionA;
+                    foreach (SegmentEnd end in Enum.GetValues(typeof(SegmentEnd)))
+                    {
+                        if (side != DiagramSide.Single)
+                        {
+                            mcombtyp = envelopeType;
+                        }
+                        DrawDiagram(currentCase, b, s, root, kind, side, end, 0, true);
+                        Plotter.Rotate(0, App.Tables.Plotter.ArrowStyle.None);
+                        Plotter.Translate(0, 0);
+                        if (side == DiagramSide.Single)
+                        {
+                            break;
+                        }
+                    }
+                }
+            }
+            bHideLabels = hideLabels;
+        }
+
+        /// <summary>
+        /// Fits the frame (or the selected beam) into the canvas and the largest value of the chosen
+        /// diagram to a sixth of the frame's size (or to the upper half of the beam view).
+        /// </summary>
+        private void FitView(bool root, DiagramKind kind, DiagramSide side, bool results)
+        {
+            double margin = 40, width = Math.Max(Canvas.ClientSize.Width - 2 * margin, 10), height = Math.Max(Canvas.ClientSize.Height - 2 * margin, 10);
+            double size;
+            if (root)
+            {
+                XFrame2d.IBeam beam = AnalysisModel.IBeam[selectedBeam];
+                size = Math.Max(beam.m_subbeam.Count > 0 ? beam.m_subbeam[beam.m_subbeam.Count - 1].m_sectionE : 0, 1);
+                Scale = width / size;
+                OriginX = margin;
+                Plotter.ViewHeight = Canvas.ClientSize.Height / 2.0;
+                OriginY = kind == DiagramKind.Deflection ? Plotter.ViewHeight : 0;
+                size = (height / 2) / Scale * 6;
+            }
+            else
+            {
+                double minX = double.MaxValue, maxX = double.MinValue, minZ = double.MaxValue, maxZ = double.MinValue;
+                foreach (XFrame2d.INode node in AnalysisModel.INodes)
+                {
+                    minX = Math.Min(minX, node.m_x);
+                    maxX = Math.Max(maxX, node.m_x);
+                    minZ = Math.Min(minZ, node.m_z);
+                    maxZ = Math.Max(maxZ, node.m_z);
+                }
+                size = Math.Max(Math.Max(maxX - minX, maxZ - minZ), 1);
+                Scale = Math.Min(width / Math.Max(maxX - minX, size / 100), height / Math.Max(maxZ - minZ, size / 100));
+                OriginX = Canvas.ClientSize.Width / 2.0 - (minX + maxX) / 2 * Scale;
+                OriginY = Canvas.ClientSize.Height / 2.0 + (minZ + maxZ) / 2 * Scale;
+                Plotter.ViewHeight = 0;
+            }
+            Plotter.OriginX = OriginX;
+            Plotter.OriginY = OriginY;
+            Plotter.Zoom = Scale;
+            if (results)
+            {
+                double largest = LargestValue(root, kind, side);
+                double target = size / 6;
+                factorMoment = factorNormal = factorShear = factorDeflection = largest > 1e-9 ? target / largest : 1;
+            }
+        }
+
+        /// <summary>The largest absolute value of the diagram over the beams shown (node displacements included for deflection).</summary>
+        private double LargestValue(bool root, DiagramKind kind, DiagramSide side)
+        {
+            double largest = 0;
+            for (int b = 0; b < AnalysisModel.IBeam.Count; b++)
+            {
+                if (root && b != selectedBeam)
+                {
+                    continue;
+                }
+                foreach (XFrame2d.ISubBeam sub in AnalysisModel.IBeam[b].m_subbeam)
+                {
+                    double l = sub.m_sectionE - sub.m_sectionA;
+                    for (int i = 0; i <= 20; i++)
+                    {
+                        double x = l * i / 20, moment = 0, normal = 0, shear = 0, rotation = 0, deflection = 0;
+                        if (side == DiagramSide.Single)
+                        {
+                            BeamMath.GetBeamResults(sub.ntrigA, currentCase + 1, AnalysisModel.result_combination_run, ValueKind.Position, ref x, ref moment, ref normal, ref shear, ref rotation, ref deflection);
+                            double value = kind == DiagramKind.Moment ? moment : kind == DiagramKind.Normal ? normal : kind == DiagramKind.Deflection ? deflection : shear;
+                            largest = Math.Max(largest, Math.Abs(value));
+                        }
+                        else
+                        {
+                            mcombtyp = envelopeType;
+                            foreach (SegmentEnd end in Enum.GetValues(typeof(SegmentEnd)))
+                            {
+                                largest = Math.Max(largest, Math.Abs(EnvelopeValue(b, end, kind, 0, sub.m_sectionA + x)));
+                            }
+                        }
+                    }
+                }
+            }
+            if (kind == DiagramKind.Deflection && !root)
+            {
+                foreach (XFrame2d.INode node in AnalysisModel.INodes)
+                {
+                    double ux = 0, uz = 0, phi = 0;
+                    BeamMath.GetNodeDisplacement(node.m_nr, currentCase + 1, AnalysisModel.result_combination_run, ref ux, ref uz, ref phi);
+                    largest = Math.Max(largest, Math.Max(Math.Abs(ux), Math.Abs(uz)));
+                }
+            }
+            return largest;
+        }
+
+        /// <summary>The beams as lines (the selected one thicker) with their nodes, or the axis of the beam view.</summary>
+        private void DrawFrame(bool root)
+        {
+            Plotter.Rotate(0, App.Tables.Plotter.ArrowStyle.None);
+            Plotter.Translate(0, 0);
+            Plotter.Brush_Set(Color.Black);
+            if (root)
+            {
+                XFrame2d.IBeam beam = AnalysisModel.IBeam[selectedBeam];
+                double y = diagramKind == DiagramKind.Deflection ? 0 : Plotter.ViewHeight / Plotter.Zoom;
+                Plotter.SetPen(new Pen(Color.Black, 2f));
+                Plotter.DrawLines(new PointF[] { new PointF(0, (float)y), new PointF((float)beam.GetDeflectionLimitNetLength(), (float)y) }, 2, App.Tables.Plotter.ArrowStyle.Solid);
+                return;
+            }
+            for (int b = 0; b < AnalysisModel.IBeam.Count; b++)
+            {
+                Plotter.SetPen(new Pen(b == selectedBeam ? Color.DarkOrange : Color.Black, b == selectedBeam ? 3f : 2f));
+                foreach (XFrame2d.ISubBeam sub in AnalysisModel.IBeam[b].m_subbeam)
+                {
+                    int nA = Find_Node(sub.m_nrA), nE = Find_Node(sub.m_nrE);
+                    if (nA != -1 && nE != -1)
+                    {
+                        Plotter.DrawLines(new PointF[] { new PointF((float)AnalysisModel.INodes[nA].m_x, (float)-AnalysisModel.INodes[nA].m_z),
+                            new PointF((float)AnalysisModel.INodes[nE].m_x, (float)-AnalysisModel.INodes[nE].m_z) }, 2, App.Tables.Plotter.ArrowStyle.Solid);
+                    }
+                }
+            }
+            foreach (XFrame2d.INode node in AnalysisModel.INodes)
+            {
+                PointF p = Plotter.ToScreen(node.m_x, -node.m_z);
+                Plotter.dc.FillRectangle(Brushes.Black, p.X - 3, p.Y - 3, 6, 6);
+            }
         }
 
         /// <summary>The index in INodes of the node numbered nodeNumber, -1 if there is none.</summary>

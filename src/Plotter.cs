@@ -5,9 +5,9 @@ using System.Drawing.Drawing2D;
 namespace App.Tables
 {
     /// <summary>
-    /// Draws in model units on dc: x to the right, y upwards (the frame's z is passed as -z), each point
-    /// turned by the current rotation (degrees, counter-clockwise) and moved by the current translation.
-    /// Model (0,0) is at pixel (OriginX, OriginY); Zoom is pixels per model unit.
+    /// Draws in model units on dc: x to the right, y downwards (so the frame's z, upwards, is passed as -z),
+    /// each point turned by the current rotation (degrees, from x towards y) and moved by the current
+    /// translation. Model (0,0) is at pixel (OriginX, OriginY); Zoom is pixels per model unit.
     /// </summary>
     public class Plotter
     {
@@ -42,7 +42,7 @@ namespace App.Tables
         {
             double wx = tx + x * cos - y * sin;
             double wy = ty + x * sin + y * cos;
-            return new PointF((float)(OriginX + wx * Zoom), (float)(OriginY - wy * Zoom));
+            return new PointF((float)(OriginX + wx * Zoom), (float)(OriginY + wy * Zoom));
         }
 
         public void SetPen(Pen pen)
