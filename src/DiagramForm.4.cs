@@ -7,6 +7,7 @@ using DevExpress.XtraBars.Docking;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
+using static App.Tables.BeamMath;
 
 namespace App.Tables
 {
@@ -151,13 +152,10 @@ namespace App.Tables
         private double factorDeflection = 1;
         /// <summary>Pixels per model unit of the canvas; hides Control.Scale.</summary>
         private new double Scale = 1;
-        private List<XFrame2d.EnvelopeRow> envelopeTable;
-        private List<XFrame2d.EnvelopeRow> shearStr, shearSgn, shearEnvStr, shearEnvSgn, normalStr, normalSgn, momentStr, momentSgn;
         private CombinationType mcombtyp = CombinationType.C_STR;
         private double minNormal, minShear, maxShear;
         private bool bHideLabels;
-        private List<DisplacementEntry> DisplacementList = new List<DisplacementEntry>();
-        private List<XFrame2d.DeltaEntry> mlist_delta;
+        private List<DeltaEntry> mlist_delta;
         private Options TimberLibrary;
         private List<BeamEntry> BeamList = new List<BeamEntry>();
         private MomentCalculator momentCalculator;
@@ -380,17 +378,13 @@ namespace App.Tables
             this.ReportOptions.PageHeaderCheck.Text = Language.GetText(7119);
             this.ReportOptions.NumberingCheck.Text = Language.GetText(7120);
             this.ReportOptions.PageNumbersCheck.Text = Language.GetText(7121);
-            RunAnalysis();
+            ShowResults();
         }
 
-        /// <summary>Analyses the model, lists its result sets on the ribbon and repaints.</summary>
-        private void RunAnalysis()
+        /// <summary>Lists the result sets of the analysed model on the ribbon and repaints.</summary>
+        private void ShowResults()
         {
             resultGroup.ItemLinks.Clear();
-            if (AnalysisModel.INodes.Count > 0 && AnalysisModel.IBeam.Count > 0)
-            {
-                BeamMath.Analyse(AnalysisModel);
-            }
             for (int i = 0; i < AnalysisModel.ICase.Count + AnalysisModel.ICombination.Count; i++)
             {
                 BarCheckItem item = new BarCheckItem();
@@ -417,7 +411,6 @@ namespace App.Tables
             {
                 item.Checked = (int)item.Tag == index;
             }
-            FillDisplacements();
             Canvas.Invalidate();
         }
 
@@ -685,46 +678,12 @@ namespace App.Tables
             }
         }
 
-        /// <summary>The index in INodes of the node numbered nodeNumber, -1 if there is none.</summary>
-        private int Find_Node(int nodeNumber)
-        {
-            for (int i = 0; i < AnalysisModel.INodes.Count; i++)
-            {
-                if (AnalysisModel.INodes[i].m_nr == nodeNumber)
-                {
-                    return i;
-                }
-            }
-            return -1;
-        }
-
-        /// <summary>The row of the beam in the envelope tables (one row per beam, in beam order), -1 if none.</summary>
-        private int Find_IBeam(int beamIndex)
-        {
-            return envelopeTable != null && beamIndex >= 0 && beamIndex < envelopeTable.Count ? beamIndex : -1;
-        }
-
-        private double EnvelopeValue(int beamIndex, SegmentEnd end, DiagramKind kind, double offset, double xBeam)
-        {
-            throw new NotImplementedException();
-        }
-
         private void Brush_Text(double x, double y, string text, StringAlignment alignment, StringAlignment lineAlignment, int mode)
         {
             throw new NotImplementedException();
         }
 
         private void MaxInBrush(double xStart, double xEnd, double xCentroid, double yCentroid, DiagramKind kind)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void GetDelta(int beamNumber, out List<XFrame2d.DeltaEntry> list)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void GetBeamMinMaxDeflection(int beamNumber, int resultCase, int run, out double factor, out double deflection)
         {
             throw new NotImplementedException();
         }
@@ -764,7 +723,7 @@ namespace App.Tables
             throw new NotImplementedException();
         }
 
-        private int FindProfileIndex(object profile)
+        private int FindProfileIndex(int profile)
         {
             throw new NotImplementedException();
         }

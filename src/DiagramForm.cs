@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using static App.Tables.BeamMath;
 
 namespace App.Tables
 {
