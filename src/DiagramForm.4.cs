@@ -556,7 +556,7 @@ namespace App.Tables
 
         /// <summary>
         /// Fits the frame (or the selected beam) into the canvas and the largest value of the chosen
-        /// diagram to a sixth of the frame's size (or to the upper half of the beam view).
+        /// diagram to a sixth of the frame's size (or to half the height of the beam view).
         /// </summary>
         private void FitView(bool root, DiagramKind kind, DiagramSide side, bool results)
         {
@@ -583,7 +583,8 @@ namespace App.Tables
                     maxZ = Math.Max(maxZ, node.m_z);
                 }
                 size = Math.Max(Math.Max(maxX - minX, maxZ - minZ), 1);
-                Scale = Math.Min(width / Math.Max(maxX - minX, size / 100), height / Math.Max(maxZ - minZ, size / 100));
+                // The diagrams may stand out by a sixth of the frame's size on every side.
+                Scale = Math.Min(width / (maxX - minX + size / 3), height / (maxZ - minZ + size / 3));
                 OriginX = Canvas.ClientSize.Width / 2.0 - (minX + maxX) / 2 * Scale;
                 OriginY = Canvas.ClientSize.Height / 2.0 + (minZ + maxZ) / 2 * Scale;
                 Plotter.ViewHeight = 0;
@@ -623,10 +624,12 @@ namespace App.Tables
                         }
                         else
                         {
-                            mcombtyp = envelopeType;
+                            bool str = envelopeType == CombinationType.C_STR;
+                            List<EnvelopeRow> table = kind == DiagramKind.Moment ? (str ? momentStr : momentSgn) : kind == DiagramKind.Normal ? (str ? normalStr : normalSgn)
+                                : kind == DiagramKind.Shear ? (str ? shearStr : shearSgn) : (str ? shearEnvStr : shearEnvSgn);
                             foreach (SegmentEnd end in Enum.GetValues(typeof(SegmentEnd)))
                             {
-                                largest = Math.Max(largest, Math.Abs(EnvelopeValue(b, end, kind, 0, sub.m_sectionA + x)));
+                                largest = Math.Max(largest, Math.Abs(EnvelopeValue(table, b, end, kind, 0, sub.m_sectionA + x)));
                             }
                         }
                     }
@@ -678,14 +681,41 @@ namespace App.Tables
             }
         }
 
+        /// <summary>
+        /// A value label at x along the beam (of the sub-beam being drawn, labelSection) and ordinate y,
+        /// with the current brush; mode 1 (an extremum) also marks its point.
+        /// </summary>
         private void Brush_Text(double x, double y, string text, StringAlignment alignment, StringAlignment lineAlignment, int mode)
         {
-            throw new NotImplementedException();
+            Plotter.SetAlignment(alignment);
+            Plotter.SetLineAlignment(lineAlignment);
+            Plotter.DrawText(x - labelSection, y, text);
+            if (mode == 1)
+            {
+                PointF p = Plotter.ToScreen(x - labelSection, y);
+                Plotter.dc.FillEllipse(Plotter.brushcolor, p.X - 2, p.Y - 2, 4, 4);
+            }
         }
 
+        /// <summary>
+        /// The sign of one region of a normal-force or shear diagram, drawn at its centroid (sub-beam
+        /// coordinates and drawn ordinate) when the region is wide enough on screen.
+        /// </summary>
         private void MaxInBrush(double xStart, double xEnd, double xCentroid, double yCentroid, DiagramKind kind)
         {
-            throw new NotImplementedException();
+            if (Math.Abs(xEnd - xStart) * Scale < 20 || Math.Abs(yCentroid) * Scale < 6)
+            {
+                return;
+            }
+            // Normal force is drawn with its sign flipped, shear as it is.
+            bool positive = kind == DiagramKind.Normal ? yCentroid < 0 : yCentroid > 0;
+            PointF p = Plotter.ToScreen(xCentroid, yCentroid);
+            Pen pen = new Pen(Plotter.pen_graph.Color, 1.5f);
+            Plotter.dc.DrawLine(pen, p.X - 4, p.Y, p.X + 4, p.Y);
+            if (positive)
+            {
+                Plotter.dc.DrawLine(pen, p.X, p.Y - 4, p.X, p.Y + 4);
+            }
         }
 
         private void cebbb59d446ee0814d1abe8f20b3bfa6c(Graphics g, double x, double y, double angle, Brush brush)
