@@ -216,6 +216,12 @@ namespace App.Tables
         {
             InitializeComponent();
             AnalysisModel = CurrentModel = CombinationTable = Structure = model ?? new XFrame2d.IStructure();
+            // The model file is the program's argument (Program hands on only the model).
+            string[] args = Environment.GetCommandLineArgs();
+            if (model != null && args.Length > 1 && System.IO.File.Exists(args[1]))
+            {
+                projectFileName = System.IO.Path.GetFullPath(args[1]);
+            }
             NumericHelpers.Context.AnalysisModel = AnalysisModel;
             TimberLibrary = new Options(Language);
             PrimaryWindow = new ReadoutForm();
