@@ -521,7 +521,7 @@ namespace App.Tables
             }
             DiagramKind kind = diagramKind;
             DiagramSide side = kind == DiagramKind.Deflection ? DiagramSide.Single : kind == DiagramKind.ShearEnvelope ? DiagramSide.Envelope : diagramSide;
-            bool results = AnalysisModel.ICase.Count > 0 && currentCase < BeamMath.ILastCase;
+            bool results = BeamMath.Model == AnalysisModel && AnalysisModel.ICase.Count > 0 && currentCase < BeamMath.ILastCase;
             FitView(root, kind, side, results);
             DrawFrame(root);
             if (!results)
