@@ -84,10 +84,10 @@ namespace App.Tests
                 typeof(DiagramForm).GetMethod("Canvas_Paint", Private).Invoke(form, new object[] { canvas, new PaintEventArgs(g, canvas.ClientRectangle) });
         }
 
-        static double[] At(ISubBeam sub, double x)
+        static double[] At(ISubBeam sub, double x, int lc = 1)
         {
             double m = 0, n = 0, v = 0, r = 0, w = 0;
-            BeamMath.GetBeamResults(sub.ntrigA, 1, 1, ValueKind.Position, ref x, ref m, ref n, ref v, ref r, ref w);
+            BeamMath.GetBeamResults(sub.ntrigA, lc, 1, ValueKind.Position, ref x, ref m, ref n, ref v, ref r, ref w);
             return new[] { m, -n, v, w };
         }
 
@@ -122,6 +122,38 @@ namespace App.Tests
                 for (int i = 1; i < pts.Length - 1; i++)
                     Near(At(subs[k], pts[i].X)[value], pts[i].Y / factor, size);
             }
+        }
+
+        [Fact]
+        public void TheChosenResultSetIsDrawn()
+        {
+            List<BarItem> results = ((DevExpress.XtraBars.Ribbon.RibbonPageGroup)Get("resultGroup")).ItemLinks.ToList();
+            Assert.Equal(model.ICase.Count + model.ICombination.Count, results.Count);
+            results[4].PerformClick();
+            Assert.Equal(4, model.result_combination);
+            Paint();
+            List<Line> lines = plotter.Lines.Where(l => l.Color.ToArgb() == Color.DarkCyan.ToArgb()).ToList();
+            double factor = (double)Get("factorMoment");
+            PointF[] pts = lines[1].Points;
+            for (int i = 1; i < pts.Length - 1; i++)
+                Near(At(SubBeams()[1], pts[i].X, 5)[0], pts[i].Y / factor, pts.Max(p => Math.Abs(p.Y)) / factor);
+        }
+
+        [Fact]
+        public void AnalyticalValuesLabelTheLargestDeflectionAndCheckTheLimitForCharacteristicCombinations()
+        {
+            Click("deflectionItem");
+            Paint();
+            Assert.Empty(plotter.Texts);
+            ((OptionsForm)Get("OptionsForm")).cbAnalyticalValues.Checked = true;
+            Paint();
+            Assert.Equal(SubBeams().Count, plotter.Texts.Count);
+            Assert.All(plotter.Texts, t => Assert.Equal(ResourceStrings.ReadString(80032), t.Item3));
+            int characteristic = model.ICase.Count + model.ICombination.FindIndex(c => c.m_comtype == CombinationType.C_SGN);
+            ((DevExpress.XtraBars.Ribbon.RibbonPageGroup)Get("resultGroup")).ItemLinks[characteristic].PerformClick();
+            Paint();
+            // The timber beam (2) is checked against its limit with creep; the steel columns are not checked.
+            Assert.Equal(new[] { "80032", "80053", "80053", "80032" }, plotter.Texts.Select(t => t.Item3));
         }
 
         [Fact]
