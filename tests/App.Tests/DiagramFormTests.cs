@@ -172,7 +172,7 @@ namespace App.Tests
                 int[] nodes = { subs[k].m_nrA, subs[k].m_nrE };
                 for (int j = 0; j < 2; j++)
                 {
-                    INode node = model.FindNode(nodes[j]);
+                    INode node = model.INodes.Find(n => n.m_nr == nodes[j]);
                     double ux = 0, uz = 0, phi = 0;
                     BeamMath.GetNodeDisplacement(node.m_nr, 1, 1, ref ux, ref uz, ref phi);
                     ends[j] = new PointF((float)(originX + (node.m_x + ux * factor) * scale), (float)(originY - (node.m_z + uz * factor) * scale));
@@ -233,7 +233,7 @@ namespace App.Tests
             Click("shearEnvelopeItem");
             Paint();
             Assert.Empty(plotter.Texts);
-            Assert.NotEmpty(plotter.Lines.Where(l => l.Color.ToArgb() == Color.DarkRed.ToArgb()));
+            Assert.Contains(plotter.Lines, l => l.Color.ToArgb() == Color.DarkRed.ToArgb());
             Click("momentItem");
             Click("labelsItem");
             Paint();
