@@ -7,6 +7,8 @@ namespace XFrame2d
     {
         public int m_nr;
         public string m_name;
+        /// <summary>Load-duration class of the case's loads (EN 1995 kmod).</summary>
+        public App.Tables.Options.MarginSettings m_duration;
         public List<IBeamLoad> m_beamloads = new List<IBeamLoad>();
         public List<INodeLoad> m_nodeloads = new List<INodeLoad>();
     }

@@ -11,6 +11,8 @@ namespace XFrame2d
         public string m_steel;
         public Material_Timber m_timber;
         public double m_E, m_A, m_I;
+        /// <summary>Elastic section modulus (mm³) of the bending checks.</summary>
+        public double m_W;
         /// <summary>The parts of a built-up timber section; null for a plain one.</summary>
         public IProfileModule m_module;
 

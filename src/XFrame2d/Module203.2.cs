@@ -13,11 +13,15 @@ namespace XFrame2d
         public double m_MRd, m_VRd;
         public double m_uc;
 
-        /// <summary>Utilisation of the current design forces: moments (Moment), or moments and shears.</summary>
+        /// <summary>
+        /// Checks the current design moments and shears against MRd and VRd; m_uc keeps the largest
+        /// utilisation since it was cleared (the caller loads the stored sets one after the other).
+        /// </summary>
         public void RunCheck(ModuleCheckKind kind)
         {
-            m_uc = m_MRd > 0 ? Math.Max(Math.Abs(m_MEdr), Math.Abs(m_MEdl)) / m_MRd : 0;
-            if (kind != ModuleCheckKind.Moment && m_VRd > 0)
+            if (m_MRd > 0)
+                m_uc = Math.Max(m_uc, Math.Max(Math.Abs(m_MEdr), Math.Abs(m_MEdl)) / m_MRd);
+            if (m_VRd > 0)
                 m_uc = Math.Max(m_uc, Math.Max(Math.Abs(m_VEdr), Math.Abs(m_VEdl)) / m_VRd);
         }
     }
