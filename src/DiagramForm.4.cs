@@ -50,19 +50,6 @@ namespace App.Tables
         public double SigmaXEd;
     }
 
-    public class MomentCalculator
-    {
-        public MomentSolver Solver = new MomentSolver();
-
-        public class MomentSolver
-        {
-            public void Prepare(XFrame2d.IMoment moment)
-            {
-                throw new NotImplementedException();
-            }
-        }
-    }
-
     /// <summary>A small tool window showing one measured value.</summary>
     public class ReadoutForm : XtraForm
     {
@@ -218,6 +205,7 @@ namespace App.Tables
             AnalysisModel = CurrentModel = CombinationTable = Structure = model ?? new XFrame2d.IStructure();
             NumericHelpers.Context.AnalysisModel = AnalysisModel;
             TimberLibrary = new Options(Language);
+            InitializeReport();
             PrimaryWindow = new ReadoutForm();
             SecondaryWindow = new ReadoutForm();
             TertiaryWindow = new ReadoutForm();
@@ -724,51 +712,6 @@ namespace App.Tables
         }
 
         private void cae4aa2c2d0198b78d44b075418034811(Graphics g, Pen pen, double x, double y, double angle)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void CommitEdits()
-        {
-            throw new NotImplementedException();
-        }
-
-        private void PrepareReport()
-        {
-            throw new NotImplementedException();
-        }
-
-        private string GetCheckName(SteelCheckKind kind)
-        {
-            throw new NotImplementedException();
-        }
-
-        private string RegionName(int regionNr)
-        {
-            throw new NotImplementedException();
-        }
-
-        private List<double> MaxEdgeTensionStressInterval(int beamIndex, LoadDirection direction)
-        {
-            throw new NotImplementedException();
-        }
-
-        private int FindProfileIndex(int profile)
-        {
-            throw new NotImplementedException();
-        }
-
-        private Options.MarginSettings GetLoadDuration(int regionNr)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void ResetNodeResults(int nodeIndex)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void CopyHtmlReport(string source, string destination)
         {
             throw new NotImplementedException();
         }
