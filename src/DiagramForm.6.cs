@@ -178,7 +178,7 @@ namespace App.Tables
         /// <summary>Ends the edit in progress, so that the report reads the value typed.</summary>
         private void CommitEdits()
         {
-            Validate();
+            ValidateChildren();
         }
 
         /// <summary>The page headers repeat the report's title line.</summary>
