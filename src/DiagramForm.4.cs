@@ -203,6 +203,12 @@ namespace App.Tables
         {
             InitializeComponent();
             AnalysisModel = CurrentModel = CombinationTable = Structure = model ?? new XFrame2d.IStructure();
+            // The model file is the program's argument (Program hands on only the model).
+            string[] args = Environment.GetCommandLineArgs();
+            if (model != null && args.Length > 1 && System.IO.File.Exists(args[1]))
+            {
+                projectFileName = System.IO.Path.GetFullPath(args[1]);
+            }
             NumericHelpers.Context.AnalysisModel = AnalysisModel;
             TimberLibrary = new Options(Language);
             InitializeReport();
@@ -503,7 +509,7 @@ namespace App.Tables
             }
             DiagramKind kind = diagramKind;
             DiagramSide side = kind == DiagramKind.Deflection ? DiagramSide.Single : kind == DiagramKind.ShearEnvelope ? DiagramSide.Envelope : diagramSide;
-            bool results = AnalysisModel.ICase.Count > 0 && currentCase < BeamMath.ILastCase;
+            bool results = BeamMath.Model == AnalysisModel && AnalysisModel.ICase.Count > 0 && currentCase < BeamMath.ILastCase;
             FitView(root, kind, side, results);
             DrawFrame(root);
             if (!results)
