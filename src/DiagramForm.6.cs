@@ -35,7 +35,7 @@ namespace App.Tables
         /// <summary>Index in INodes of the node clicked on, -1 for none; a selected node is reported instead of the selected beam.</summary>
         private int selectedNode = -1;
 
-        /// <summary>The report commands on the ribbon, node selection, the project's file name and the beam checks.</summary>
+        /// <summary>The report commands on the ribbon, node selection and the beam checks.</summary>
         private void InitializeReport()
         {
             reportRibbonPage = new RibbonPage(Language.GetText(7150));
@@ -53,11 +53,6 @@ namespace App.Tables
             reportRibbonPage.Groups.Add(reportGroup);
             this.Ribbon.Pages.Add(reportRibbonPage);
             this.Canvas.MouseDown += new MouseEventHandler(this.ReportCanvas_MouseDown);
-            string[] args = Environment.GetCommandLineArgs();
-            if (args.Length > 1 && File.Exists(args[1]))
-            {
-                projectFileName = Path.GetFullPath(args[1]);
-            }
             FillBeamList();
         }
 
