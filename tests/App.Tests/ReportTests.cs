@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using App.Tables;
+using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.Drawing;
 using EN1993Library;
@@ -46,9 +47,14 @@ namespace App.Tests
             get { return (List<BeamEntry>)Get("BeamList"); }
         }
 
-        /// <summary>The pages of BuildReport's print preview of a beam or node, taken while the preview is open.</summary>
+        /// <summary>
+        /// The pages of the print preview the ribbon's first report command shows for the selected beam or
+        /// node (a selected node goes first), taken while the preview is open.
+        /// </summary>
         List<Page> Preview(int beamIndex, int nodeIndex)
         {
+            typeof(DiagramForm).GetField("selectedBeam", Private).SetValue(form, beamIndex);
+            typeof(DiagramForm).GetField("selectedNode", Private).SetValue(form, nodeIndex);
             List<Page> pages = null;
             using (Timer timer = new Timer { Interval = 50 })
             {
@@ -63,7 +69,7 @@ namespace App.Tests
                     preview.Close();
                 };
                 timer.Start();
-                typeof(DiagramForm).GetMethod("BuildReport", Private).Invoke(form, new object[] { ReportAction.PrintPreview, beamIndex, nodeIndex });
+                ((RibbonPageGroup)Get("reportGroup")).ItemLinks[0].PerformClick();
             }
             return pages;
         }
@@ -163,7 +169,7 @@ namespace App.Tests
             Module203 module = model.IMoment[model.INodes[1].m_connection_nr].m_module;
             module.m_uc = 7;
 
-            Preview(-1, 1);
+            Preview(2, 1);
 
             double expected = 0;
             for (int i = 0; i < 2; i++)
