@@ -41,7 +41,16 @@ namespace App.Tables
             this.MinimizeBox = false;
             this.ShowInTaskbar = false;
             this.StartPosition = FormStartPosition.CenterParent;
+            this.Load += new System.EventHandler(this.BeamEditorForm_Load);
             this.ResumeLayout(false);
+        }
+
+        /// <summary>The beam's group is edited with the beam; the buttons get the language's captions.</summary>
+        private void BeamEditorForm_Load(object sender, System.EventArgs e)
+        {
+            beamGroup = Beam.m_group;
+            OkButton.Text = documentModel.Language.GetText(420);
+            CancelButton.Text = documentModel.Language.GetText(419);
         }
     }
 

@@ -216,6 +216,7 @@ namespace App.Tables
             SecondaryWindow = new ReadoutForm();
             TertiaryWindow = new ReadoutForm();
             ReadoutWindow = new ReadoutForm();
+            InitializeTools();
         }
 
         private MessageResources StringTable
@@ -710,16 +711,6 @@ namespace App.Tables
             {
                 Plotter.dc.DrawLine(pen, p.X, p.Y - 4, p.X, p.Y + 4);
             }
-        }
-
-        private void cebbb59d446ee0814d1abe8f20b3bfa6c(Graphics g, double x, double y, double angle, Brush brush)
-        {
-            throw new NotImplementedException();
-        }
-
-        private void cae4aa2c2d0198b78d44b075418034811(Graphics g, Pen pen, double x, double y, double angle)
-        {
-            throw new NotImplementedException();
         }
     }
 }
