@@ -16,6 +16,10 @@ namespace App.Tables
         private bool pointSet;
         /// <summary>Whether the start point lies on a node.</summary>
         private bool pointOnNode;
+        /// <summary>The model point under the cursor (snapped like the start point) and its node, once the mouse has moved.</summary>
+        private bool cursorSet;
+        private double cursorX, cursorY;
+        private int cursorNode = -1;
         /// <summary>How far the dimension guide stands beside the measured line, in pixels.</summary>
         private double GuideOffset = 20;
         private RibbonPageGroup toolGroup;
@@ -98,6 +102,7 @@ namespace App.Tables
             }
             pointOnNode = ModelPoint(e.X, e.Y, out PointX, out PointY) != -1;
             pointSet = true;
+            cursorSet = false;
             // The first move after a new start point always shows the readouts.
             LastX = LastY = double.MaxValue;
             PrimaryWindow.Hide();
@@ -106,17 +111,47 @@ namespace App.Tables
             Canvas.Invalidate();
         }
 
-        /// <summary>Redraws the canvas, then the tool's overlay from the start point to the cursor.</summary>
+        /// <summary>Keeps the cursor's place relative to the start point and repaints; the overlay follows the repaint.</summary>
         private void Tool_MouseMove(object sender, MouseEventArgs e)
         {
             if (tool == MeasureTool.None || !pointSet)
             {
                 return;
             }
-            double x, y;
-            int node = ModelPoint(e.X, e.Y, out x, out y);
-            double dx = x - PointX, dy = y - PointY;
-            Canvas.Refresh();
+            cursorNode = ModelPoint(e.X, e.Y, out cursorX, out cursorY);
+            cursorSet = true;
+            Canvas.Invalidate();
+        }
+
+        /// <summary>
+        /// The ruler's axes belong to the picture, so they are drawn with it; the overlay is drawn straight onto
+        /// the canvas once the repaint is on the screen.
+        /// </summary>
+        private void Tool_Paint(object sender, PaintEventArgs e)
+        {
+            if (tool == MeasureTool.None || !pointSet || AnalysisModel.INodes.Count == 0)
+            {
+                return;
+            }
+            if (tool == MeasureTool.Ruler)
+            {
+                Plotter.dc = e.Graphics;
+                DrawAxes();
+            }
+            if (cursorSet)
+            {
+                BeginInvoke(new MethodInvoker(this.DrawOverlay));
+            }
+        }
+
+        /// <summary>The tool's overlay from the start point to the cursor.</summary>
+        private void DrawOverlay()
+        {
+            if (tool == MeasureTool.None || !pointSet || !cursorSet)
+            {
+                return;
+            }
+            double dx = cursorX - PointX, dy = cursorY - PointY;
             if (tool == MeasureTool.Ruler)
             {
                 DrawTick(Brushes.RoyalBlue, dx);
@@ -132,19 +167,9 @@ namespace App.Tables
                 DrawAngleGuide(GuideOffset, dx, dy);
             }
             DrawMarker((float)PointX, (float)PointY, pointOnNode ? MarkerShape.Rectangle2 : MarkerShape.Cross);
-            if (node != -1)
+            if (cursorNode != -1)
             {
-                DrawMarker((float)x, (float)y, MarkerShape.GradientSquare);
-            }
-        }
-
-        /// <summary>The ruler's axes belong to the picture, so they are drawn with it.</summary>
-        private void Tool_Paint(object sender, PaintEventArgs e)
-        {
-            if (tool == MeasureTool.Ruler && pointSet && AnalysisModel.INodes.Count > 0)
-            {
-                Plotter.dc = e.Graphics;
-                DrawAxes();
+                DrawMarker((float)cursorX, (float)cursorY, MarkerShape.GradientSquare);
             }
         }
 
