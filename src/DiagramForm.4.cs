@@ -602,11 +602,17 @@ namespace App.Tables
             {
                 double largest = LargestValue(root, kind, side);
                 double target = size / 6;
+                if (root && kind == DiagramKind.Deflection)
+                {
+                    // The beam view turns each sub-beam by the tilt of its chord and keeps its length,
+                    // so the sub-beams join only while the tilt stays small.
+                    target /= 4;
+                }
                 factorMoment = factorNormal = factorShear = factorDeflection = largest > 1e-9 ? target / largest : 1;
             }
         }
 
-        /// <summary>The largest absolute value of the diagram over the beams shown (node displacements included for deflection).</summary>
+        /// <summary>The largest absolute value of the diagram over the beams shown (for deflection, with the largest end displacement).</summary>
         private double LargestValue(bool root, DiagramKind kind, DiagramSide side)
         {
             double largest = 0;
@@ -641,15 +647,27 @@ namespace App.Tables
                     }
                 }
             }
+            double ends = 0;
             if (kind == DiagramKind.Deflection && !root)
             {
                 foreach (XFrame2d.INode node in AnalysisModel.INodes)
                 {
                     double ux = 0, uz = 0, phi = 0;
                     BeamMath.GetNodeDisplacement(node.m_nr, currentCase + 1, AnalysisModel.result_combination_run, ref ux, ref uz, ref phi);
-                    largest = Math.Max(largest, Math.Max(Math.Abs(ux), Math.Abs(uz)));
+                    ends = Math.Max(ends, Math.Max(Math.Abs(ux), Math.Abs(uz)));
                 }
             }
+            else if (kind == DiagramKind.Deflection)
+            {
+                foreach (XFrame2d.ISubBeam sub in AnalysisModel.IBeam[selectedBeam].m_subbeam)
+                {
+                    double uxA = 0, uzA = 0, rotA = 0, uxE = 0, uzE = 0, rotE = 0;
+                    BeamMath.GetBeamEndDisplacement(sub.ntrigA, currentCase + 1, AnalysisModel.result_combination_run, ref uxA, ref uzA, ref rotA, ref uxE, ref uzE, ref rotE);
+                    ends = Math.Max(ends, Math.Max(Math.Abs(uzA), Math.Abs(uzE)));
+                }
+            }
+            // The deflection line stands on the displaced ends.
+            largest += ends;
             return largest;
         }
 
