@@ -27,8 +27,9 @@ namespace LibraryExample
             Console.WriteLine(Invariant($"Timber C24: fm,k {timber.m_fmk} MPa, rho_k {timber.m_rho_k} kg/m3"));
 
             var fire = new CurveTable(messages);
-            double temperature = fire.ComputeProfile(CurveTable.Level.Band02, 50, 50);
-            Console.WriteLine(Invariant($"Fire, {fire.DescribeLevel(CurveTable.Level.Band02)}: {temperature:0} C at x 50 mm, y 50 mm"));
+            CurveTable.Level level = CurveTable.Level.Band02;
+            double temperature = fire.ComputeProfile(level, 50, 50);
+            Console.WriteLine(Invariant($"Fire, section {fire.GetWidth(level)} x {fire.GetHeight(level)} mm, R{fire.GetDays(level)}: {temperature:0} C at x 50 mm, y 50 mm"));
 
             if (args.Contains("--dialogs"))
             {

@@ -146,6 +146,7 @@ namespace App.Tests
             Assert.Contains("largest bar 16 mm", text);
             Assert.Contains("pressure 0.9375 kN/m2", text);
             Assert.Contains("fm,k 24 MPa, rho_k 350 kg/m3", text);
+            Assert.Contains("160 x 300 mm, R30: 189 C", text);
         }
     }
 }
