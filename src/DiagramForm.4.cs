@@ -526,6 +526,12 @@ namespace App.Tables
                 {
                     continue;
                 }
+                if (AnalysisModel.IBeam[b].IsTimber)
+                {
+                    // kdef of the beam's product and service class, for the creep part of the deflection check.
+                    XFrame2d.IProfile timber = AnalysisModel.IProfile[FindProfileIndex(AnalysisModel.IBeam[b].m_prof)];
+                    NumericHelpers.Context.timber_parameters.kdef = TimberLibrary.GetKdef(EN1995Library.EN1995_CalcChecks.Product(timber.m_timber.m_grade), timber.m_timber.m_klimaatklasse);
+                }
                 for (int s = 0; s < AnalysisModel.IBeam[b].m_subbeam.Count; s++)
                 {
                     labelSection = AnalysisModel.IBeam[b].m_subbeam[s].m_sectionA;
