@@ -22,6 +22,7 @@ namespace App.Tables
         private int cursorNode = -1;
         /// <summary>How far the dimension guide stands beside the measured line, in pixels.</summary>
         private double GuideOffset = 20;
+        private NegateValueForm nodeDialog;
         private RibbonPageGroup toolGroup;
         private BarCheckItem measureItem, dimensionItem, rulerItem;
 
@@ -48,6 +49,15 @@ namespace App.Tables
             Canvas.MouseMove += new MouseEventHandler(this.Tool_MouseMove);
             Canvas.Paint += new PaintEventHandler(this.Tool_Paint);
             Canvas.MouseDoubleClick += new MouseEventHandler(this.Canvas_MouseDoubleClick);
+            Disposed += new EventHandler(this.Tools_Disposed);
+        }
+
+        private void Tools_Disposed(object sender, EventArgs e)
+        {
+            foreach (Form window in new Form[] { PrimaryWindow, SecondaryWindow, TertiaryWindow, ReadoutWindow, nodeDialog })
+            {
+                window?.Dispose();
+            }
         }
 
         /// <summary>Chooses a tool, or leaves it when its item is clicked again; either way what the last tool drew goes.</summary>
@@ -210,23 +220,22 @@ namespace App.Tables
             XFrame2d.ICase loadCase = AnalysisModel.ICase[currentCase];
             int nr = AnalysisModel.INodes[nodeIndex].m_nr;
             XFrame2d.INodeLoad load = loadCase.m_nodeloads.Find(l => l.m_node == nr);
-            using (NegateValueForm dialog = new NegateValueForm(this))
+            // One dialog for the window's lifetime, so it opens again where it was closed.
+            nodeDialog = nodeDialog ?? new NegateValueForm(this);
+            nodeDialog.NodeIndex = nodeIndex;
+            nodeDialog.FirstValue = load == null ? 0 : load.m_Fx;
+            nodeDialog.SecondValue = load == null ? 0 : load.m_Fz;
+            if (nodeDialog.ShowDialog(this) != DialogResult.OK)
             {
-                dialog.NodeIndex = nodeIndex;
-                dialog.FirstValue = load == null ? 0 : load.m_Fx;
-                dialog.SecondValue = load == null ? 0 : load.m_Fz;
-                if (dialog.ShowDialog(this) != DialogResult.OK)
-                {
-                    return;
-                }
-                if (load == null)
-                {
-                    load = new XFrame2d.INodeLoad { m_node = nr };
-                    loadCase.m_nodeloads.Add(load);
-                }
-                load.m_Fx = dialog.FirstValue;
-                load.m_Fz = dialog.SecondValue;
+                return;
             }
+            if (load == null)
+            {
+                load = new XFrame2d.INodeLoad { m_node = nr };
+                loadCase.m_nodeloads.Add(load);
+            }
+            load.m_Fx = nodeDialog.FirstValue;
+            load.m_Fz = nodeDialog.SecondValue;
             BeamMath.Analyse(AnalysisModel);
             FillBeamList();
             Canvas.Invalidate();
