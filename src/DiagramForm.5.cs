@@ -69,10 +69,15 @@ namespace App.Tables
                 item.Checked = item.Checked && item == e.Item;
             }
             pointSet = false;
+            HideReadouts();
+            Canvas.Invalidate();
+        }
+
+        private void HideReadouts()
+        {
             PrimaryWindow.Hide();
             SecondaryWindow.Hide();
             TertiaryWindow.Hide();
-            Canvas.Invalidate();
         }
 
         /// <summary>The model point (x, z) under a canvas pixel; in the frame view a node within 8 pixels gives its index and position.</summary>
@@ -115,13 +120,11 @@ namespace App.Tables
             cursorSet = false;
             // The first move after a new start point always shows the readouts.
             LastX = LastY = double.MaxValue;
-            PrimaryWindow.Hide();
-            SecondaryWindow.Hide();
-            TertiaryWindow.Hide();
+            HideReadouts();
             Canvas.Invalidate();
         }
 
-        /// <summary>Keeps the cursor's place relative to the start point and repaints; the overlay follows the repaint.</summary>
+        /// <summary>Keeps the model point under the cursor and repaints; the overlay follows the repaint.</summary>
         private void Tool_MouseMove(object sender, MouseEventArgs e)
         {
             if (tool == MeasureTool.None || !pointSet)
