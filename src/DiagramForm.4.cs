@@ -131,7 +131,7 @@ namespace App.Tables
         private XFrame2d.IStructure CombinationTable;
         private XFrame2d.IStructure CurrentModel;
         public XFrame2d.IStructure Structure;
-        public MessageResources Language = new MessageResources();
+        public MessageResources Language = AppState.Session.Language;
         private Plotter Plotter = new Plotter();
         private double factorMoment = 1;
         private double factorNormal = 1;
