@@ -4,7 +4,7 @@ using XFrame2d;
 
 namespace App.Tables
 {
-    /// <summary>The largest deflection of a beam relative to the chord of its displaced ends (f, upwards, at x) and that chord there (dz), in mm.</summary>
+    /// <summary>The largest deflection of a beam relative to the chord of its displaced ends (f, upwards, at x) and that chord there over the chord of its sub-beam (dz), in mm.</summary>
     public class DisplacementEntry
     {
         public int ibeam;
@@ -200,14 +200,14 @@ namespace App.Tables
                         {
                             double n, v, m, r, w;
                             Evaluate(sub.ntrigA, lc, x, out n, out v, out m, out r, out w);
-                            double chord = vA + (vE - vA) * (sub.m_sectionA + x - first.m_sectionA) / length;
-                            double f = u[1] + (u[4] - u[1]) * x / L - w - chord;
+                            double chord = vA + (vE - vA) * (sub.m_sectionA + x - first.m_sectionA) / length, subChord = u[1] + (u[4] - u[1]) * x / L;
+                            double f = subChord - w - chord;
                             if (Math.Abs(f) > entry.amount)
                             {
                                 entry.amount = Math.Abs(f);
                                 entry.f = f;
                                 entry.x = sub.m_sectionA + x;
-                                entry.dz = chord;
+                                entry.dz = chord - subChord;
                                 axial = u[0] + (u[3] - u[0]) * x / L;
                             }
                         }

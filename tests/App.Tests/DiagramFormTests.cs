@@ -149,6 +149,10 @@ namespace App.Tests
             Paint();
             Assert.Equal(SubBeams().Count, plotter.Texts.Count);
             Assert.All(plotter.Texts, t => Assert.Equal(ResourceStrings.ReadString(80032), t.Item3));
+            // Each label stands on the deflection line of its sub-beam.
+            double factor = (double)Get("factorDeflection");
+            for (int k = 0; k < SubBeams().Count; k++)
+                Near(At(SubBeams()[k], plotter.Texts[k].Item1)[3] * factor, plotter.Texts[k].Item2, 100 * factor);
             int characteristic = model.ICase.Count + model.ICombination.FindIndex(c => c.m_comtype == CombinationType.C_SGN);
             ((DevExpress.XtraBars.Ribbon.RibbonPageGroup)Get("resultGroup")).ItemLinks[characteristic].PerformClick();
             Paint();
