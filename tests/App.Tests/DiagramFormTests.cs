@@ -158,8 +158,8 @@ namespace App.Tests
             Paint();
             // The timber beam (2) is checked against its limit with creep; the steel columns are not checked.
             Assert.Equal(new[] { "80032", "80053", "80053", "80032" }, plotter.Texts.Select(t => t.Item3));
-            // Its creep part takes kdef of glued laminated timber in service class 1 (EN 1995-1-1 Table 3.2).
-            Assert.Equal(0.6, NumericHelpers.Context.timber_parameters.kdef);
+            // Its creep part takes kdef of glued laminated timber in service class 2 (EN 1995-1-1 Table 3.2).
+            Assert.Equal(0.8, NumericHelpers.Context.timber_parameters.kdef);
         }
 
         [Fact]

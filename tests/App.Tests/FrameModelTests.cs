@@ -47,7 +47,7 @@ namespace App.Tests
             Assert.Same(model, NumericHelpers.Context.AnalysisModel);
             Assert.Equal(5, model.INodes.Count);
             Assert.True(model.IBeam[0].IsSteel && model.IBeam[1].IsTimber);
-            Assert.Equal(Options.BorderStyle.Low, model.IProfile[1].m_timber.m_klimaatklasse);
+            Assert.Equal(Options.BorderStyle.Mid, model.IProfile[1].m_timber.m_klimaatklasse);
             Assert.Equal(model.ICase.Count + model.ICombination.Count, BeamMath.ILastCase);
             Assert.Equal(3000, model.IBeam[1].m_subbeam[1].m_sectionA);
             Module203 connection = model.IMoment[model.INodes[1].m_connection_nr].m_module;
