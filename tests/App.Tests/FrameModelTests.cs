@@ -11,7 +11,7 @@ namespace App.Tests
     {
         const double E = 210000, I = 1e8;
 
-        static string ExampleFile()
+        internal static string ExampleFile()
         {
             DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             while (!File.Exists(Path.Combine(dir.FullName, "examples", "portal-frame.json")))
