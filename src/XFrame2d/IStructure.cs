@@ -34,7 +34,7 @@ namespace XFrame2d
             return model;
         }
 
-        public INode FindNode(int nr)
+        INode FindNode(int nr)
         {
             INode node = INodes.Find(n => n.m_nr == nr);
             if (node == null)
