@@ -46,18 +46,19 @@ namespace App.Tables
         static List<DisplacementEntry> cachedDisplacements;
         static List<double> cachedAxial;
 
-        /// <summary>Sample positions along a sub-beam: ends, load limits and about 20 steps.</summary>
-        static List<double> Samples(int sub, int lc)
+        /// <summary>Sample positions along a sub-beam: ends, the load limits of every load case and about 20 steps.</summary>
+        static List<double> Samples(int sub)
         {
             double L = elements[sub].L;
             List<double> xs = new List<double>();
             for (int i = 0; i <= 20; i++)
                 xs.Add(L * i / 20);
-            foreach (LoadEntry le in loads[lc - 1][sub])
-            {
-                xs.Add(le.x0);
-                xs.Add(le.x1);
-            }
+            for (int c = 0; c < Model.ICase.Count; c++)
+                foreach (LoadEntry le in loads[c][sub])
+                {
+                    xs.Add(le.x0);
+                    xs.Add(le.x1);
+                }
             xs.Sort();
             return xs;
         }
@@ -79,7 +80,7 @@ namespace App.Tables
                     EnvelopeRow[] rows = { new EnvelopeRow(), new EnvelopeRow(), new EnvelopeRow() };
                     if (sets.Count > 0)
                         foreach (ISubBeam sub in beam.m_subbeam)
-                            foreach (double x in Samples(sub.ntrigA, sets[0]))
+                            foreach (double x in Samples(sub.ntrigA))
                             {
                                 double[] max = { double.MinValue, double.MinValue, double.MinValue };
                                 double[] min = { double.MaxValue, double.MaxValue, double.MaxValue };
@@ -196,7 +197,7 @@ namespace App.Tables
                     {
                         double L = elements[sub.ntrigA].L;
                         double[] u = Local(elements[sub.ntrigA], displacements[lc - 1]);
-                        foreach (double x in Samples(sub.ntrigA, lc))
+                        foreach (double x in Samples(sub.ntrigA))
                         {
                             double n, v, m, r, w;
                             Evaluate(sub.ntrigA, lc, x, out n, out v, out m, out r, out w);

@@ -148,6 +148,19 @@ namespace App.Tests
         }
 
         [Fact]
+        public void EnvelopePeakLiesUnderAPointLoadOfAnyCombination()
+        {
+            double L = 6000, P = 1000;
+            IStructure m = Beam(L, false, true);
+            m.ICase.Add(new ICase { m_nr = 2, m_beamloads = { new IBeamLoad { m_beam = 1, m_x0 = 1000, m_P = P } } });
+            m.ICombination.Add(new ICombination { m_nr = 1, m_comtype = CombinationType.C_STR, m_factors = { 1, 0 } });
+            m.ICombination.Add(new ICombination { m_nr = 2, m_comtype = CombinationType.C_STR, m_factors = { 1, 1 } });
+            BeamMath.Analyse(m);
+            Assert.Equal(P * 1000 * 5000 / L, BeamMath.momentStr[0].extreme[(int)SegmentEnd.Max], 6);
+            Assert.Equal(1000, BeamMath.momentStr[0].x_extreme[(int)SegmentEnd.Max], 6);
+        }
+
+        [Fact]
         public void Start2FindsAnInteriorExtremumOnlyWhereThereIsOne()
         {
             double L = 6000, x = 0, m = 0, n = 0, v = 0, r = 0, w = 0;
