@@ -67,17 +67,8 @@ namespace App.Tables
             {
                 return;
             }
-            selectedNode = -1;
-            double best = 8;
-            for (int n = 0; n < AnalysisModel.INodes.Count; n++)
-            {
-                double d = Geometry.Distance(e.X, e.Y, OriginX + AnalysisModel.INodes[n].m_x * Scale, OriginY - AnalysisModel.INodes[n].m_z * Scale);
-                if (d < best)
-                {
-                    best = d;
-                    selectedNode = n;
-                }
-            }
+            double x, y;
+            selectedNode = ModelPoint(e.X, e.Y, out x, out y);
         }
 
         /// <summary>
@@ -115,7 +106,7 @@ namespace App.Tables
                     double fd, kmod = 0, gammaM = 0, fy = 0;
                     if (beam.IsSteel)
                     {
-                        fy = double.Parse(new string(prof.m_steel.Where(char.IsDigit).ToArray()));
+                        fy = double.Parse(new string(prof.m_steel.SkipWhile(ch => !char.IsDigit(ch)).TakeWhile(char.IsDigit).ToArray()));
                         fd = fy / EN1993_CalcCheck.GammaM0;
                     }
                     else
@@ -204,11 +195,11 @@ namespace App.Tables
             List<EnvelopePoint> points = BeamMath.momentStr[beamIndex].points[(int)(direction == LoadDirection.Positive ? SegmentEnd.Max : SegmentEnd.Min)];
             for (int i = 0; i < points.Count; i++)
             {
-                if (i > 0 && i < points.Count - 1 && points[i - 1].y * points[i].y < 0)
+                if (i > 0 && points[i - 1].y * points[i].y < 0)
                 {
                     bounds.Add(points[i - 1].x + (points[i].x - points[i - 1].x) * points[i - 1].y / (points[i - 1].y - points[i].y));
                 }
-                else if (i == 0 || i == points.Count - 1)
+                if (i == 0 || i == points.Count - 1)
                 {
                     bounds.Add(points[i].x);
                 }

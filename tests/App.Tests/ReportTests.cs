@@ -127,6 +127,17 @@ namespace App.Tests
             Assert.Equal(Color.DarkGreen, verdict.ForeColor);
         }
 
+        [Fact]
+        public void SteelCheckTakesFyFromTheGradesNumberBeforeItsQuality()
+        {
+            double s235 = BeamList[0].Checks[0].SteelCheck.m_uc;
+            model.IProfile[0].m_steel = "S355J2";
+
+            typeof(DiagramForm).GetMethod("FillBeamList", Private).Invoke(form, null);
+
+            Assert.Equal(s235 * 235 / 355, BeamList[0].Checks[0].SteelCheck.m_uc, 9);
+        }
+
         [Theory]
         [InlineData(0.95, 0, 1, KnownColor.RoyalBlue)]
         [InlineData(1.0, 0.2, 1, KnownColor.Red)]
