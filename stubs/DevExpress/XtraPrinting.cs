@@ -52,13 +52,6 @@ namespace DevExpress.XtraPrinting
 		}
 	}
 
-	public class ImageBrick : Brick
-	{
-		public Image Image;
-
-		public override void Draw(Graphics g) { g.DrawImage(Image, Rect); }
-	}
-
 	/// <summary>One page: its bricks in drawing order.</summary>
 	public class Page
 	{
@@ -84,13 +77,6 @@ namespace DevExpress.XtraPrinting
 		{
 			return Add(new TextBrick { Text = text, Font = Font, ForeColor = foreColor, Rect = rect });
 		}
-
-		public LineBrick DrawLine(PointF p1, PointF p2, Color foreColor, float width)
-		{
-			return Add(new LineBrick { Rect = RectangleF.FromLTRB(p1.X, p1.Y, p2.X, p2.Y), ForeColor = foreColor, Width = width });
-		}
-
-		public ImageBrick DrawImage(Image image, RectangleF rect) { return Add(new ImageBrick { Image = image, Rect = rect }); }
 
 		/// <summary>Size of text in the current Font (1/100 inch), wrapped at width if width &gt; 0.</summary>
 		public SizeF MeasureString(string text, float width = 0)
@@ -152,9 +138,6 @@ namespace DevExpress.XtraPrinting
 			Pages.Add(next);
 		}
 
-		/// <summary>Removes all pages and starts an empty one.</summary>
-		public void ClearContent() { Pages.Clear(); Pages.Add(new Page()); }
-
 		/// <summary>A PrintDocument that draws the pages, each with the watermark behind or in front.</summary>
 		public PrintDocument CreatePrintDocument()
 		{
@@ -195,14 +178,6 @@ namespace DevExpress.XtraPrinting
 				RenderPage(g, index);
 			}
 			return image;
-		}
-
-		public void ShowPreviewDialog() { PreviewFormEx.ShowDialog(); }
-
-		/// <summary>Prints all pages on the default printer.</summary>
-		public void Print()
-		{
-			using (PrintDocument doc = CreatePrintDocument()) doc.Print();
 		}
 
 		/// <summary>The text of a page, line by line (text bricks grouped by top, left to right).</summary>
@@ -255,7 +230,7 @@ namespace DevExpress.XtraPrinting
 			File.WriteAllText(path, sb.Append("</body></html>\n").ToString(), Encoding.UTF8);
 		}
 
-		/// <summary>Writes the pages as PDF (PDFsharp, content uncompressed): text runs, lines and images at their places, and the watermark.</summary>
+		/// <summary>Writes the pages as PDF (PDFsharp, content uncompressed): text runs and lines at their places, and the watermark.</summary>
 		public void ExportToPdf(string path)
 		{
 			if (GlobalFontSettings.FontResolver == null) GlobalFontSettings.FontResolver = new FontFiles();
@@ -289,16 +264,8 @@ namespace DevExpress.XtraPrinting
 							var x = new XRect(r.X * 0.72, r.Y * 0.72, Math.Abs(r.Width) * 0.72, Math.Abs(r.Height) * 0.72);
 							var t = b as TextBrick;
 							var l = b as LineBrick;
-							var i = b as ImageBrick;
 							if (t != null) g.DrawString(t.Text, font(t.Font), new XSolidBrush(color(t.ForeColor)), x, XStringFormats.TopLeft);
 							else if (l != null) g.DrawLine(new XPen(color(l.ForeColor), l.Width * 0.72), r.Left * 0.72, r.Top * 0.72, r.Right * 0.72, r.Bottom * 0.72);
-							else if (i != null)
-								using (var png = new MemoryStream())
-								{
-									i.Image.Save(png, System.Drawing.Imaging.ImageFormat.Png);
-									png.Position = 0;
-									g.DrawImage(XImage.FromStream(png), x);
-								}
 						}
 						if (!Watermark.ShowBehind) watermark();
 					}
