@@ -13,7 +13,7 @@ namespace DevExpress.Utils
 		public AppearanceObject() { Options = new AppearanceOptions(this); }
 
 		/// <summary>Raised when a value or a Use* flag changes.</summary>
-		public event EventHandler Changed;
+		internal event EventHandler Changed;
 		public Font Font { get { return font; } set { font = value; OnChanged(); } }
 		public Color BackColor { get { return backColor; } set { backColor = value; OnChanged(); } }
 		public AppearanceOptions Options { get; }

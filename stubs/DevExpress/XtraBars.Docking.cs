@@ -24,19 +24,15 @@ namespace DevExpress.XtraBars.Docking
 			}
 		}
 
-		/// <summary>Visible shows the panel, Hidden hides it, AutoHide shows it collapsed to a thin strip.</summary>
+		/// <summary>Visible shows the panel, Hidden hides it.</summary>
 		public DockVisibility Visibility
 		{
 			get { return visibility; }
 			set
 			{
-				if (visibility == DockVisibility.AutoHide && value != DockVisibility.AutoHide) Width = expandedWidth;
-				if (value == DockVisibility.AutoHide && visibility != DockVisibility.AutoHide) { expandedWidth = Width; Width = 6; }
 				visibility = value;
 				Visible = value != DockVisibility.Hidden;
 			}
 		}
-
-		private int expandedWidth;
 	}
 }

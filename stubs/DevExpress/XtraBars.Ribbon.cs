@@ -1,31 +1,21 @@
 // Stand-in for the DevExpress library (DevExpress.XtraBars.Ribbon): the ribbon is a menu strip, one menu per page.
-using System;
 using System.Collections.ObjectModel;
 using System.Windows.Forms;
-using DevExpress.XtraBars;
 
 namespace DevExpress.XtraBars.Ribbon
 {
 	/// <summary>A Form whose Ribbon (never null) is docked at the top.</summary>
 	public class RibbonForm : Form
 	{
-		private RibbonControl ribbon;
-
-		public RibbonForm() { Ribbon = new RibbonControl(); }
-
-		public RibbonControl Ribbon
+		public RibbonForm()
 		{
-			get { return ribbon; }
-			set
-			{
-				if (value == null || value == ribbon) return;
-				if (ribbon != null) { Controls.Remove(ribbon); ribbon.Dispose(); }
-				ribbon = value;
-				ribbon.Dock = DockStyle.Top;
-				Controls.Add(ribbon);
-				MainMenuStrip = ribbon;
-			}
+			Ribbon = new RibbonControl();
+			Ribbon.Dock = DockStyle.Top;
+			Controls.Add(Ribbon);
+			MainMenuStrip = Ribbon;
 		}
+
+		public RibbonControl Ribbon { get; }
 	}
 
 	/// <summary>The ribbon: Pages.Add(page), page.Groups.Add(group), group.ItemLinks.Add(item).</summary>
@@ -43,7 +33,6 @@ namespace DevExpress.XtraBars.Ribbon
 		internal RibbonPageCollection(RibbonControl owner) { this.owner = owner; }
 
 		protected override void InsertItem(int index, RibbonPage item) { base.InsertItem(index, item); owner.Items.Insert(index, item); }
-		protected override void RemoveItem(int index) { owner.Items.Remove(this[index]); base.RemoveItem(index); }
 	}
 
 	/// <summary>A page: a top-level menu of its groups' items, groups parted by separators.</summary>
@@ -72,7 +61,6 @@ namespace DevExpress.XtraBars.Ribbon
 		internal RibbonPageGroupCollection(RibbonPage owner) { this.owner = owner; }
 
 		protected override void InsertItem(int index, RibbonPageGroup item) { item.Page = owner; base.InsertItem(index, item); owner.Rebuild(); }
-		protected override void RemoveItem(int index) { this[index].Page = null; base.RemoveItem(index); owner.Rebuild(); }
 	}
 
 	public class RibbonPageGroup
@@ -93,6 +81,5 @@ namespace DevExpress.XtraBars.Ribbon
 		internal BarItemLinkCollection(RibbonPageGroup owner) { this.owner = owner; }
 
 		protected override void InsertItem(int index, BarItem item) { base.InsertItem(index, item); owner.Page?.Rebuild(); }
-		protected override void RemoveItem(int index) { base.RemoveItem(index); owner.Page?.Rebuild(); }
 	}
 }

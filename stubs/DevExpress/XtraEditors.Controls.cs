@@ -19,19 +19,14 @@ namespace DevExpress.XtraEditors.Controls
 
 	public class RadioGroupItemCollection : Collection<RadioGroupItem>
 	{
-		/// <summary>Raised when items are added, removed or a Description changes.</summary>
-		public event EventHandler Changed;
+		/// <summary>Raised when items are added or a Description changes.</summary>
+		internal event EventHandler Changed;
 
 		public void AddRange(RadioGroupItem[] items)
 		{
 			foreach (RadioGroupItem item in items) { item.Owner = this; Items.Add(item); }
 			OnChanged();
 		}
-
-		protected override void InsertItem(int index, RadioGroupItem item) { item.Owner = this; base.InsertItem(index, item); OnChanged(); }
-		protected override void SetItem(int index, RadioGroupItem item) { item.Owner = this; base.SetItem(index, item); OnChanged(); }
-		protected override void RemoveItem(int index) { base.RemoveItem(index); OnChanged(); }
-		protected override void ClearItems() { base.ClearItems(); OnChanged(); }
 
 		internal void OnChanged() { Changed?.Invoke(this, EventArgs.Empty); }
 	}

@@ -5,29 +5,30 @@ using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraEditors.Repository
 {
-	/// <summary>Properties of a TextEdit; Appearance.BackColor reaches the text box while Options.UseBackColor is on.</summary>
-	public class RepositoryItemTextEdit
+	/// <summary>What the Properties objects share: a change is reported once no BeginInit is pending.</summary>
+	public class RepositoryItem
 	{
 		private int initCount;
 
-		public RepositoryItemTextEdit() { Appearance.Changed += (s, e) => { if (initCount == 0) Changed?.Invoke(this, EventArgs.Empty); }; }
-
 		internal event EventHandler Changed;
-		public AppearanceObject Appearance { get; } = new AppearanceObject();
 		public void BeginInit() { initCount++; }
-		public void EndInit() { if (initCount > 0 && --initCount == 0) Changed?.Invoke(this, EventArgs.Empty); }
+		public void EndInit() { if (initCount > 0 && --initCount == 0) OnChanged(); }
+		protected void OnChanged() { if (initCount == 0) Changed?.Invoke(this, EventArgs.Empty); }
+	}
+
+	/// <summary>Properties of a TextEdit; Appearance.BackColor reaches the text box while Options.UseBackColor is on.</summary>
+	public class RepositoryItemTextEdit : RepositoryItem
+	{
+		public RepositoryItemTextEdit() { Appearance.Changed += (s, e) => OnChanged(); }
+
+		public AppearanceObject Appearance { get; } = new AppearanceObject();
 	}
 
 	/// <summary>Properties of a RadioGroup: its items; the buttons are rebuilt after EndInit or any change of the items.</summary>
-	public class RepositoryItemRadioGroup
+	public class RepositoryItemRadioGroup : RepositoryItem
 	{
-		private int initCount;
+		public RepositoryItemRadioGroup() { Items.Changed += (s, e) => OnChanged(); }
 
-		public RepositoryItemRadioGroup() { Items.Changed += (s, e) => { if (initCount == 0) Changed?.Invoke(this, EventArgs.Empty); }; }
-
-		internal event EventHandler Changed;
 		public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();
-		public void BeginInit() { initCount++; }
-		public void EndInit() { if (initCount > 0 && --initCount == 0) Changed?.Invoke(this, EventArgs.Empty); }
 	}
 }
