@@ -7,8 +7,6 @@ namespace App.Tables
 {
     public partial class ConcreteDesign
     {
-        public MessageResources Resources;
-        public int CodeId;
         public CalcOptions Options;
         public bool Verbose = true;
         public List<EN1992_CalcCheck> Checks = new List<EN1992_CalcCheck>();
@@ -30,9 +28,7 @@ namespace App.Tables
 
         public ConcreteDesign(MessageResources resources, CalcOptions annex, int codeId)
         {
-            Resources = resources;
             Options = annex;
-            CodeId = codeId;
         }
 
         public void SetVerbose(bool verbose)

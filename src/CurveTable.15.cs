@@ -45,21 +45,27 @@ namespace App.Tables
                 exposed[0] = radius / 1000;
                 double[] temperature = SolveHeat(area, exposed, linkA, linkB, linkG, seconds);
 
-                // Each arc is a quarter circle in coordinates from the centre, running from X 0
-                // round to Y 0, so its point at X 0 lies at the isotherm's radius.
+                // The surface, at its own temperature, comes first: it closes the chart at the full
+                // radius, so that maxY - Y of a point is its depth (ComputeForThickness).
+                List<double[]> arcs = new List<double[]> { new double[] { temperature[0], radius } };
                 for (double station = 1000; station >= 100; station -= 100)
                 {
                     for (int i = 0; i < cells; i++)
                     {
                         if (temperature[i] >= station && temperature[i + 1] < station)
                         {
-                            double r = radius - step * (i + (temperature[i] - station) / (temperature[i] - temperature[i + 1]));
-                            for (int k = 0; k <= 18; k++)
-                            {
-                                curve.Add(new CurvePoint(station, r * Math.Sin(k * Math.PI / 36), r * Math.Cos(k * Math.PI / 36)));
-                            }
+                            arcs.Add(new double[] { station, radius - step * (i + (temperature[i] - station) / (temperature[i] - temperature[i + 1])) });
                             break;
                         }
+                    }
+                }
+                // Each arc is a quarter circle in coordinates from the centre, running from X 0
+                // round to Y 0, so its point at X 0 lies at the isotherm's radius.
+                foreach (double[] arc in arcs)
+                {
+                    for (int k = 0; k <= 18; k++)
+                    {
+                        curve.Add(new CurvePoint(arc[0], arc[1] * Math.Sin(k * Math.PI / 36), arc[1] * Math.Cos(k * Math.PI / 36)));
                     }
                 }
                 return curve;

@@ -6,7 +6,6 @@ namespace EN1992Library
     public enum CheckInfo
     {
         Info,
-        Success,
         Error
     }
 

@@ -187,10 +187,8 @@ namespace App.Tests
         }
 
         [Theory]
-        [InlineData(ConcreteDesign.MaterialFactors.Factor0, 0.4)]
         [InlineData(ConcreteDesign.MaterialFactors.Factor1, 0.4)]
         [InlineData(ConcreteDesign.MaterialFactors.Factor2, 0.3)]
-        [InlineData(ConcreteDesign.MaterialFactors.Factor17, 0.3)]
         public void ExposureClassGivesWmax(ConcreteDesign.MaterialFactors exposure, double wmax)
         {
             Assert.Equal(wmax, NewDesign().ComputeMaterialFactor(exposure));

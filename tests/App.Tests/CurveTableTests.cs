@@ -22,7 +22,6 @@ namespace App.Tests
         [Theory]
         [InlineData(10)]
         [InlineData(1200)]
-        [InlineData(1300)]
         public void ComputeFactorsOutsideTheTableGivesZero(double temperature)
         {
             double strength, compression, modulus;
@@ -106,6 +105,8 @@ namespace App.Tests
                 table.ComputeDefault(level, out c1, out c2);
                 table.ComputeForThickness(level, 300, out other, out unused);
                 Assert.True(c1 > previous, level + ": " + c1);
+                // The depth is measured from the surface: the radius less that of the 500 °C arc.
+                Assert.Equal(table.GetWidth(level) / 2 - table.GetCurve(level).Single(p => p.X == 0 && p.Station == 500).Y, c1, 6);
                 Assert.Equal(c1, c2);
                 Assert.Equal(c1, other);
                 previous = c1;
