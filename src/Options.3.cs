@@ -51,12 +51,12 @@ namespace App.Tables
 
         public string GetCheckName(TimberCheckKind kind)
         {
-            return Header == null ? "" : Header.GetText(1030010 + (int)kind);
+            return Header.GetText(1030010 + (int)kind);
         }
 
         public string GetLoadDurationName(MarginSettings loadDuration)
         {
-            return Header == null ? "" : Header.GetText(1030020 + (int)loadDuration);
+            return Header.GetText(1030020 + (int)loadDuration);
         }
 
         /// <summary>

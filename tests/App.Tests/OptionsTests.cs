@@ -53,7 +53,6 @@ namespace App.Tests
             Assert.NotEqual(library.GetCheckName(TimberCheckKind.Bending), library.GetCheckName(TimberCheckKind.LateralBuckling));
             Assert.Equal(texts.GetText(1030020), library.GetLoadDurationName(Options.MarginSettings.Permanent));
             Assert.NotEqual("", library.GetLoadDurationName(Options.MarginSettings.Instantaneous));
-            Assert.Equal("", new Options(null).GetLoadDurationName(Options.MarginSettings.ShortTerm));
         }
     }
 }
