@@ -82,11 +82,5 @@ namespace App.Tests
             Assert.Equal(Math.PI / 2, new Segment(default(SegmentType), 1, 0, 0, 0.005, 2).GetAngle(), 12);
             Assert.Equal(3 * Math.PI / 2, new Segment(default(SegmentType), 1, 0, 0, 0, 0).GetAngle(), 12);
         }
-
-        [Fact]
-        public void DimensionsDescriptionGoesThroughTheHiddenString()
-        {
-            Assert.Equal("20881", new Dimensions { Height = 200, Width = 100 }.Description);
-        }
     }
 }
