@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -35,10 +34,7 @@ namespace App.Tests
 
         public OverlayTests()
         {
-            DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!File.Exists(Path.Combine(dir.FullName, "examples", "portal-frame.json")))
-                dir = dir.Parent;
-            model = Program.OpenModel(Path.Combine(dir.FullName, "examples", "portal-frame.json"));
+            model = Program.OpenModel(FrameModelTests.ExampleFile());
             form = new DiagramForm(model);
             form.Show();
             canvas = (Control)Get("Canvas");

@@ -25,10 +25,7 @@ namespace App.Tests
 
         public ReportTests()
         {
-            DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!File.Exists(Path.Combine(dir.FullName, "examples", "portal-frame.json")))
-                dir = dir.Parent;
-            model = Program.OpenModel(Path.Combine(dir.FullName, "examples", "portal-frame.json"));
+            model = Program.OpenModel(FrameModelTests.ExampleFile());
             form = new DiagramForm(model);
         }
 
