@@ -199,15 +199,13 @@ namespace App.Tables
         private BarCheckItem singleItem, envelopeStrItem, envelopeSgnItem;
         private BarCheckItem labelsItem;
 
-        public DiagramForm(XFrame2d.IStructure model)
+        public DiagramForm(XFrame2d.IStructure model, string fileName = null)
         {
             InitializeComponent();
             AnalysisModel = CurrentModel = CombinationTable = Structure = model ?? new XFrame2d.IStructure();
-            // The model file is the program's argument (Program hands on only the model).
-            string[] args = Environment.GetCommandLineArgs();
-            if (model != null && args.Length > 1 && System.IO.File.Exists(args[1]))
+            if (fileName != null)
             {
-                projectFileName = System.IO.Path.GetFullPath(args[1]);
+                projectFileName = System.IO.Path.GetFullPath(fileName);
             }
             NumericHelpers.Context.AnalysisModel = AnalysisModel;
             TimberLibrary = new Options(Language);

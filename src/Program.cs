@@ -19,7 +19,7 @@ namespace App.Tables
                 MessageBox.Show(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            Application.Run(new DiagramForm(model));
+            Application.Run(new DiagramForm(model, args.Length > 0 ? args[0] : null));
         }
 
         /// <summary>
