@@ -281,7 +281,7 @@ public partial class ActionCalculator
          new ShellElement(45, -0, -0, -0, -0, -0, -0, -0.200, -1, -0.300, -1,ElementMaterial.CaseA),
          new ShellElement(45, 0.7, 0.700, 0.7, 0.700, 0.6, 0.6, 0, 0, 0, 0,ElementMaterial.CaseB),
          new ShellElement(60, 0.700, 0.700, 0.700, 0.700, 0.700, 0.700, -0.200, -1, -0.300, -1),
-         new ShellElement(75, 0.800, 0.800, 0.800, 0.800, 0.800, 0.800, -0.200, -0.200, -0.300, -0.300),
+         new ShellElement(75, 0.800, 0.800, 0.800, 0.800, 0.800, 0.800, -0.200, -1, -0.300, -1),
          new ShellElement(76, 0.800, 0.800, 0.800, 0.800, 0.800, 0.800, -0.200, -1, -0.300, -1)
     };
     /// <summary>
