@@ -126,12 +126,13 @@ namespace App.Tables
 			string value;
 			EN1992_CalcCheck EN1992_CalcCheck = new EN1992_CalcCheck(Verbose);
 			double num = bond.DesignTensileStrength;
+			bool verbose = Verbose;
 			SetVerbose(false);
 			double cappedStrength = 2.7;
 			BondInfo capped = new BondInfo(ResourceStrings.ReadString(147264), cappedStrength, this);
 			// The design tensile strength is capped at that of a BondInfo built from 2.7.
 			num = Math.Min(num, capped.DesignTensileStrength);
-			SetVerbose(true);
+			SetVerbose(verbose);
 			double num2 = (category != LoadCategory.Good) ? 0.7 : 1.0;
 			double num3 = 1.0;
 			if (diameter > 32.0)

@@ -183,10 +183,11 @@ namespace App.Tables {
                     c1b6d5cfaf2304ea4784598c5335b7662 = concrete.m_fctm;
                     cf3da38fd05b8599e43a77655608b4f1f = concrete.m_fctk_0_05;
                     c681eb39e19b426a0749249a4bd97cc82 = concrete.m_Ecm;
+                    c6b644c6e2343f41e9695c28ea2d9de06 = creepCoefficient;
 
                     cfd70ed6e2253d19e2952990132ffa71a = concrete.m_eps_c1;
                     c9d08491474a12c182a450239bd596a13 = concrete.m_eps_c2;
-                    cfd70ed6e2253d19e2952990132ffa71a = concrete.m_eps_c1;
+                    ce2c4fbc6e9de6795512b5c780354cdbb = concrete.m_n;
                     c1daeb90a03cb9892ced256b5a53acdfa = concrete.m_eps_c3;
                     c08da7c5b7b5ed9f116c485132a813bd5 = concrete.m_eps_cu1;
                     c910e9341c7c118ad864538aa8cb1ec67 = concrete.m_eps_cu2;

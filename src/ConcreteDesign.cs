@@ -46,8 +46,8 @@ namespace App.Tables
             CrackLimitInfo limitInfo = (CrackLimitInfo)section.Bars[0].Material;
             double factor, materialFactor, maxSpacing;
             BondInfo bondInfo;
-            // This loop only picks the layer of the outermost tension bar. Its Y is discarded at
-            // the centroid step.
+            // This loop picks the layer of the outermost tension bar. Its Y is replaced at the
+            // centroid step when bars lie on the tension side of the neutral axis.
             for (int i = 0; i < section.Bars.Count; i++)
             {
                 if (section.Bars[i].Y < extremeY && sign > 0)
@@ -81,8 +81,9 @@ namespace App.Tables
             // extremeY is reused here. From this point it holds the area-weighted Y of all bars on
             // the tension side of the neutral axis, and only the layer found by the previous loop
             // is kept. Example: a 100 bar at Y=40 and a 200 bar at Y=60 give (4000+12000)/300 =
-            // 53.33.
-            extremeY = weightedSum / areaSum;
+            // 53.33. With no bar on that side it keeps the outermost bar's Y.
+            if (areaSum > 0)
+                extremeY = weightedSum / areaSum;
 
             if (sign > 0)
             {

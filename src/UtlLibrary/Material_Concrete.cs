@@ -17,6 +17,7 @@ namespace UtlLibrary
         public double m_Ecm;
         public double m_eps_c1, m_eps_c2, m_eps_c3;
         public double m_eps_cu1, m_eps_cu2, m_eps_cu3;
+        public double m_n;
 
         public bool m_bstandaard;
         //------------------------------------------------

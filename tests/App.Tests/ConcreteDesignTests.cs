@@ -63,13 +63,15 @@ namespace App.Tests
             design.ConcreteMaterials.Add(new Material_Concrete
             {
                 m_grade = "C30/37", m_fck = 32, m_fcm = 40, m_fctm = 3.0, m_fctk_0_05 = 2.1,
-                m_Ecm = 33000, m_eps_c3 = 0.002, m_eps_cu3 = 0.0035
+                m_Ecm = 33000, m_eps_c3 = 0.002, m_eps_cu3 = 0.0035, m_n = 1.75
             });
             var concrete = new ConcreteDesign.BondInfo("C30/37", 2.0, design);
             Assert.Equal(32, concrete.c9fc71438e07c2a479901ff01b5482abd);
             Assert.Equal(3.0, concrete.MeanTensileStrength);
             Assert.Equal(1.4, concrete.DesignTensileStrength, 9);
             Assert.Equal(32 / 1.5 / 0.002, concrete.c6f8dd96d7fd93f26de190b956b29bcfe[0], 6);
+            Assert.Equal(1.75, concrete.ce2c4fbc6e9de6795512b5c780354cdbb);
+            Assert.Equal(33000 / 3.0, concrete.c6f8dd96d7fd93f26de190b956b29bcfe[3], 6);
         }
 
         // 2. Reinforcing steel and its stress-strain diagrams
@@ -227,14 +229,21 @@ namespace App.Tests
             var steel = new ConcreteDesign.CrackLimitInfo(Bar500B, design);
             var concrete = new ConcreteDesign.BondInfo("C30/37", 2.0, design);
             var section = new SectionData { NeutralAxisY = 250, MinY = 0, MaxY = 500, CentroidY = 250 };
-            foreach (double[] corner in new[] { new double[] { 0, 0 }, new double[] { 300, 0 }, new double[] { 300, 500 }, new double[] { 0, 500 } })
+            foreach (double[] corner in new[] { new double[] { -150, 0 }, new double[] { 150, 0 }, new double[] { 150, 500 }, new double[] { -150, 500 } })
                 section.Outline.Add(new Vertex { X = corner[0], Y = corner[1] });
-            foreach (double x in new double[] { 50, 150, 250 })
+            foreach (double x in new double[] { -100, 0, 100 })
                 section.Bars.Add(new SectionData.Bar { X = x, Y = 50, Layer = 1, Area = 201, Diameter = 16, Material = steel });
             section.Zones.Add(new SectionData.Zone { LowerEdge = 0, UpperEdge = 500, Material = concrete });
             // Table 7.3N gives σs 360 for 100 spacing; it governs the 280 of Table 7.2N for Ø16.
-            double expected = 0.4 * concrete.MeanTensileStrength * 300 / 360;
+            double expected = 0.4 * concrete.MeanTensileStrength * 150 / 360;
             Assert.Equal(expected, design.ComputeBondLengthFactor(section, 0, 1, 4, 4, ConcreteDesign.MaterialFactors.Factor0), 6);
+            // Ø6 bars 300 apart just below the neutral axis and the sign reversed: no bar lies on the tension
+            // side, so the outermost one stands in. Table 7.3N has no row for 300; Table 7.2N gives σs 202.5
+            // for φs* = 6 · 2.9 / fctm · 2 · 260 / (0.4 · 250) = 31.24.
+            section.Bars.Clear();
+            foreach (double x in new double[] { -150, 150 })
+                section.Bars.Add(new SectionData.Bar { X = x, Y = 240, Layer = 1, Area = 28, Diameter = 6, Material = steel });
+            Assert.Equal(-0.4 * concrete.MeanTensileStrength * 150 / 202.54, design.ComputeBondLengthFactor(section, 0, -1, 4, 4, ConcreteDesign.MaterialFactors.Factor0), 3);
         }
 
         // 4. Bond strength and anchorage length (the values rest on the hidden cap grade; these check the branches)
