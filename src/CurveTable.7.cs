@@ -89,7 +89,7 @@ namespace App.Tables
                 curveKind06.Add(new CurvePoint(700, 100, 17));    //700 100 17
                 curveKind06.Add(new CurvePoint(700, 105, 16.3));  //700 105 16.3
                 curveKind06.Add(new CurvePoint(700, 125, 16.3));  //700 125 16.3
-                curveKind06.Add(new CurvePoint(700, 130, 14.5));  //700 130 14.5
+                curveKind06.Add(new CurvePoint(700, 130, 15.4));  //700 130 15.4
                 curveKind06.Add(new CurvePoint(700, 150, 15.4));  //700 150 15.4
                 curveKind06.Add(new CurvePoint(600, 21, 300));  //600 21 300
                 curveKind06.Add(new CurvePoint(600, 21, 170));

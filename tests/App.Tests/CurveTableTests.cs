@@ -41,6 +41,13 @@ namespace App.Tests
         }
 
         [Fact]
+        public void TemperatureOfBand06DoesNotRiseTowardsTheMiddleOfTheBottom()
+        {
+            // 15 mm above the bottom face the 700 isotherm runs level from x 130 to the middle at 150.
+            Assert.True(table.ComputeProfile(CurveTable.Level.Band06, 150, 15) <= table.ComputeProfile(CurveTable.Level.Band06, 130, 15) + 1e-6);
+        }
+
+        [Fact]
         public void ResolveClampedTriesTheSwappedPointOnSquareColumnsOnly()
         {
             Assert.Equal(table.ResolveClamped(CurveTable.Level.Band13, 40, 100), table.ResolveClamped(CurveTable.Level.Band13, 100, 40));
