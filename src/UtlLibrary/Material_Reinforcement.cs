@@ -5,7 +5,7 @@ namespace UtlLibrary
 {
     //================================================
     [Serializable]
-    public class Material_Reinforcement
+    public class Material_Reinforcement : ISerializable
     //================================================
     {
         public string m_betonstaal;

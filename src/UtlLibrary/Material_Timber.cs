@@ -8,7 +8,7 @@ namespace UtlLibrary
 {
     //================================================
     [Serializable]
-    public class Material_Timber
+    public class Material_Timber : ISerializable
     //================================================
     {
         /// <summary>

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Serialization;
 
 namespace XFrame2d
 {
@@ -25,10 +26,14 @@ namespace XFrame2d
         public bool IsSteel { get { return IBeam.Exists(b => b.IsSteel); } }
         public bool IsTimber { get { return IBeam.Exists(b => b.IsTimber); } }
 
-        /// <summary>Reads a model file (BeamMath.Analyse prepares it); throws when it is missing or is not a model.</summary>
+        /// <summary>
+        /// Reads a model file (BeamMath.Analyse prepares it); throws when it is missing or is not a model.
+        /// Records are read by their field names, not by the keys of their ISerializable form.
+        /// </summary>
         public static IStructure Load(string path)
         {
-            IStructure model = JsonConvert.DeserializeObject<IStructure>(File.ReadAllText(path));
+            IStructure model = JsonConvert.DeserializeObject<IStructure>(File.ReadAllText(path),
+                new JsonSerializerSettings { ContractResolver = new DefaultContractResolver { IgnoreSerializableInterface = true } });
             if (model == null)
                 throw new InvalidDataException(path);
             return model;

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using App.Enums;
 using App.Tables;
@@ -38,12 +39,28 @@ namespace App.Tests
                 Assert.Equal(field.GetValue(expected), field.GetValue(actual));
         }
 
+        /// <summary>Writes a record as the keyed data its GetObjectData gives, under the record's own type.</summary>
+        [Serializable]
+        class SavedUnderKeys : ISerializable
+        {
+            readonly object record;
+
+            public SavedUnderKeys(object record) { this.record = record; }
+
+            public void GetObjectData(SerializationInfo info, StreamingContext context)
+            {
+                record.GetType().GetMethod("GetObjectData").Invoke(record, new object[] { info, context });
+                info.SetType(record.GetType());
+            }
+        }
+
         [Fact]
         public void TimberRecordSurvivesSaveAndCloneWithEveryField()
         {
             Material_Timber timber = new Material_Timber { m_grade = "GL24h", m_bstandaard = true, m_klimaatklasse = Options.BorderStyle.High };
             FillDoubles(timber);
             AssertFieldsEqual(timber, RoundTrip(timber));
+            AssertFieldsEqual(timber, RoundTrip<object>(new SavedUnderKeys(timber)));
 
             Material_Timber copy = (Material_Timber)timber.DeepClone();
             AssertFieldsEqual(timber, copy);
@@ -57,6 +74,7 @@ namespace App.Tests
             Material_Reinforcement steel = new Material_Reinforcement { m_betonstaal = "B500B", m_bstandaard = true, m_ductility = ConcreteDesign.BarClass.ClassC };
             FillDoubles(steel);
             AssertFieldsEqual(steel, RoundTrip(steel));
+            AssertFieldsEqual(steel, RoundTrip<object>(new SavedUnderKeys(steel)));
             Material_Reinforcement copy = (Material_Reinforcement)steel.DeepClone();
             copy.m_fyk = 1;
             Assert.NotEqual(1, steel.m_fyk);
