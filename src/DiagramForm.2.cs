@@ -58,6 +58,8 @@ namespace App.Tables
 				CurrentModel.iouputselection = (XFrame2d.IOuputSelection)CombinationTable.iouputselection.DeepClone();
 			this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
 			report = new ReportGraphics(this, false);
+			// A report that ends early puts back the model, case and cursor and releases its document.
+			void EndEarly() { AnalysisModel = CurrentModel; currentCase = AnalysisModel.current_case = nModuleCurrent; this.Cursor = System.Windows.Forms.Cursors.Default; report.Release(); }
 
 			PrepareReport();
 
@@ -352,7 +354,10 @@ namespace App.Tables
 								// A beam whose profile is not found ends the method here and no
 								// document is created.
 								if (iprof == -1)
+								{
+									EndEarly();
 									return;
+								}
 								var the_iel = AnalysisModel.IBeam[the_nNr];
 								if (!the_iel.IsTimber)
 									return;
@@ -552,7 +557,10 @@ namespace App.Tables
 					int nConnection = AnalysisModel.INodes[nodeIndex].m_connection_nr;
 					// A node without a connection ends the method here and no document is created.
 					if (nConnection == -1)
+					{
+						EndEarly();
 						return;
+					}
 					XFrame2d.IMoment IOuter = NumericHelpers.Context.AnalysisModel.IMoment[nConnection];
 					// Resets the design moments and shears and sets the compression stress to its
 					// minimum before the solver is prepared. The two passes then load each stored
@@ -622,7 +630,7 @@ namespace App.Tables
 						if (strTempRTF.IndexOf(ResourceStrings.ReadString(17482)) == -1)
 							strTempRTF = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal) + ResourceStrings.ReadString(17482) + strTempRTF;
 
-						SaveFileDialog saveFileDialog1 = new SaveFileDialog();
+						using SaveFileDialog saveFileDialog1 = new SaveFileDialog();
 						saveFileDialog1.InitialDirectory = System.IO.Path.GetDirectoryName(strTempRTF);
 						saveFileDialog1.FileName = System.IO.Path.GetFileName(strTempRTF);
 						saveFileDialog1.DefaultExt = ResourceStrings.ReadString(17485);
@@ -653,6 +661,9 @@ namespace App.Tables
 							cTemp = System.IO.Path.GetTempPath() + System.IO.Path.GetFileName(strTempHTML);
 
 						Boolean bOK = report.Export_HTML(cTemp);
+						// A failed export leaves no file to copy as the report.
+						if (!bOK)
+							cTemp = "";
 					}
 					break;
 
@@ -663,7 +674,7 @@ namespace App.Tables
 						if (strTempPDF.IndexOf(ResourceStrings.ReadString(17482)) == -1)
 							strTempPDF = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal) + ResourceStrings.ReadString(17482) + strTempPDF;
 
-						SaveFileDialog saveFileDialog1 = new SaveFileDialog();
+						using SaveFileDialog saveFileDialog1 = new SaveFileDialog();
 						saveFileDialog1.InitialDirectory = System.IO.Path.GetDirectoryName(strTempPDF);
 						saveFileDialog1.FileName = System.IO.Path.GetFileName(strTempPDF);
 						saveFileDialog1.DefaultExt = ResourceStrings.ReadString(17637);

@@ -16,8 +16,8 @@ namespace App.Tables
 				15f,
 				7f
 			};
-			Graphics graphics = Graphics.FromHwnd(this.Canvas.Handle);
-			Pen pen = new Pen(Brushes.Black);
+			using Graphics graphics = Graphics.FromHwnd(this.Canvas.Handle);
+			using Pen pen = new Pen(Brushes.Black);
 			pen.DashStyle = DashStyle.Dash;
 			pen.DashPattern = dashPattern;
 			PointF start = default(PointF);
@@ -38,8 +38,8 @@ namespace App.Tables
 			PointF[] points = new PointF[5];
 			int count = 0;
 			float size = 11f;
-			Graphics graphics = Graphics.FromHwnd(this.Canvas.Handle);
-			Pen pen = new Pen(this.Styles.c99573b0f85ba6fcbac0b14710521ab54.Color, 2f);
+			using Graphics graphics = Graphics.FromHwnd(this.Canvas.Handle);
+			using Pen pen = new Pen(this.Styles.c99573b0f85ba6fcbac0b14710521ab54.Color, 2f);
 			x = (float)(this.OriginX + x * this.Scale);
 			y = (float)(this.OriginY - y * this.Scale);
 			switch (shape)
@@ -57,9 +57,10 @@ namespace App.Tables
 				float left = x - size / 2f;
 				float top = y - size / 2f;
 				Rectangle rect = new Rectangle((int)left, (int)top, (int)size, (int)size);
-				LinearGradientBrush gradientBrush = new LinearGradientBrush(rect, Color.White, Color.Blue, 45f);
+				using LinearGradientBrush gradientBrush = new LinearGradientBrush(rect, Color.White, Color.Blue, 45f);
+				using Pen edgePen = new Pen(Color.White, 1f);
 				graphics.FillRectangle(gradientBrush, rect);
-				graphics.DrawRectangle(new Pen(Color.White, 1f), rect);
+				graphics.DrawRectangle(edgePen, rect);
 				return;
 			}
 			case DiagramForm.MarkerShape.Rectangle2:
@@ -85,7 +86,7 @@ namespace App.Tables
 				points[count].Y = bottom;
 				count++;
 				// Alpha 98 of 255 keeps the fill see-through.
-				SolidBrush fillBrush = new SolidBrush(Color.FromArgb(98, Color.Red));
+				using SolidBrush fillBrush = new SolidBrush(Color.FromArgb(98, Color.Red));
 				graphics.FillPolygon(fillBrush, points);
 				graphics.DrawPolygon(pen, points);
 				return;
@@ -137,8 +138,8 @@ namespace App.Tables
 			{
 				angle = 180.0 - angle;
 			}
-			Graphics g = Graphics.FromHwnd(this.Canvas.Handle);
-			Pen pen = new Pen(Brushes.DarkBlue, 1f);
+			using Graphics g = Graphics.FromHwnd(this.Canvas.Handle);
+			using Pen pen = new Pen(Brushes.DarkBlue, 1f);
 			PointF start = default(PointF);
 			PointF end = default(PointF);
 			PointF tip = default(PointF);
@@ -150,9 +151,9 @@ namespace App.Tables
 			// a grey line back to it.
 			tip = end;
 			g.DrawLine(pen, start, end);
-			SolidBrush lineBrush = new SolidBrush(Color.DarkBlue);
-			SolidBrush xBrush = new SolidBrush(Color.FromArgb(178, 51, 51));
-			SolidBrush yBrush = new SolidBrush(Color.FromArgb(51, 51, 178));
+			using SolidBrush lineBrush = new SolidBrush(Color.DarkBlue);
+			using SolidBrush xBrush = new SolidBrush(Color.FromArgb(178, 51, 51));
+			using SolidBrush yBrush = new SolidBrush(Color.FromArgb(51, 51, 178));
 			this.cebbb59d446ee0814d1abe8f20b3bfa6c(g, (double)start.X, (double)start.Y, angle, lineBrush);
 			// The end mark gets the angle turned by 180 degrees, so it faces the opposite way from
 			// the start mark.
@@ -198,9 +199,9 @@ namespace App.Tables
 			// own component, so those two pop-ups are hidden instead.
 			if (Math.Abs(dx) > 0.0 && Math.Abs(dy) > 0.0)
 			{
-				Pen penXAxis = new Pen(xBrush, 1f);
-				Pen penYAxis = new Pen(yBrush, 1f);
-				Pen guidePen = new Pen(Color.DarkGray, 0f);
+				using Pen penXAxis = new Pen(xBrush, 1f);
+				using Pen penYAxis = new Pen(yBrush, 1f);
+				using Pen guidePen = new Pen(Color.DarkGray, 0f);
 				end.X = (float)(this.OriginX + this.PointX * this.Scale + dx * this.Scale);
 				end.Y = (float)(this.OriginY - this.PointY * this.Scale);
 				g.DrawLine(penXAxis, start, end);
@@ -287,8 +288,8 @@ namespace App.Tables
 
 		private void DrawTick(Brush brush, double dx)
 		{
-			Graphics g = Graphics.FromHwnd(this.Canvas.Handle);
-			Pen pen = new Pen(brush, 1f);
+			using Graphics g = Graphics.FromHwnd(this.Canvas.Handle);
+			using Pen pen = new Pen(brush, 1f);
 			PointF start = default(PointF);
 			PointF end = default(PointF);
 			start.X = (float)(this.OriginX + this.PointX * this.Scale + dx * this.Scale);
@@ -320,8 +321,8 @@ namespace App.Tables
 			{
 				angle = 180.0 - angle;
 			}
-			Graphics g = Graphics.FromHwnd(this.Canvas.Handle);
-			Pen pen = new Pen(Brushes.Gray, 0.5f);
+			using Graphics g = Graphics.FromHwnd(this.Canvas.Handle);
+			using Pen pen = new Pen(Brushes.Gray, 0.5f);
 			PointF start = default(PointF);
 			PointF end = default(PointF);
 			start.X = (float)(this.OriginX + (this.PointX + shiftX) * this.Scale);

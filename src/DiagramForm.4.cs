@@ -727,7 +727,7 @@ namespace App.Tables
             // Normal force is drawn with its sign flipped, shear as it is.
             bool positive = kind == DiagramKind.Normal ? yCentroid < 0 : yCentroid > 0;
             PointF p = Plotter.ToScreen(xCentroid, yCentroid);
-            Pen pen = new Pen(Plotter.pen_graph.Color, 1.5f);
+            using Pen pen = new Pen(Plotter.pen_graph.Color, 1.5f);
             Plotter.dc.DrawLine(pen, p.X - 4, p.Y, p.X + 4, p.Y);
             if (positive)
             {

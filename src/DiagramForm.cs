@@ -469,7 +469,7 @@ namespace App.Tables
                             double k = (yminus + fm) / 2;
                             fA += k * width;
                             ffm += k * k / 2 * width;
-                            mm += k * width * (x - fpos + width / 2);
+                            mm += k * width * (x - fpos - width / 2);
                         }
                     }
                 }

@@ -187,6 +187,19 @@ namespace App.Tests
             Assert.Equal(expected, module.m_uc, 9);
         }
 
+        [Theory]
+        [InlineData(1, -1)]
+        [InlineData(-1, 0)]
+        public void AReportThatEndsEarlyPutsTheCursorBack(int beamIndex, int nodeIndex)
+        {
+            // A timber beam whose profile number is not in the model, or a node without a connection.
+            model.IBeam[1].m_prof = 99;
+
+            Assert.Null(Preview(beamIndex, nodeIndex));
+
+            Assert.Equal(Cursors.Default, form.Cursor);
+        }
+
         [Fact]
         public void RestrictedModeDrawsTheWatermarkInFrontAndHidesTwoCommands()
         {
