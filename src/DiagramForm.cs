@@ -500,8 +500,9 @@ namespace App.Tables
                             mcase = 0;
                         }
                         // mcombtyp is a field, so overwriting it here also changes which envelope
-                        // tables the shear, normal and moment branches pick on later calls.
-                        mcombtyp = CombinationTable.ICombination[mcase].m_comtype;
+                        // tables the shear, normal and moment branches pick on later calls. A model
+                        // without combinations takes C_STR, so no limit check runs.
+                        mcombtyp = CombinationTable.ICombination.Count > 0 ? CombinationTable.ICombination[mcase].m_comtype : CombinationType.C_STR;
                         GetDelta(AnalysisModel.IBeam[beam_nr].m_nr, out mlist_delta);
                         for (int i = 0; i < DisplacementList.Count; i++)
                         {

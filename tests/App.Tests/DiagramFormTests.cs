@@ -156,6 +156,12 @@ namespace App.Tests
             Assert.Equal(new[] { "80032", "80053", "80053", "80032" }, plotter.Texts.Select(t => t.Item3));
             // Its creep part takes kdef of glued laminated timber in service class 2 (EN 1995-1-1 Table 3.2).
             Assert.Equal(0.8, NumericHelpers.Context.timber_parameters.kdef);
+            // A model of load cases alone is labelled too.
+            model.ICombination.Clear();
+            BeamMath.Analyse(model);
+            ((DevExpress.XtraBars.Ribbon.RibbonPageGroup)Get("resultGroup")).ItemLinks[0].PerformClick();
+            Paint();
+            Assert.Equal(new[] { "80032", "80032", "80032", "80032" }, plotter.Texts.Select(t => t.Item3));
         }
 
         [Fact]
