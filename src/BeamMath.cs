@@ -351,12 +351,12 @@ namespace App.Tables
         }
 
         /// <summary>Section forces at both ends of a sub-beam: N, V, M at A, then at E.</summary>
-        public static void GetBeamResults(int sub, int lc, int ir, ref double d1, ref double d2, ref double d3, ref double d4, ref double d5, ref double d6)
+        public static void GetBeamResults(int sub, int lc, int ir, ref double normalA, ref double shearA, ref double momentA, ref double normalE, ref double shearE, ref double momentE)
         {
             double rot, defl;
             LoadList = loads[lc - 1][sub];
-            Evaluate(sub, lc, 0, out d1, out d2, out d3, out rot, out defl);
-            Evaluate(sub, lc, elements[sub].L, out d4, out d5, out d6, out rot, out defl);
+            Evaluate(sub, lc, 0, out normalA, out shearA, out momentA, out rot, out defl);
+            Evaluate(sub, lc, elements[sub].L, out normalE, out shearE, out momentE, out rot, out defl);
         }
 
         /// <summary>

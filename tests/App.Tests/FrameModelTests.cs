@@ -84,11 +84,11 @@ namespace App.Tests
             IStructure m = Beam(L, true, false);
             m.ICase[0].m_nodeloads.Add(new INodeLoad { m_node = 2, m_Fz = -P });
             BeamMath.Analyse(m);
-            double d1 = 0, d2 = 0, d3 = 0, d4 = 0, d5 = 0, d6 = 0, ux = 0, uz = 0, phi = 0;
-            BeamMath.GetBeamResults(0, 1, 1, ref d1, ref d2, ref d3, ref d4, ref d5, ref d6);
+            double normalA = 0, shearA = 0, momentA = 0, normalE = 0, shearE = 0, momentE = 0, ux = 0, uz = 0, phi = 0;
+            BeamMath.GetBeamResults(0, 1, 1, ref normalA, ref shearA, ref momentA, ref normalE, ref shearE, ref momentE);
             BeamMath.GetNodeDisplacement(2, 1, 1, ref ux, ref uz, ref phi);
-            Assert.Equal(-P * L, d3, 3);
-            Assert.Equal(0, d6, 3);
+            Assert.Equal(-P * L, momentA, 3);
+            Assert.Equal(0, momentE, 3);
             Assert.Equal(-P * L * L * L / (3 * E * I), uz, 9);
             Assert.Equal(-P * L * L / (2 * E * I), phi, 12);
         }
