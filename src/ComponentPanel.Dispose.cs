@@ -8,12 +8,10 @@ namespace App.Tables
     {
         protected override void Dispose(bool disposing)
         {
-            bool flag = disposing;
             // Skipped on the finalizer path, where owned components may already be finalized.
-            if (flag)
+            if (disposing)
             {
-                bool flag2 = components != null;
-                if (flag2)
+                if (components != null)
                 {
                     components.Dispose();
                 }
