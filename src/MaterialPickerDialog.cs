@@ -27,7 +27,7 @@ namespace App.Tables
         /// matches the MaterialType values. A SelectedIndex of -1 (no selection) gives an undefined
         /// value that ends in the null branch.
         /// </summary>
-        private void ra_Material_SelectedIndexChanged(object sender, EventArgs e)
+        private void MaterialGroup_SelectedIndexChanged(object sender, EventArgs e)
         {
             this.SelectedMaterial = (MaterialType)this.MaterialGroup.SelectedIndex;
             switch (this.SelectedMaterial)
@@ -48,7 +48,7 @@ namespace App.Tables
         {
             // Syncs SelectedMaterial and the picture with the initial selection before the user
             // acts, so the design-time concrete image is replaced if it doesn't match.
-            this.ra_Material_SelectedIndexChanged(sender, e);
+            this.MaterialGroup_SelectedIndexChanged(sender, e);
             base.Text = AppState.Session.Language.GetText(0x16b);
             this.LabelControl1.Text = AppState.Session.Language.GetText(0x16a);
             // Indexes 0 to 4 must match the five items added in InitializeComponent.
@@ -111,7 +111,7 @@ namespace App.Tables
             this.MaterialGroup.Properties.Items.AddRange(items);
             this.MaterialGroup.Size = new Size(130, 0x8b);
             this.MaterialGroup.TabIndex = 11;
-            this.MaterialGroup.SelectedIndexChanged += new EventHandler(this.ra_Material_SelectedIndexChanged);
+            this.MaterialGroup.SelectedIndexChanged += new EventHandler(this.MaterialGroup_SelectedIndexChanged);
             base.AcceptButton = this.SimpleButton2;
             this.AutoScaleDimensions = new SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
