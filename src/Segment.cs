@@ -142,7 +142,7 @@ namespace App.Tables
         /// <returns></returns>
         public double GetAngle()
         {
-            double angle = 0; ;
+            double angle = 0;
             // A segment counts as vertical when its x change is under 0.01, which also keeps the
             // division below away from near-zero values.
             if (Math.Abs(EndX - StartX) < 0.01)
