@@ -15,12 +15,12 @@ namespace App.Tables
         }
 
         /// <summary>
-        /// Fills Materials with one standard Material_Timber per SectionTable row. Header may be
+        /// Fills Materials with one standard Material_Timber per SectionTable row. Language may be
         /// null here.
         /// </summary>
         private void Initialise(CalcOptions options)
         {
-            Geometry = options;
+            Annex = options;
             foreach (TimberSection section in SectionTable)
             {
                 Material_Timber timber = new Material_Timber();
@@ -51,12 +51,12 @@ namespace App.Tables
 
         public string GetCheckName(TimberCheckKind kind)
         {
-            return Header.GetText(1030010 + (int)kind);
+            return Language.GetText(1030010 + (int)kind);
         }
 
         public string GetLoadDurationName(MarginSettings loadDuration)
         {
-            return Header.GetText(1030020 + (int)loadDuration);
+            return Language.GetText(1030020 + (int)loadDuration);
         }
 
         /// <summary>

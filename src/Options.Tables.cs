@@ -1625,8 +1625,8 @@ namespace App.Tables {
         /// without one. The argument is stored as given; nothing here checks it for null.
         /// </summary>
         public Options(MessageResources resources) {
-            // Header is assigned before Initialise is called, so Initialise sees it already set.
-            Header = resources;
+            // Language is assigned before Initialise is called, so Initialise sees it already set.
+            Language = resources;
             // All field initializers in this file run before this body, so the section, factor and
             // reference tables and the empty lists already exist when Initialise runs. Initialise
             // is always given CalcOptions.Default here, never a value taken from resources.

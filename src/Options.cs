@@ -5,7 +5,7 @@ namespace App.Tables
         public string
             Label;
         public MessageResources
-            Header;
+            Language;
         /// <summary>
         /// Having no access modifier, this field is private and reachable only from code inside
         /// Options.
@@ -13,7 +13,7 @@ namespace App.Tables
         GainSetting
             layout;
         public CalcOptions
-            Geometry;
+            Annex;
         public double
             Width;
         public string
