@@ -60,24 +60,24 @@ namespace App.Tables
         }
 
         /// <summary>
-        /// kdef from ReferenceRows for a product and service class; the first matching row wins,
+        /// kdef from KdefFactors for a product and service class; the first matching row wins,
         /// and 0 where the table has none.
         /// </summary>
         public double GetKdef(AnchorPoint product, BorderStyle serviceClass)
         {
-            foreach (ReferenceRow row in ReferenceRows)
+            foreach (ReferenceRow row in KdefFactors)
                 if (row.Product == product && row.ServiceClass == serviceClass)
                     return row.Kdef;
             return 0;
         }
 
         /// <summary>
-        /// kmod from UtilisationChecks for a product, service class and load duration; the first
+        /// kmod from KmodFactors for a product, service class and load duration; the first
         /// matching row wins, and 0 where the table has none.
         /// </summary>
         public double GetKmod(AnchorPoint product, BorderStyle serviceClass, MarginSettings loadDuration)
         {
-            foreach (UtilisationCheck row in UtilisationChecks)
+            foreach (UtilisationCheck row in KmodFactors)
                 if (row.Product == product && row.ServiceClass == serviceClass && row.LoadDuration == loadDuration)
                     return row.Factor;
             return 0;

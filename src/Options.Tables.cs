@@ -86,7 +86,7 @@ namespace App.Tables {
         /// entries. The Stage7 and Stage8 Mid entries cover only ShortTerm and Instantaneous, so
         /// this table holds no factor for any other combination there.
         /// </summary>
-        public UtilisationCheck[] UtilisationChecks = new[]
+        public UtilisationCheck[] KmodFactors = new[]
         {
             new UtilisationCheck(
             AnchorPoint.Stage0,
@@ -1085,15 +1085,15 @@ namespace App.Tables {
 
 
         /// <summary>
-        /// Shear modification factors, keyed the same way as UtilisationChecks but given only for
+        /// Shear modification factors, keyed the same way as KmodFactors but given only for
         /// Stage0 to Stage2. No shear entry exists for Stage3 or later. In every group Permanent
         /// and LongTerm share one factor, and the three stages are identical. Low and Mid give 0.5,
         /// 0.5, 0.65, 0.8 and 1.1; High gives 0.4, 0.4, 0.55, 0.65 and 0.75. For the same key the
         /// shear factor is never above the strength factor. For example, Stage0, Low, MediumTerm is
-        /// 0.65 here and 0.8 in UtilisationChecks, and both tables give 1.1 for Low with
+        /// 0.65 here and 0.8 in KmodFactors, and both tables give 1.1 for Low with
         /// Instantaneous.
         /// </summary>
-        public UtilisationCheck[] ShearChecks = new[]
+        public UtilisationCheck[] ShearKmodFactors = new[]
         {
             new UtilisationCheck(
             AnchorPoint.Stage0,
@@ -1466,7 +1466,7 @@ namespace App.Tables {
         /// larger Mid entry, and High, where present, is the largest. This is the reverse of the
         /// strength factors, where High is the smallest.
         /// </summary>
-        public ReferenceRow[] ReferenceRows = new[] {
+        public ReferenceRow[] KdefFactors = new[] {
             new ReferenceRow(
             AnchorPoint.Stage0,
             BorderStyle.Low,
