@@ -15,12 +15,12 @@ namespace App.Tables
         }
 
         /// <summary>
-        /// Fills Materials with one standard Material_Timber per SectionTable row. Header may be
+        /// Fills Materials with one standard Material_Timber per SectionTable row. Language may be
         /// null here.
         /// </summary>
         private void Initialise(CalcOptions options)
         {
-            Geometry = options;
+            Annex = options;
             foreach (TimberSection section in SectionTable)
             {
                 Material_Timber timber = new Material_Timber();
@@ -51,33 +51,33 @@ namespace App.Tables
 
         public string GetCheckName(TimberCheckKind kind)
         {
-            return Header.GetText(1030010 + (int)kind);
+            return Language.GetText(1030010 + (int)kind);
         }
 
         public string GetLoadDurationName(MarginSettings loadDuration)
         {
-            return Header.GetText(1030020 + (int)loadDuration);
+            return Language.GetText(1030020 + (int)loadDuration);
         }
 
         /// <summary>
-        /// kdef from ReferenceRows for a product and service class; the first matching row wins,
+        /// kdef from KdefFactors for a product and service class; the first matching row wins,
         /// and 0 where the table has none.
         /// </summary>
         public double GetKdef(AnchorPoint product, BorderStyle serviceClass)
         {
-            foreach (ReferenceRow row in ReferenceRows)
+            foreach (ReferenceRow row in KdefFactors)
                 if (row.Product == product && row.ServiceClass == serviceClass)
                     return row.Kdef;
             return 0;
         }
 
         /// <summary>
-        /// kmod from UtilisationChecks for a product, service class and load duration; the first
+        /// kmod from KmodFactors for a product, service class and load duration; the first
         /// matching row wins, and 0 where the table has none.
         /// </summary>
         public double GetKmod(AnchorPoint product, BorderStyle serviceClass, MarginSettings loadDuration)
         {
-            foreach (UtilisationCheck row in UtilisationChecks)
+            foreach (UtilisationCheck row in KmodFactors)
                 if (row.Product == product && row.ServiceClass == serviceClass && row.LoadDuration == loadDuration)
                     return row.Factor;
             return 0;
