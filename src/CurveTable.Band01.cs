@@ -58,7 +58,7 @@ namespace App.Tables
 				return 0;
 			}
 		}
-		private void SeedRows()
+		private void LoadCurve01()
 		{
 			// Only an empty list is seeded, so a repeated call never duplicates points.
 			if (curveKind01.Count == 0)
@@ -113,10 +113,10 @@ namespace App.Tables
 		}
 		private void Initialize()
 		{
-			// PopulateRows runs first, so if curveKind01 already holds rows afterwards, SeedRows
+			// LoadCurve02 runs first, so if curveKind01 already holds rows afterwards, LoadCurve01
 			// adds nothing.
-			PopulateRows();
-			SeedRows();
+			LoadCurve02();
+			LoadCurve01();
 		}
     }
 }

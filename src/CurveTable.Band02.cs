@@ -8,7 +8,7 @@ namespace App.Tables
         /// Adds every point of the seven curves to curveKind02 in one pass. If the list already
         /// holds anything, it is left as it is.
         /// </summary>
-        private void PopulateRows()
+        private void LoadCurve02()
         {
             // Stops a second call from appending a duplicate copy of every curve. Any entry at all
             // skips the whole fill, even one added elsewhere, so this method never tops up a

@@ -5,7 +5,7 @@ namespace App.Tables {
     /// 200. Within a level X never decreases and Y never increases, and each level opens with two
     /// points at the same X, the first at Y 150.
     /// </summary>
-    private static readonly double[,] SeedRows2Data = {
+    private static readonly double[,] Curve03Points = {
       { 800, 5.8, 150 },
       { 800, 5.8, 70 },
       { 800, 7.8, 40 },
@@ -100,14 +100,14 @@ namespace App.Tables {
       { 200, 80, 100.2 },
     };
 
-    private void SeedRows2() {
+    private void LoadCurve03() {
       // Seeds only an empty list, so repeat calls add nothing, and a partly filled list is not
       // topped up.
       if (curveKind03.Count == 0) {
         // GetLength(0) is the row count, 91 here, so the loop follows any edit to the table.
-        for (int row = 0; row < SeedRows2Data.GetLength(0); row++) {
+        for (int row = 0; row < Curve03Points.GetLength(0); row++) {
           // Appending in table order keeps the level grouping.
-          curveKind03.Add(new CurvePoint(SeedRows2Data[row, 0], SeedRows2Data[row, 1], SeedRows2Data[row, 2]));
+          curveKind03.Add(new CurvePoint(Curve03Points[row, 0], Curve03Points[row, 1], Curve03Points[row, 2]));
         }
       }
     }

@@ -7,7 +7,7 @@ namespace App.Tables
         /// 400. Within a block x never decreases and y never increases, and each block starts at y
         /// 150 and ends at x 80.
         /// </summary>
-        private void Populate()
+        private void LoadCurve04()
         {
             // The guard checks the whole list, so a second call adds nothing and no points are
             // duplicated. It also means that if the list already holds any points, none of the
@@ -120,8 +120,8 @@ namespace App.Tables
         }
         private void Load()
         {
-            PopulateRatings();
-            PopulateRows2();
+            LoadCurve05();
+            LoadCurve06();
         }
     }
 }

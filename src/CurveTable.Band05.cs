@@ -7,7 +7,7 @@ namespace App.Tables
         /// added level by level in descending order. The entries of each level sit next to each
         /// other, so reading the table by position gives one unbroken run per level.
         /// </summary>
-        private void PopulateRatings()
+        private void LoadCurve05()
         {
             // The fill only runs on an empty table, so repeat calls add no duplicates. A table
             // that already holds any entry, even a partial set, is left exactly as it is.

@@ -8,7 +8,7 @@ namespace App.Tables
         /// never decreases. When editing, keep each level's points together and in ascending x,
         /// since list order is the only thing grouping the points into curves.
         /// </summary>
-        private void PopulateRows2()
+        private void LoadCurve06()
         {
             // Runs only on an empty list, so calling this again never duplicates the chart. A list
             // that already holds any points, even a partial set, is left untouched. curveKind06

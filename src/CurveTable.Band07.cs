@@ -8,7 +8,7 @@ namespace App.Tables
         /// ends at a second value of 150. For example, level 900 runs from (6.2, 300) to (150,
         /// 8.8).
         /// </summary>
-        private void PopulateRows3()
+        private void LoadCurve07()
         {
             // Only an empty table is filled, so a repeat call adds no duplicates. A table that
             // already holds even one point is left as it is and gets none of these.

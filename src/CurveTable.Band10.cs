@@ -9,7 +9,7 @@ namespace App.Tables
         /// falling line from left to right. Every curve begins at a third value of 400.0 and ends
         /// at a second value of 250.0, so all ten share the same top and right-hand bounds.
         /// </summary>
-        private void SeedTable()
+        private void LoadCurve10()
         {
             // Seeding runs only while the list is empty, so calling this again does not append a
             // second copy of every curve. A list that already holds any points, even a partial

@@ -5,7 +5,7 @@ namespace App.Tables{
         /// in nine groups, with levels 100 to 900 in steps of 100. Each point carries its level
         /// followed by two coordinates.
         /// </summary>
-        void EnsurePointsLoaded() {
+        void LoadCurve13() {
             // Filling happens only when the list holds no points at all, so repeated calls never
             // add duplicates. A list that already holds any entries, even a partial set, is left
             // untouched and is not topped up.

@@ -11,7 +11,7 @@ namespace App.Tables
         /// added together. Before the final reversal, levels go in ascending order, and within a
         /// level the second value starts at 150 and the third value ends at 150.
         /// </summary>
-        void PopulateCurve()
+        void LoadCurve15()
         {
             // Runs only when the list is empty, so repeat calls add nothing and never duplicate
             // points. A list that already holds any point is left as it is, even if it holds fewer

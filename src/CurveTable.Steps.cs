@@ -2,9 +2,9 @@ namespace App.Tables {
     public partial class CurveTable {
 
         private void RunSteps() {
-            SeedTable();
+            LoadCurve10();
 
-            // Runs only after SeedTable has filled the table with starting values.
+            // Runs only after LoadCurve10 has filled the table with starting values.
             ProcessTable();
         }
     }

@@ -100,25 +100,25 @@ namespace App.Tables
 			switch(level)
 			{
 				case CurveTable.Level.Band01:
-					SeedRows();
+					LoadCurve01();
 					return curveKind01;
 				case CurveTable.Level.Band02:
-					PopulateRows();
+					LoadCurve02();
 					return curveKind02;
 				case CurveTable.Level.Band03:
-					SeedRows2();
+					LoadCurve03();
 					return curveKind03;
 				case CurveTable.Level.Band04:
-					Populate();
+					LoadCurve04();
 					return curveKind04;
 				case CurveTable.Level.Band05:
-					PopulateRatings();
+					LoadCurve05();
 					return curveKind05;
 				case CurveTable.Level.Band06:
-					PopulateRows2();
+					LoadCurve06();
 					return curveKind06;
 				case CurveTable.Level.Band07:
-					PopulateRows3();
+					LoadCurve07();
 					return curveKind07;
 				case CurveTable.Level.Band08:
 					LoadCurve08();
@@ -127,7 +127,7 @@ namespace App.Tables
 					LoadCurve09();
 					return curveKind09;
 				case CurveTable.Level.Band10:
-					SeedTable();
+					LoadCurve10();
 					return curveKind10;
 				case CurveTable.Level.Band11:
 					LoadCurve11();
@@ -136,13 +136,13 @@ namespace App.Tables
 					LoadCurve12();
 					return curveKind12;
 				case CurveTable.Level.Band13:
-					EnsurePointsLoaded();
+					LoadCurve13();
 					return curveKind13;
 				case CurveTable.Level.Band14:
 					LoadCurve14();
 					return curveKind14;
 				case CurveTable.Level.Band15:
-					PopulateCurve();
+					LoadCurve15();
 					return curveKind15;
 				case CurveTable.Level.Band16:
 					LoadCurve16();
