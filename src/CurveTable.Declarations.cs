@@ -37,23 +37,23 @@ namespace App.Tables
         /// </summary>
         public class DataPoint
         {
-            public double Thickness;
-            public double PrimaryFactor;
+            public double Temperature;
+            public double Strength;
             public double ColdWorkedStrength;
             public double ProportionalLimit;
             public double ColdWorkedProportionalLimit;
-            public double SecondaryFactor;
+            public double Modulus;
             public double ColdWorkedModulus;
 
-            public DataPoint(double thickness, double primaryFactor, double coldWorkedStrength, double proportionalLimit,
-                double coldWorkedProportionalLimit, double secondaryFactor, double coldWorkedModulus)
+            public DataPoint(double temperature, double strength, double coldWorkedStrength, double proportionalLimit,
+                double coldWorkedProportionalLimit, double modulus, double coldWorkedModulus)
             {
-                Thickness = thickness;
-                PrimaryFactor = primaryFactor;
+                Temperature = temperature;
+                Strength = strength;
                 ColdWorkedStrength = coldWorkedStrength;
                 ProportionalLimit = proportionalLimit;
                 ColdWorkedProportionalLimit = coldWorkedProportionalLimit;
-                SecondaryFactor = secondaryFactor;
+                Modulus = modulus;
                 ColdWorkedModulus = coldWorkedModulus;
             }
         }

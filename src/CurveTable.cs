@@ -51,14 +51,14 @@ namespace App.Tables
 			// used.
 			for(int i=0;i<samples.Count-1;i++)
 			{
-				if( samples[i].Thickness<=temperature  && temperature<samples[i+1].Thickness)
+				if( samples[i].Temperature<=temperature  && temperature<samples[i+1].Temperature)
 				{
-					residualStrength=GeometryMath.Interpolate(samples[i].Thickness,samples[i].PrimaryFactor,
-									samples[i+1].Thickness,samples[i+1].PrimaryFactor,
+					residualStrength=GeometryMath.Interpolate(samples[i].Temperature,samples[i].Strength,
+									samples[i+1].Temperature,samples[i+1].Strength,
 									temperature);
 
-					residualModulus=GeometryMath.Interpolate(samples[i].Thickness,samples[i].SecondaryFactor,
-									samples[i+1].Thickness,samples[i+1].SecondaryFactor,
+					residualModulus=GeometryMath.Interpolate(samples[i].Temperature,samples[i].Modulus,
+									samples[i+1].Temperature,samples[i+1].Modulus,
 									temperature);
 
 					break;
