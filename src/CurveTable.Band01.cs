@@ -8,9 +8,9 @@ namespace App.Tables
 	{
 		/// <summary>
 		/// Several bands share a period, for example Band01, Band02, Band12 and Band16 all give 30
-		/// days.
+		/// minutes.
 		/// </summary>
-		public double GetDays(Level level)
+		public double GetMinutes(Level level)
 		{
 			switch (level)
 			{
@@ -52,7 +52,7 @@ namespace App.Tables
 				return 90;
 				case Level.Band19:
 				return 120;
-				// Any level not listed here, including one added to Level later, gets 0 days
+				// Any level not listed here, including one added to Level later, gets 0 minutes
 				// rather than an exception.
 				default:
 				return 0;

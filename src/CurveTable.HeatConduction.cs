@@ -7,7 +7,7 @@ namespace App.Tables
     {
         /// <summary>
         /// Calculates the chart of a level the way the EN 1992-1-2 Annex A charts are made: transient
-        /// heat conduction in the section (GetWidth by GetHeight) under the standard fire for GetDays
+        /// heat conduction in the section (GetWidth by GetHeight) under the standard fire for GetMinutes
         /// minutes, by explicit finite differences. Beams are heated on the bottom and both sides
         /// (a half section, top face unheated), square columns on all four sides (a quarter),
         /// circular columns all round (radially). Each station from 1000 down to 100 that the
@@ -16,7 +16,7 @@ namespace App.Tables
         public List<CurvePoint> GenerateCurve(Level level)
         {
             List<CurvePoint> curve = new List<CurvePoint>();
-            double seconds = GetDays(level) * 60;
+            double seconds = GetMinutes(level) * 60;
             // Sixty cells across half the width, or across the radius; sizes are in mm.
             int cells = 60;
             List<int> linkA = new List<int>();
@@ -46,7 +46,7 @@ namespace App.Tables
                 double[] temperature = SolveHeat(area, exposed, linkA, linkB, linkG, seconds);
 
                 // The surface, at its own temperature, comes first: it closes the chart at the full
-                // radius, so that maxY - Y of a point is its depth (ComputeForThickness).
+                // radius, so that maxY - Y of a point is its depth (ComputeForStation).
                 List<double[]> arcs = new List<double[]> { new double[] { temperature[0], radius } };
                 for (double station = 1000; station >= 100; station -= 100)
                 {

@@ -164,7 +164,7 @@ namespace App.Tables
 		public void ComputeDefault(CurveTable.Level level,out double firstValue,out double secondValue)
 		{
 			// The default reads station 500.
-			ComputeForThickness(level,500,out firstValue,out secondValue);
+			ComputeForStation(level,500,out firstValue,out secondValue);
 		}
 
 		//两种组态之间的高温折减系数
@@ -206,7 +206,7 @@ namespace App.Tables
 		/// <summary>
 		/// 通用的指定温度点下的高温折减系数
 		/// </summary>
-		public void ComputeForThickness(CurveTable.Level level,double thickness,out double firstValue,out double secondValue)
+		public void ComputeForStation(CurveTable.Level level,double station,out double firstValue,out double secondValue)
 		{
 			List< CurveTable.CurvePoint > curve = GetCurve(level);
 
@@ -274,14 +274,14 @@ namespace App.Tables
 					lineEnd[2]=1;
 				}
 
-				double steel_EI=0;
-				double steel_EIj=0;
+				double crossingX=0;
+				double crossingY=0;
 				for(int i=0;i<curve.Count-1;i++)
 				{
 					// Only segments whose two ends both lie on the requested station take part,
 					// matched by exact equality of doubles.
-					if(curve[i].Station==thickness  && 
-						curve[i+1].Station==thickness )
+					if(curve[i].Station==station  && 
+						curve[i+1].Station==station )
 					{
 						segmentStart[0]=curve[i].X;
 						segmentStart[1]=curve[i].Y;
@@ -297,16 +297,16 @@ namespace App.Tables
 							lineEnd,segmentStart,
 							segmentEnd,intersection)==100)
 						{
-							steel_EI=intersection[0];
-							steel_EIj=intersection[1];
+							crossingX=intersection[0];
+							crossingY=intersection[1];
 						}
 					}
 				}
 
 				if(direction==0)
-					firstValue=steel_EI;
+					firstValue=crossingX;
 				else
-					secondValue=steel_EIj;
+					secondValue=crossingY;
 			}
 		}
 

@@ -29,7 +29,7 @@ namespace LibraryExample
             var fire = new CurveTable(messages);
             CurveTable.Level level = CurveTable.Level.Band02;
             double temperature = fire.ComputeProfile(level, 50, 50);
-            Console.WriteLine(Invariant($"Fire, section {fire.GetWidth(level)} x {fire.GetHeight(level)} mm, R{fire.GetDays(level)}: {temperature:0} C at x 50 mm, y 50 mm"));
+            Console.WriteLine(Invariant($"Fire, section {fire.GetWidth(level)} x {fire.GetHeight(level)} mm, R{fire.GetMinutes(level)}: {temperature:0} C at x 50 mm, y 50 mm"));
 
             if (args.Contains("--dialogs"))
             {

@@ -80,10 +80,10 @@ namespace App.Tests
         }
 
         [Fact]
-        public void ComputeForThicknessReadsTheStationAtMidSideAndMidBottom()
+        public void ComputeForStationReadsTheStationAtMidSideAndMidBottom()
         {
             double c1, c2;
-            table.ComputeForThickness(CurveTable.Level.Band02, 300, out c1, out c2);
+            table.ComputeForStation(CurveTable.Level.Band02, 300, out c1, out c2);
             Assert.Equal(24.7, c1, 6);
             Assert.Equal(25.8 + (25.5 - 25.8) * 0.9, c2, 6);
             table.ComputeDefault(CurveTable.Level.Band02, out c1, out c2);
@@ -110,7 +110,7 @@ namespace App.Tests
             for (CurveTable.Level level = CurveTable.Level.Band16; level <= CurveTable.Level.Band19; level++)
             {
                 table.ComputeDefault(level, out c1, out c2);
-                table.ComputeForThickness(level, 300, out other, out unused);
+                table.ComputeForStation(level, 300, out other, out unused);
                 Assert.True(c1 > previous, level + ": " + c1);
                 // The depth is measured from the surface: the radius less that of the 500 °C arc.
                 Assert.Equal(table.GetWidth(level) / 2 - table.GetCurve(level).Single(p => p.X == 0 && p.Station == 500).Y, c1, 6);
@@ -132,7 +132,7 @@ namespace App.Tests
             Assert.Equal(label, described.DescribeLevel(level));
             Assert.Equal(width, described.GetWidth(level));
             Assert.Equal(height, described.GetHeight(level));
-            Assert.Equal(minutes, described.GetDays(level));
+            Assert.Equal(minutes, described.GetMinutes(level));
             Assert.Contains(described.GetCurve(level), p => p.Station == 500);
         }
 
