@@ -51,14 +51,14 @@ namespace App.Tables
 			// used.
 			for(int i=0;i<samples.Count-1;i++)
 			{
-				if( samples[i].Thickness<=temperature  && temperature<samples[i+1].Thickness)
+				if( samples[i].Temperature<=temperature  && temperature<samples[i+1].Temperature)
 				{
-					residualStrength=GeometryMath.Interpolate(samples[i].Thickness,samples[i].PrimaryFactor,
-									samples[i+1].Thickness,samples[i+1].PrimaryFactor,
+					residualStrength=GeometryMath.Interpolate(samples[i].Temperature,samples[i].Strength,
+									samples[i+1].Temperature,samples[i+1].Strength,
 									temperature);
 
-					residualModulus=GeometryMath.Interpolate(samples[i].Thickness,samples[i].SecondaryFactor,
-									samples[i+1].Thickness,samples[i+1].SecondaryFactor,
+					residualModulus=GeometryMath.Interpolate(samples[i].Temperature,samples[i].Modulus,
+									samples[i+1].Temperature,samples[i+1].Modulus,
 									temperature);
 
 					break;
@@ -100,25 +100,25 @@ namespace App.Tables
 			switch(level)
 			{
 				case CurveTable.Level.Band01:
-					SeedRows();
+					LoadCurve01();
 					return curveKind01;
 				case CurveTable.Level.Band02:
-					PopulateRows();
+					LoadCurve02();
 					return curveKind02;
 				case CurveTable.Level.Band03:
-					SeedRows2();
+					LoadCurve03();
 					return curveKind03;
 				case CurveTable.Level.Band04:
-					Populate();
+					LoadCurve04();
 					return curveKind04;
 				case CurveTable.Level.Band05:
-					PopulateRatings();
+					LoadCurve05();
 					return curveKind05;
 				case CurveTable.Level.Band06:
-					PopulateRows2();
+					LoadCurve06();
 					return curveKind06;
 				case CurveTable.Level.Band07:
-					PopulateRows3();
+					LoadCurve07();
 					return curveKind07;
 				case CurveTable.Level.Band08:
 					LoadCurve08();
@@ -127,7 +127,7 @@ namespace App.Tables
 					LoadCurve09();
 					return curveKind09;
 				case CurveTable.Level.Band10:
-					SeedTable();
+					LoadCurve10();
 					return curveKind10;
 				case CurveTable.Level.Band11:
 					LoadCurve11();
@@ -136,13 +136,13 @@ namespace App.Tables
 					LoadCurve12();
 					return curveKind12;
 				case CurveTable.Level.Band13:
-					EnsurePointsLoaded();
+					LoadCurve13();
 					return curveKind13;
 				case CurveTable.Level.Band14:
 					LoadCurve14();
 					return curveKind14;
 				case CurveTable.Level.Band15:
-					PopulateCurve();
+					LoadCurve15();
 					return curveKind15;
 				case CurveTable.Level.Band16:
 					LoadCurve16();
@@ -164,7 +164,7 @@ namespace App.Tables
 		public void ComputeDefault(CurveTable.Level level,out double firstValue,out double secondValue)
 		{
 			// The default reads station 500.
-			ComputeForThickness(level,500,out firstValue,out secondValue);
+			ComputeForStation(level,500,out firstValue,out secondValue);
 		}
 
 		//两种组态之间的高温折减系数
@@ -206,7 +206,7 @@ namespace App.Tables
 		/// <summary>
 		/// 通用的指定温度点下的高温折减系数
 		/// </summary>
-		public void ComputeForThickness(CurveTable.Level level,double thickness,out double firstValue,out double secondValue)
+		public void ComputeForStation(CurveTable.Level level,double station,out double firstValue,out double secondValue)
 		{
 			List< CurveTable.CurvePoint > curve = GetCurve(level);
 
@@ -274,14 +274,14 @@ namespace App.Tables
 					lineEnd[2]=1;
 				}
 
-				double steel_EI=0;
-				double steel_EIj=0;
+				double crossingX=0;
+				double crossingY=0;
 				for(int i=0;i<curve.Count-1;i++)
 				{
 					// Only segments whose two ends both lie on the requested station take part,
 					// matched by exact equality of doubles.
-					if(curve[i].Station==thickness  && 
-						curve[i+1].Station==thickness )
+					if(curve[i].Station==station  && 
+						curve[i+1].Station==station )
 					{
 						segmentStart[0]=curve[i].X;
 						segmentStart[1]=curve[i].Y;
@@ -297,16 +297,16 @@ namespace App.Tables
 							lineEnd,segmentStart,
 							segmentEnd,intersection)==100)
 						{
-							steel_EI=intersection[0];
-							steel_EIj=intersection[1];
+							crossingX=intersection[0];
+							crossingY=intersection[1];
 						}
 					}
 				}
 
 				if(direction==0)
-					firstValue=steel_EI;
+					firstValue=crossingX;
 				else
-					secondValue=steel_EIj;
+					secondValue=crossingY;
 			}
 		}
 

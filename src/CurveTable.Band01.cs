@@ -8,9 +8,9 @@ namespace App.Tables
 	{
 		/// <summary>
 		/// Several bands share a period, for example Band01, Band02, Band12 and Band16 all give 30
-		/// days.
+		/// minutes.
 		/// </summary>
-		public double GetDays(Level level)
+		public double GetMinutes(Level level)
 		{
 			switch (level)
 			{
@@ -52,13 +52,13 @@ namespace App.Tables
 				return 90;
 				case Level.Band19:
 				return 120;
-				// Any level not listed here, including one added to Level later, gets 0 days
+				// Any level not listed here, including one added to Level later, gets 0 minutes
 				// rather than an exception.
 				default:
 				return 0;
 			}
 		}
-		private void SeedRows()
+		private void LoadCurve01()
 		{
 			// Only an empty list is seeded, so a repeated call never duplicates points.
 			if (curveKind01.Count == 0)
@@ -113,10 +113,10 @@ namespace App.Tables
 		}
 		private void Initialize()
 		{
-			// PopulateRows runs first, so if curveKind01 already holds rows afterwards, SeedRows
+			// LoadCurve02 runs first, so if curveKind01 already holds rows afterwards, LoadCurve01
 			// adds nothing.
-			PopulateRows();
-			SeedRows();
+			LoadCurve02();
+			LoadCurve01();
 		}
     }
 }
