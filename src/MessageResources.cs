@@ -32,10 +32,5 @@ namespace App.Tables
             string text;
             return texts.TryGetValue(id, out text) ? text : "";
         }
-
-        public string c9929a9f5fcf6e41acf02ffc837cd5ea8(int id)
-        {
-            return GetText(id);
-        }
     }
 }

@@ -36,7 +36,6 @@ namespace App.Tests
         {
             MessageResources texts = new MessageResources();
             Assert.Equal("OK", texts.GetText(420));
-            Assert.Equal(texts.GetText(420), texts.c9929a9f5fcf6e41acf02ffc837cd5ea8(420));
             Assert.Equal("", texts.GetText(999999));
         }
     }
