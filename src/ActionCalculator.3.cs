@@ -86,7 +86,7 @@ namespace App.Tables
 
             EN1991_CalcCheck ecc = new EN1991_CalcCheck();
             ecc.m_art = ArticleCode.cfe3dfc312428218a6758c6038500322b;
-            double baseValue = c8efbcb0e3306d3a52654b742095d3f28(value
+            double baseValue = LookupCoefficient(value
                 , kind
                 , selector
                 , caseNumber
@@ -102,7 +102,7 @@ namespace App.Tables
             string message = string.Format(ResourceStrings.ReadString(302845)
                 , Category.ToString(), TurbulenceIntensity,
                 airDensity, Height, Pressure);
-            ecc.c21b8c3980cedf2ec46ead1df9291e2c7(message);
+            ecc.AddLine(message);
 
             if (LogChecks)
             {
@@ -122,7 +122,7 @@ namespace App.Tables
             Value = value;
             string message = string.Format(ResourceStrings.ReadString(303103)
                 , Value);
-            ecc.c21b8c3980cedf2ec46ead1df9291e2c7(message);
+            ecc.AddLine(message);
 
             if (LogChecks)
             {
@@ -134,7 +134,7 @@ namespace App.Tables
         /// The tabulated value for a height, kind and selector (the ShapeCoefficientTable lookup);
         /// caseNumber does not change it.
         /// </summary>
-        double c8efbcb0e3306d3a52654b742095d3f28(double value, ResultKind kind, ValueSelector selector, int caseNumber)
+        double LookupCoefficient(double value, ResultKind kind, ValueSelector selector, int caseNumber)
         {
             return InterpolateCoefficient(value, kind, selector);
         }

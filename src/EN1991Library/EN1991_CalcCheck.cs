@@ -10,7 +10,7 @@ namespace EN1991Library
         public ArticleCode m_art;
         public List<string> m_lines = new List<string>();
 
-        public void c21b8c3980cedf2ec46ead1df9291e2c7(string message)
+        public void AddLine(string message)
         {
             m_lines.Add(message);
         }
