@@ -386,7 +386,7 @@ public partial class ActionCalculator
     /// yield only the high surrogate.
     /// </summary>
     char DiameterSymbol = char.ConvertFromUtf32(216)[0]; //\u00D8;  
-    char Category = char.ConvertFromUtf32(189)[0]; //½;  
+    char HalfSymbol = char.ConvertFromUtf32(189)[0]; //½;  
     char ThirdSymbol = char.ConvertFromUtf32(8531)[0]; //⅓;  
     char EighthSymbol = char.ConvertFromUtf32(8539)[0]; //⅛: 
     char QuarterSymbol = char.ConvertFromUtf32(188)[0]; //¼

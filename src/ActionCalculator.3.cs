@@ -10,9 +10,9 @@ namespace App.Tables
         /// Codes with no case here give an empty string rather than null, so callers can
         /// concatenate the result directly.
         /// </summary>
-        public string GetArticleMessage(ArticleCode col)
+        public string GetArticleMessage(ArticleCode article)
         {
-            switch (col)
+            switch (article)
             {
                 case ArticleCode.c8939db397174df33944c702be012f0f2: return Diagnostics.GetText(1033000);
                 case ArticleCode.c2712c449ae612feeb7f782a96a2d5e78: return Diagnostics.GetText(1033001);
@@ -29,9 +29,9 @@ namespace App.Tables
         /// Returns the note text for an article code. Each note is a shared heading from the
         /// diagnostics text followed by a resource string, and two different headings are used.
         /// </summary>
-        public string GetNoteMessage(ArticleCode col)
+        public string GetNoteMessage(ArticleCode article)
         {
-            switch (col)
+            switch (article)
             {
                 // This code is listed explicitly, yet it returns the same empty string as the
                 // default branch.
@@ -92,16 +92,16 @@ namespace App.Tables
                 , caseNumber
                 );
             double airDensity = 1.25;
-            // The formula is (1 + 7·Iv) · ½ · ρ · v² / 1000, where Height plays the role of v.
-            // Example: Iv = 0.2 and Height = 25 give 2.4 · 0.5 · 1.25 · 625 / 1000 = 0.9375. With
+            // The formula is (1 + 7·Iv) · ½ · ρ · v² / 1000, where WindSpeed plays the role of v.
+            // Example: Iv = 0.2 and WindSpeed = 25 give 2.4 · 0.5 · 1.25 · 625 / 1000 = 0.9375. With
             // ρ in kg/m³ and speed in m/s, the /1000 turns N/m² into kN/m².
-            Pressure = (1 + 7 * TurbulenceIntensity)*1 / 2 * airDensity * Math.Pow(Height,2) / 1000;
+            Pressure = (1 + 7 * TurbulenceIntensity)*1 / 2 * airDensity * Math.Pow(WindSpeed,2) / 1000;
 
             // The message is formatted even when logging is off, so the format string must accept
             // five arguments.
             string message = string.Format(ResourceStrings.ReadString(302845)
-                , Category.ToString(), TurbulenceIntensity,
-                airDensity, Height, Pressure);
+                , HalfSymbol.ToString(), TurbulenceIntensity,
+                airDensity, WindSpeed, Pressure);
             ecc.AddLine(message);
 
             if (LogChecks)
@@ -112,23 +112,23 @@ namespace App.Tables
         }
 
         /// <summary>
-        /// Stores the value in Value, records the step, and returns the value unchanged.
+        /// Stores the value in Displacement, records the step, and returns the value unchanged.
         /// </summary>
         public double CalculateDisplacement(double value)
         {
             EN1991_CalcCheck ecc = new EN1991_CalcCheck();
             ecc.m_art=ArticleCode.c950e9618a4242d2499c97903d09c6dfe;
 
-            Value = value;
+            Displacement = value;
             string message = string.Format(ResourceStrings.ReadString(303103)
-                , Value);
+                , Displacement);
             ecc.AddLine(message);
 
             if (LogChecks)
             {
                 CalcChecks.Add(ecc);
             }
-            return Value;
+            return Displacement;
         }
         /// <summary>
         /// The tabulated value for a height, kind and selector (the ShapeCoefficientTable lookup);

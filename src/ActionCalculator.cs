@@ -41,13 +41,13 @@ namespace App.Tables
         //局部稳定 墙柱的局部稳定
         public double Value15;  //截面轴向压力小于规范
         /// <summary>
-        /// Height sits with Value15 under the local stability heading.
+        /// WindSpeed sits with Value15 under the local stability heading.
         /// </summary>
-        public double Height;  //截面轴向压力大于规范
+        public double WindSpeed;  //截面轴向压力大于规范
 
         //自振周期折减系数Ta 
         public double Value17;
-        public double Value;
+        public double Displacement;
         //最大轴压比
         public double Value19;  //一级
         public double Value20;  //二级

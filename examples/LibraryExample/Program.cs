@@ -19,7 +19,7 @@ namespace LibraryExample
             Console.WriteLine(Invariant($"Reinforcing steel 500 class B: fyd {steel.DesignYieldStrength:0.0} MPa, eps_ud {steel.DesignUltimateStrain:0.0000}"));
             Console.WriteLine(Invariant($"Crack control, sigma_s 240 MPa, wk 0.3 mm: largest bar {design.InterpolateBondFactor(240, 0.3):0} mm"));
 
-            var wind = new ActionCalculator(messages, CalcOptions.Default) { TurbulenceIntensity = 0.2, Height = 25 };
+            var wind = new ActionCalculator(messages, CalcOptions.Default) { TurbulenceIntensity = 0.2, WindSpeed = 25 };
             double pressure = wind.CalculatePressure(25, default(EN1991Library.ResultKind), default(EN1991Library.ValueSelector), 0);
             Console.WriteLine(Invariant($"Wind, Iv 0.2 and v 25 m/s: peak velocity pressure {pressure:0.0000} kN/m2"));
 

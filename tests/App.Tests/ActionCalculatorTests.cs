@@ -24,7 +24,7 @@ namespace App.Tests
         {
             ActionCalculator calc = NewCalculator();
             calc.TurbulenceIntensity = 0.2;
-            calc.Height = 25;
+            calc.WindSpeed = 25;
             Assert.Equal(0.9375, calc.CalculatePressure(10, AreaI, Coast, 1), 12);
             Assert.Equal(0.9375, calc.Pressure, 12);
             EN1991_CalcCheck check = Assert.Single(calc.CalcChecks);
@@ -44,7 +44,7 @@ namespace App.Tests
         {
             ActionCalculator calc = NewCalculator();
             Assert.Equal(3.5, calc.CalculateDisplacement(3.5));
-            Assert.Equal(3.5, calc.Value);
+            Assert.Equal(3.5, calc.Displacement);
             Assert.Equal(ArticleCode.c950e9618a4242d2499c97903d09c6dfe, Assert.Single(calc.CalcChecks).m_art);
         }
 
