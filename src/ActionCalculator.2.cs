@@ -404,11 +404,11 @@ public partial class ActionCalculator
     public char UpArrow = char.ConvertFromUtf32(8593)[0]; // ↑;  
     /// <summary>
     /// Field initializers run before this body, so every table is already filled when SetOptions is
-    /// called. Diagnostics is assigned first, so it already holds messages when SetOptions runs.
+    /// called. Messages is assigned first, so it already holds messages when SetOptions runs.
     /// </summary>
     public ActionCalculator(MessageResources messages, CalcOptions options)
     {
-        Diagnostics = messages;
+        Messages = messages;
         SetOptions(options);
     }
 }

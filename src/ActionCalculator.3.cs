@@ -14,14 +14,14 @@ namespace App.Tables
         {
             switch (article)
             {
-                case ArticleCode.c8939db397174df33944c702be012f0f2: return Diagnostics.GetText(1033000);
-                case ArticleCode.c2712c449ae612feeb7f782a96a2d5e78: return Diagnostics.GetText(1033001);
-                case ArticleCode.c498284f6e03578b1e464e247ad80a689: return Diagnostics.GetText(1032000);
-                case ArticleCode.c69a60af69e188ba9581d9cd2bcf45322: return Diagnostics.GetText(1032001);
-                case ArticleCode.c2391022bca485637bd5850fd3174a04a: return Diagnostics.GetText(1032002);
-                case ArticleCode.cfe3dfc312428218a6758c6038500322b: return Diagnostics.GetText(1032003);
-                case ArticleCode.c950e9618a4242d2499c97903d09c6dfe: return Diagnostics.GetText(1032005);
-                case ArticleCode.cc6981ab62f374ea78d3caeac014ae121: return Diagnostics.GetText(1032004);
+                case ArticleCode.c8939db397174df33944c702be012f0f2: return Messages.GetText(1033000);
+                case ArticleCode.c2712c449ae612feeb7f782a96a2d5e78: return Messages.GetText(1033001);
+                case ArticleCode.c498284f6e03578b1e464e247ad80a689: return Messages.GetText(1032000);
+                case ArticleCode.c69a60af69e188ba9581d9cd2bcf45322: return Messages.GetText(1032001);
+                case ArticleCode.c2391022bca485637bd5850fd3174a04a: return Messages.GetText(1032002);
+                case ArticleCode.cfe3dfc312428218a6758c6038500322b: return Messages.GetText(1032003);
+                case ArticleCode.c950e9618a4242d2499c97903d09c6dfe: return Messages.GetText(1032005);
+                case ArticleCode.cc6981ab62f374ea78d3caeac014ae121: return Messages.GetText(1032004);
                 default: return "";
             }
         }
@@ -36,22 +36,22 @@ namespace App.Tables
                 // This code is listed explicitly, yet it returns the same empty string as the
                 // default branch.
                 case ArticleCode.ce588b10048e9df8d76f7596c28d97c11:return "";
-                case ArticleCode.c498284f6e03578b1e464e247ad80a689: return Diagnostics.GetText(1034023) + ResourceStrings.ReadString(303504);
-                case ArticleCode.c69a60af69e188ba9581d9cd2bcf45322: return Diagnostics.GetText(1034023) + ResourceStrings.ReadString(303517);
-                case ArticleCode.c2391022bca485637bd5850fd3174a04a: return Diagnostics.GetText(1034023) + ResourceStrings.ReadString(303530);
-                case ArticleCode.cfe3dfc312428218a6758c6038500322b: return Diagnostics.GetText(1034023) + ResourceStrings.ReadString(303539);
-                case ArticleCode.c950e9618a4242d2499c97903d09c6dfe: return Diagnostics.GetText(1034023) + ResourceStrings.ReadString(303548);
-                case ArticleCode.cc6981ab62f374ea78d3caeac014ae121: return Diagnostics.GetText(1034023) + ResourceStrings.ReadString(303557);
-                case ArticleCode.cba585be087931c0a98226d211e96487c: return Diagnostics.GetText(1034023) + ResourceStrings.ReadString(303570);
-                case ArticleCode.c4363750228259413dc52b2198e7a13fb: return Diagnostics.GetText(1034023) + ResourceStrings.ReadString(303583);
-                case ArticleCode.cbaa0592d65267a8fd4721e8165adb431: return Diagnostics.GetText(1034023) + ResourceStrings.ReadString(303596);
-                case ArticleCode.cf32b08b13cf5c95069adc41c3a717a50: return Diagnostics.GetText(1034023) + ResourceStrings.ReadString(303609);
-                case ArticleCode.c588f124082c7536f7627ab6392bf6201: return Diagnostics.GetText(1034023) + ResourceStrings.ReadString(303622);
-                case ArticleCode.cc25769a458fec15acf49359ae90c3f34: return Diagnostics.GetText(1034023) + ResourceStrings.ReadString(303635);
-                case ArticleCode.c102da93c13cff0c84c377f28de8dfc2d: return Diagnostics.GetText(1034022) + ResourceStrings.ReadString(303648);
-                case ArticleCode.cef4d239566baf0886115ce6f31f80bda: return Diagnostics.GetText(1034022) + ResourceStrings.ReadString(303657);
-                case ArticleCode.c9cdf7792a3381203b13b38f6729fe1da: return Diagnostics.GetText(1034022) + ResourceStrings.ReadString(303666);
-                case ArticleCode.c5f39c62eb96ec803e2936d4d5ba38c99: return Diagnostics.GetText(1034022) + ResourceStrings.ReadString(303675);
+                case ArticleCode.c498284f6e03578b1e464e247ad80a689: return Messages.GetText(1034023) + ResourceStrings.ReadString(303504);
+                case ArticleCode.c69a60af69e188ba9581d9cd2bcf45322: return Messages.GetText(1034023) + ResourceStrings.ReadString(303517);
+                case ArticleCode.c2391022bca485637bd5850fd3174a04a: return Messages.GetText(1034023) + ResourceStrings.ReadString(303530);
+                case ArticleCode.cfe3dfc312428218a6758c6038500322b: return Messages.GetText(1034023) + ResourceStrings.ReadString(303539);
+                case ArticleCode.c950e9618a4242d2499c97903d09c6dfe: return Messages.GetText(1034023) + ResourceStrings.ReadString(303548);
+                case ArticleCode.cc6981ab62f374ea78d3caeac014ae121: return Messages.GetText(1034023) + ResourceStrings.ReadString(303557);
+                case ArticleCode.cba585be087931c0a98226d211e96487c: return Messages.GetText(1034023) + ResourceStrings.ReadString(303570);
+                case ArticleCode.c4363750228259413dc52b2198e7a13fb: return Messages.GetText(1034023) + ResourceStrings.ReadString(303583);
+                case ArticleCode.cbaa0592d65267a8fd4721e8165adb431: return Messages.GetText(1034023) + ResourceStrings.ReadString(303596);
+                case ArticleCode.cf32b08b13cf5c95069adc41c3a717a50: return Messages.GetText(1034023) + ResourceStrings.ReadString(303609);
+                case ArticleCode.c588f124082c7536f7627ab6392bf6201: return Messages.GetText(1034023) + ResourceStrings.ReadString(303622);
+                case ArticleCode.cc25769a458fec15acf49359ae90c3f34: return Messages.GetText(1034023) + ResourceStrings.ReadString(303635);
+                case ArticleCode.c102da93c13cff0c84c377f28de8dfc2d: return Messages.GetText(1034022) + ResourceStrings.ReadString(303648);
+                case ArticleCode.cef4d239566baf0886115ce6f31f80bda: return Messages.GetText(1034022) + ResourceStrings.ReadString(303657);
+                case ArticleCode.c9cdf7792a3381203b13b38f6729fe1da: return Messages.GetText(1034022) + ResourceStrings.ReadString(303666);
+                case ArticleCode.c5f39c62eb96ec803e2936d4d5ba38c99: return Messages.GetText(1034022) + ResourceStrings.ReadString(303675);
                 default : return "";
             }
         }
@@ -361,7 +361,7 @@ namespace App.Tables
         /// </summary>
         public void SetOptions(CalcOptions options)
         {
-            Calibration = options;
+            Options = options;
         }
 
         /// <summary>

@@ -14,9 +14,9 @@ namespace App.Tables
         public double Value01;  //最大挠度比
         public double Value02;  //最大侧移百分比
 
-        public CalcOptions Calibration;  //侧移计算方法
+        public CalcOptions Options;  //侧移计算方法
 
-        public MessageResources Diagnostics;
+        public MessageResources Messages;
 
         //重力荷载代表值
         public double Value03;  //1.0  1.0

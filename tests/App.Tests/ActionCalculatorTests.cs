@@ -81,7 +81,7 @@ namespace App.Tests
         {
             MessageResources texts = new MessageResources();
             ActionCalculator calc = new ActionCalculator(texts, CalcOptions.Reduced);
-            Assert.Equal(CalcOptions.Reduced, calc.Calibration);
+            Assert.Equal(CalcOptions.Reduced, calc.Options);
             Assert.Equal("303142", ActionCalculator.GetCategoryName(CategoryA));
             Assert.Equal("", ActionCalculator.GetCategoryName(AreaI));
             Assert.NotEqual("", calc.GetArticleMessage(PeakPressure));
