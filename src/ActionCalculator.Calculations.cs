@@ -99,10 +99,9 @@ namespace App.Tables
 
             // The message is formatted even when logging is off, so the format string must accept
             // five arguments.
-            string message = string.Format(ResourceStrings.ReadString(302845)
+            ecc.AddLine(string.Format(ResourceStrings.ReadString(302845)
                 , HalfSymbol.ToString(), TurbulenceIntensity,
-                airDensity, WindSpeed, Pressure);
-            ecc.AddLine(message);
+                airDensity, WindSpeed, Pressure));
 
             if (LogChecks)
             {
@@ -120,9 +119,8 @@ namespace App.Tables
             ecc.m_art=ArticleCode.c950e9618a4242d2499c97903d09c6dfe;
 
             Displacement = value;
-            string message = string.Format(ResourceStrings.ReadString(303103)
-                , Displacement);
-            ecc.AddLine(message);
+            ecc.AddLine(string.Format(ResourceStrings.ReadString(303103)
+                , Displacement));
 
             if (LogChecks)
             {
