@@ -10,18 +10,18 @@ namespace App.Tables
         /// Codes with no case here give an empty string rather than null, so callers can
         /// concatenate the result directly.
         /// </summary>
-        public string GetArticleMessage(ArticleCode col)
+        public string GetArticleMessage(ArticleCode article)
         {
-            switch (col)
+            switch (article)
             {
-                case ArticleCode.c8939db397174df33944c702be012f0f2: return Diagnostics.c9929a9f5fcf6e41acf02ffc837cd5ea8(1033000);
-                case ArticleCode.c2712c449ae612feeb7f782a96a2d5e78: return Diagnostics.c9929a9f5fcf6e41acf02ffc837cd5ea8(1033001);
-                case ArticleCode.c498284f6e03578b1e464e247ad80a689: return Diagnostics.c9929a9f5fcf6e41acf02ffc837cd5ea8(1032000);
-                case ArticleCode.c69a60af69e188ba9581d9cd2bcf45322: return Diagnostics.c9929a9f5fcf6e41acf02ffc837cd5ea8(1032001);
-                case ArticleCode.c2391022bca485637bd5850fd3174a04a: return Diagnostics.c9929a9f5fcf6e41acf02ffc837cd5ea8(1032002);
-                case ArticleCode.cfe3dfc312428218a6758c6038500322b: return Diagnostics.c9929a9f5fcf6e41acf02ffc837cd5ea8(1032003);
-                case ArticleCode.c950e9618a4242d2499c97903d09c6dfe: return Diagnostics.c9929a9f5fcf6e41acf02ffc837cd5ea8(1032005);
-                case ArticleCode.cc6981ab62f374ea78d3caeac014ae121: return Diagnostics.c9929a9f5fcf6e41acf02ffc837cd5ea8(1032004);
+                case ArticleCode.c8939db397174df33944c702be012f0f2: return Messages.GetText(1033000);
+                case ArticleCode.c2712c449ae612feeb7f782a96a2d5e78: return Messages.GetText(1033001);
+                case ArticleCode.c498284f6e03578b1e464e247ad80a689: return Messages.GetText(1032000);
+                case ArticleCode.c69a60af69e188ba9581d9cd2bcf45322: return Messages.GetText(1032001);
+                case ArticleCode.c2391022bca485637bd5850fd3174a04a: return Messages.GetText(1032002);
+                case ArticleCode.cfe3dfc312428218a6758c6038500322b: return Messages.GetText(1032003);
+                case ArticleCode.c950e9618a4242d2499c97903d09c6dfe: return Messages.GetText(1032005);
+                case ArticleCode.cc6981ab62f374ea78d3caeac014ae121: return Messages.GetText(1032004);
                 default: return "";
             }
         }
@@ -29,29 +29,29 @@ namespace App.Tables
         /// Returns the note text for an article code. Each note is a shared heading from the
         /// diagnostics text followed by a resource string, and two different headings are used.
         /// </summary>
-        public string GetNoteMessage(ArticleCode col)
+        public string GetNoteMessage(ArticleCode article)
         {
-            switch (col)
+            switch (article)
             {
                 // This code is listed explicitly, yet it returns the same empty string as the
                 // default branch.
                 case ArticleCode.ce588b10048e9df8d76f7596c28d97c11:return "";
-                case ArticleCode.c498284f6e03578b1e464e247ad80a689: return Diagnostics.c9929a9f5fcf6e41acf02ffc837cd5ea8(1034023) + ResourceStrings.ReadString(303504);
-                case ArticleCode.c69a60af69e188ba9581d9cd2bcf45322: return Diagnostics.c9929a9f5fcf6e41acf02ffc837cd5ea8(1034023) + ResourceStrings.ReadString(303517);
-                case ArticleCode.c2391022bca485637bd5850fd3174a04a: return Diagnostics.c9929a9f5fcf6e41acf02ffc837cd5ea8(1034023) + ResourceStrings.ReadString(303530);
-                case ArticleCode.cfe3dfc312428218a6758c6038500322b: return Diagnostics.c9929a9f5fcf6e41acf02ffc837cd5ea8(1034023) + ResourceStrings.ReadString(303539);
-                case ArticleCode.c950e9618a4242d2499c97903d09c6dfe: return Diagnostics.c9929a9f5fcf6e41acf02ffc837cd5ea8(1034023) + ResourceStrings.ReadString(303548);
-                case ArticleCode.cc6981ab62f374ea78d3caeac014ae121: return Diagnostics.c9929a9f5fcf6e41acf02ffc837cd5ea8(1034023) + ResourceStrings.ReadString(303557);
-                case ArticleCode.cba585be087931c0a98226d211e96487c: return Diagnostics.c9929a9f5fcf6e41acf02ffc837cd5ea8(1034023) + ResourceStrings.ReadString(303570);
-                case ArticleCode.c4363750228259413dc52b2198e7a13fb: return Diagnostics.c9929a9f5fcf6e41acf02ffc837cd5ea8(1034023) + ResourceStrings.ReadString(303583);
-                case ArticleCode.cbaa0592d65267a8fd4721e8165adb431: return Diagnostics.c9929a9f5fcf6e41acf02ffc837cd5ea8(1034023) + ResourceStrings.ReadString(303596);
-                case ArticleCode.cf32b08b13cf5c95069adc41c3a717a50: return Diagnostics.c9929a9f5fcf6e41acf02ffc837cd5ea8(1034023) + ResourceStrings.ReadString(303609);
-                case ArticleCode.c588f124082c7536f7627ab6392bf6201: return Diagnostics.c9929a9f5fcf6e41acf02ffc837cd5ea8(1034023) + ResourceStrings.ReadString(303622);
-                case ArticleCode.cc25769a458fec15acf49359ae90c3f34: return Diagnostics.c9929a9f5fcf6e41acf02ffc837cd5ea8(1034023) + ResourceStrings.ReadString(303635);
-                case ArticleCode.c102da93c13cff0c84c377f28de8dfc2d: return Diagnostics.c9929a9f5fcf6e41acf02ffc837cd5ea8(1034022) + ResourceStrings.ReadString(303648);
-                case ArticleCode.cef4d239566baf0886115ce6f31f80bda: return Diagnostics.c9929a9f5fcf6e41acf02ffc837cd5ea8(1034022) + ResourceStrings.ReadString(303657);
-                case ArticleCode.c9cdf7792a3381203b13b38f6729fe1da: return Diagnostics.c9929a9f5fcf6e41acf02ffc837cd5ea8(1034022) + ResourceStrings.ReadString(303666);
-                case ArticleCode.c5f39c62eb96ec803e2936d4d5ba38c99: return Diagnostics.c9929a9f5fcf6e41acf02ffc837cd5ea8(1034022) + ResourceStrings.ReadString(303675);
+                case ArticleCode.c498284f6e03578b1e464e247ad80a689: return Messages.GetText(1034023) + ResourceStrings.ReadString(303504);
+                case ArticleCode.c69a60af69e188ba9581d9cd2bcf45322: return Messages.GetText(1034023) + ResourceStrings.ReadString(303517);
+                case ArticleCode.c2391022bca485637bd5850fd3174a04a: return Messages.GetText(1034023) + ResourceStrings.ReadString(303530);
+                case ArticleCode.cfe3dfc312428218a6758c6038500322b: return Messages.GetText(1034023) + ResourceStrings.ReadString(303539);
+                case ArticleCode.c950e9618a4242d2499c97903d09c6dfe: return Messages.GetText(1034023) + ResourceStrings.ReadString(303548);
+                case ArticleCode.cc6981ab62f374ea78d3caeac014ae121: return Messages.GetText(1034023) + ResourceStrings.ReadString(303557);
+                case ArticleCode.cba585be087931c0a98226d211e96487c: return Messages.GetText(1034023) + ResourceStrings.ReadString(303570);
+                case ArticleCode.c4363750228259413dc52b2198e7a13fb: return Messages.GetText(1034023) + ResourceStrings.ReadString(303583);
+                case ArticleCode.cbaa0592d65267a8fd4721e8165adb431: return Messages.GetText(1034023) + ResourceStrings.ReadString(303596);
+                case ArticleCode.cf32b08b13cf5c95069adc41c3a717a50: return Messages.GetText(1034023) + ResourceStrings.ReadString(303609);
+                case ArticleCode.c588f124082c7536f7627ab6392bf6201: return Messages.GetText(1034023) + ResourceStrings.ReadString(303622);
+                case ArticleCode.cc25769a458fec15acf49359ae90c3f34: return Messages.GetText(1034023) + ResourceStrings.ReadString(303635);
+                case ArticleCode.c102da93c13cff0c84c377f28de8dfc2d: return Messages.GetText(1034022) + ResourceStrings.ReadString(303648);
+                case ArticleCode.cef4d239566baf0886115ce6f31f80bda: return Messages.GetText(1034022) + ResourceStrings.ReadString(303657);
+                case ArticleCode.c9cdf7792a3381203b13b38f6729fe1da: return Messages.GetText(1034022) + ResourceStrings.ReadString(303666);
+                case ArticleCode.c5f39c62eb96ec803e2936d4d5ba38c99: return Messages.GetText(1034022) + ResourceStrings.ReadString(303675);
                 default : return "";
             }
         }
@@ -86,23 +86,22 @@ namespace App.Tables
 
             EN1991_CalcCheck ecc = new EN1991_CalcCheck();
             ecc.m_art = ArticleCode.cfe3dfc312428218a6758c6038500322b;
-            double baseValue = c8efbcb0e3306d3a52654b742095d3f28(value
+            double baseValue = LookupCoefficient(value
                 , kind
                 , selector
                 , caseNumber
                 );
             double airDensity = 1.25;
-            // The formula is (1 + 7·Iv) · ½ · ρ · v² / 1000, where Height plays the role of v.
-            // Example: Iv = 0.2 and Height = 25 give 2.4 · 0.5 · 1.25 · 625 / 1000 = 0.9375. With
+            // The formula is (1 + 7·Iv) · ½ · ρ · v² / 1000, where WindSpeed plays the role of v.
+            // Example: Iv = 0.2 and WindSpeed = 25 give 2.4 · 0.5 · 1.25 · 625 / 1000 = 0.9375. With
             // ρ in kg/m³ and speed in m/s, the /1000 turns N/m² into kN/m².
-            Pressure = (1 + 7 * TurbulenceIntensity)*1 / 2 * airDensity * Math.Pow(Height,2) / 1000;
+            Pressure = (1 + 7 * TurbulenceIntensity)*1 / 2 * airDensity * Math.Pow(WindSpeed,2) / 1000;
 
             // The message is formatted even when logging is off, so the format string must accept
             // five arguments.
-            string message = string.Format(ResourceStrings.ReadString(302845)
-                , Category.ToString(), TurbulenceIntensity,
-                airDensity, Height, Pressure);
-            ecc.c21b8c3980cedf2ec46ead1df9291e2c7(message);
+            ecc.AddLine(string.Format(ResourceStrings.ReadString(302845)
+                , HalfSymbol.ToString(), TurbulenceIntensity,
+                airDensity, WindSpeed, Pressure));
 
             if (LogChecks)
             {
@@ -112,29 +111,28 @@ namespace App.Tables
         }
 
         /// <summary>
-        /// Stores the value in Value, records the step, and returns the value unchanged.
+        /// Stores the value in Displacement, records the step, and returns the value unchanged.
         /// </summary>
         public double CalculateDisplacement(double value)
         {
             EN1991_CalcCheck ecc = new EN1991_CalcCheck();
             ecc.m_art=ArticleCode.c950e9618a4242d2499c97903d09c6dfe;
 
-            Value = value;
-            string message = string.Format(ResourceStrings.ReadString(303103)
-                , Value);
-            ecc.c21b8c3980cedf2ec46ead1df9291e2c7(message);
+            Displacement = value;
+            ecc.AddLine(string.Format(ResourceStrings.ReadString(303103)
+                , Displacement));
 
             if (LogChecks)
             {
                 CalcChecks.Add(ecc);
             }
-            return Value;
+            return Displacement;
         }
         /// <summary>
         /// The tabulated value for a height, kind and selector (the ShapeCoefficientTable lookup);
         /// caseNumber does not change it.
         /// </summary>
-        double c8efbcb0e3306d3a52654b742095d3f28(double value, ResultKind kind, ValueSelector selector, int caseNumber)
+        double LookupCoefficient(double value, ResultKind kind, ValueSelector selector, int caseNumber)
         {
             return InterpolateCoefficient(value, kind, selector);
         }
@@ -361,7 +359,7 @@ namespace App.Tables
         /// </summary>
         public void SetOptions(CalcOptions options)
         {
-            Calibration = options;
+            Options = options;
         }
 
         /// <summary>

@@ -386,7 +386,7 @@ public partial class ActionCalculator
     /// yield only the high surrogate.
     /// </summary>
     char DiameterSymbol = char.ConvertFromUtf32(216)[0]; //\u00D8;  
-    char Category = char.ConvertFromUtf32(189)[0]; //½;  
+    char HalfSymbol = char.ConvertFromUtf32(189)[0]; //½;  
     char ThirdSymbol = char.ConvertFromUtf32(8531)[0]; //⅓;  
     char EighthSymbol = char.ConvertFromUtf32(8539)[0]; //⅛: 
     char QuarterSymbol = char.ConvertFromUtf32(188)[0]; //¼
@@ -404,11 +404,11 @@ public partial class ActionCalculator
     public char UpArrow = char.ConvertFromUtf32(8593)[0]; // ↑;  
     /// <summary>
     /// Field initializers run before this body, so every table is already filled when SetOptions is
-    /// called. Diagnostics is assigned first, so it already holds messages when SetOptions runs.
+    /// called. Messages is assigned first, so it already holds messages when SetOptions runs.
     /// </summary>
     public ActionCalculator(MessageResources messages, CalcOptions options)
     {
-        Diagnostics = messages;
+        Messages = messages;
         SetOptions(options);
     }
 }
