@@ -83,62 +83,62 @@ namespace App.Tables
 
         public partial class BondInfo
         {
-            string c1b97d42e62c0c4e264e04f410a86777a;
-            ConcreteDesign cb7d4bed4664480d46d576642b119c075;
-            public List<CheckMessage> c10a5995cd50c66a0b32b3b78198377d3 = new List<CheckMessage>();
-            public double c9fc71438e07c2a479901ff01b5482abd; // fck
-            public double ca267214c923c85e1c3e2a9fd4313e7d4; // fck,cube
-            public double c6b644c6e2343f41e9695c28ea2d9de06; // φ
-            public double c57dd749006a4a6919a4a37cfd17b96ec; // fcm
-            public double cb02d9a1d9074de1627cd065f6a226df2; // ρ
-            public double c1b6d5cfaf2304ea4784598c5335b7662; // fctm
-            public double cf3da38fd05b8599e43a77655608b4f1f; // fctk,0.05
-            public double c73b038657ac1aef57243fd81c3d17e38; // fctk,0.95
-            public double c681eb39e19b426a0749249a4bd97cc82; // Ecm
-            public double cfd70ed6e2253d19e2952990132ffa71a; // εc1
-            public double c08da7c5b7b5ed9f116c485132a813bd5; // εcu1
-            public double c9d08491474a12c182a450239bd596a13; // εc2
-            public double c910e9341c7c118ad864538aa8cb1ec67; // εcu2
-            public double ce2c4fbc6e9de6795512b5c780354cdbb; // n
-            public double c1daeb90a03cb9892ced256b5a53acdfa; // εc3
-            public double c5e08039c3c2b6853817a0be4799c7fb3; // εcu3
-            public double c56ab149076422dbb8fe0abe10f6fad4d; // αcc
-            public double cb609d70a60330a66bd0efb89122ca14b; // fcd
-            public double c4118a8bdbaf91b8d2458eb72a44c9791; // αct
-            public double cb2f27a4e9dde8170ffddc6be134d2057; // fctd
-            public double ccdeab18cc810c839e0a443e8199e172e; // γcE
+            string m_grade;
+            ConcreteDesign m_design;
+            public List<CheckMessage> Curves = new List<CheckMessage>();
+            public double m_fck; // fck
+            public double m_fck_cube; // fck,cube
+            public double m_phi; // φ
+            public double m_fcm; // fcm
+            public double m_rho; // ρ
+            public double m_fctm; // fctm
+            public double m_fctk_0_05; // fctk,0.05
+            public double m_fctk_0_95; // fctk,0.95
+            public double m_Ecm; // Ecm
+            public double m_eps_c1; // εc1
+            public double m_eps_cu1; // εcu1
+            public double m_eps_c2; // εc2
+            public double m_eps_cu2; // εcu2
+            public double m_n; // n
+            public double m_eps_c3; // εc3
+            public double m_eps_cu3; // εcu3
+            public double m_alpha_cc; // αcc
+            public double m_fcd; // fcd
+            public double m_alpha_ct; // αct
+            public double m_fctd; // fctd
+            public double m_gamma_cE; // γcE
             /// <summary>Moduli: [0] fcd/εc3, [2] Ecm, [3] Ecm/(1+φ), [4] fck/εc3, [5] Ecm/γcE/(1+φ), [6] Ecm/(1+φ).</summary>
-            public double[] c6f8dd96d7fd93f26de190b956b29bcfe = new double[7];
+            public double[] m_moduli = new double[7];
 
             public BondInfo(string grade, double creepCoefficient, ConcreteDesign design)
                 : this(grade, creepCoefficient, CheckKind.Default, design) { }
 
             public BondInfo(string grade, double creepCoefficient, CheckKind kind, ConcreteDesign design)
             {
-                c56ab149076422dbb8fe0abe10f6fad4d = design.AlphaCC;
-                c4118a8bdbaf91b8d2458eb72a44c9791 = design.AlphaCT;
+                m_alpha_cc = design.AlphaCC;
+                m_alpha_ct = design.AlphaCT;
                 SetConcrete(grade, creepCoefficient, kind, design);
             }
 
-            public double DesignTensileStrength { get { return cb2f27a4e9dde8170ffddc6be134d2057; } }
-            public double MeanTensileStrength { get { return c1b6d5cfaf2304ea4784598c5335b7662; } }
+            public double DesignTensileStrength { get { return m_fctd; } }
+            public double MeanTensileStrength { get { return m_fctm; } }
             /// <summary>fct,eff of 7.3.2, taken as fctm.</summary>
-            public double StrengthFactor { get { return c1b6d5cfaf2304ea4784598c5335b7662; } }
+            public double StrengthFactor { get { return m_fctm; } }
 
             void ClearResults()
             {
-                c9fc71438e07c2a479901ff01b5482abd = ca267214c923c85e1c3e2a9fd4313e7d4 = c57dd749006a4a6919a4a37cfd17b96ec = 0;
-                c1b6d5cfaf2304ea4784598c5335b7662 = cf3da38fd05b8599e43a77655608b4f1f = c73b038657ac1aef57243fd81c3d17e38 = 0;
-                c681eb39e19b426a0749249a4bd97cc82 = cfd70ed6e2253d19e2952990132ffa71a = c08da7c5b7b5ed9f116c485132a813bd5 = 0;
-                c9d08491474a12c182a450239bd596a13 = c910e9341c7c118ad864538aa8cb1ec67 = ce2c4fbc6e9de6795512b5c780354cdbb = 0;
-                c1daeb90a03cb9892ced256b5a53acdfa = c5e08039c3c2b6853817a0be4799c7fb3 = 0;
-                cb609d70a60330a66bd0efb89122ca14b = cb2f27a4e9dde8170ffddc6be134d2057 = 0;
-                Array.Clear(c6f8dd96d7fd93f26de190b956b29bcfe, 0, c6f8dd96d7fd93f26de190b956b29bcfe.Length);
+                m_fck = m_fck_cube = m_fcm = 0;
+                m_fctm = m_fctk_0_05 = m_fctk_0_95 = 0;
+                m_Ecm = m_eps_c1 = m_eps_cu1 = 0;
+                m_eps_c2 = m_eps_cu2 = m_n = 0;
+                m_eps_c3 = m_eps_cu3 = 0;
+                m_fcd = m_fctd = 0;
+                Array.Clear(m_moduli, 0, m_moduli.Length);
             }
 
             void UpdateFactors()
             {
-                ccdeab18cc810c839e0a443e8199e172e = cb7d4bed4664480d46d576642b119c075.GammaCE;
+                m_gamma_cE = m_design.GammaCE;
             }
 
             /// <summary>
@@ -148,9 +148,9 @@ namespace App.Tables
             /// </summary>
             void AddFactorCheck(ClauseId clause, CheckKind kind)
             {
-                double fcd = cb609d70a60330a66bd0efb89122ca14b;
-                double strain = kind == CheckKind.HorizontalBranch ? c1daeb90a03cb9892ced256b5a53acdfa : c9d08491474a12c182a450239bd596a13;
-                double ultimate = kind == CheckKind.HorizontalBranch ? c5e08039c3c2b6853817a0be4799c7fb3 : c910e9341c7c118ad864538aa8cb1ec67;
+                double fcd = m_fcd;
+                double strain = kind == CheckKind.HorizontalBranch ? m_eps_c3 : m_eps_c2;
+                double ultimate = kind == CheckKind.HorizontalBranch ? m_eps_cu3 : m_eps_cu2;
                 var message = new CheckMessage();
                 message.Clause = clause;
                 message.Segments.Add(new CurveSegment("", SourceReference.CompressionPlastic, -ultimate, -strain, SegmentType.Plastic, 0, 0, -fcd, CheckCategory.Normal));
@@ -158,7 +158,7 @@ namespace App.Tables
                     message.Segments.Add(new CurveSegment("", SourceReference.CompressionElastic, -strain, 0, SegmentType.Elastic, 0, fcd / strain, 0, CheckCategory.Normal));
                 else
                     message.Segments.Add(new CurveSegment("", SourceReference.CompressionElastic, -strain, 0, SegmentType.Elastic, fcd / (strain * strain), 2 * fcd / strain, 0, CheckCategory.Normal));
-                c10a5995cd50c66a0b32b3b78198377d3.Add(message);
+                Curves.Add(message);
             }
 
             /// <summary>Adds an entry, without a diagram, for the bond (8.4.2) or anchorage (8.4.3/8.4.4) clause.</summary>
@@ -166,7 +166,7 @@ namespace App.Tables
             {
                 var message = new CheckMessage();
                 message.Clause = clause;
-                c10a5995cd50c66a0b32b3b78198377d3.Add(message);
+                Curves.Add(message);
             }
         }
 

@@ -22,15 +22,15 @@ namespace App.Tests
         {
             ConcreteDesign design = NewDesign();
             var concrete = new ConcreteDesign.BondInfo("C30/37", 2.0, design);
-            Assert.Equal(30, concrete.c9fc71438e07c2a479901ff01b5482abd);
-            Assert.Equal(38, concrete.c57dd749006a4a6919a4a37cfd17b96ec);
+            Assert.Equal(30, concrete.m_fck);
+            Assert.Equal(38, concrete.m_fcm);
             Assert.Equal(2.90, concrete.MeanTensileStrength, 2);
-            Assert.Equal(32837, concrete.c681eb39e19b426a0749249a4bd97cc82, 0);
-            Assert.Equal(0.00216, concrete.cfd70ed6e2253d19e2952990132ffa71a, 5);
-            Assert.Equal(0.0035, concrete.c08da7c5b7b5ed9f116c485132a813bd5, 6);
-            Assert.Equal(20, concrete.cb609d70a60330a66bd0efb89122ca14b, 6);
+            Assert.Equal(32837, concrete.m_Ecm, 0);
+            Assert.Equal(0.00216, concrete.m_eps_c1, 5);
+            Assert.Equal(0.0035, concrete.m_eps_cu1, 6);
+            Assert.Equal(20, concrete.m_fcd, 6);
             Assert.Equal(0.7 * 0.3 * System.Math.Pow(30, 2.0 / 3) / 1.5, concrete.DesignTensileStrength, 6);
-            Assert.Equal(32837 / 1.2 / 3.0, concrete.c6f8dd96d7fd93f26de190b956b29bcfe[5], 0);
+            Assert.Equal(32837 / 1.2 / 3.0, concrete.m_moduli[5], 0);
             Assert.Single(design.Checks);
         }
 
@@ -39,11 +39,11 @@ namespace App.Tests
         {
             var concrete = new ConcreteDesign.BondInfo("C60/75", 2.0, NewDesign());
             Assert.Equal(4.35, concrete.MeanTensileStrength, 2);
-            Assert.Equal(0.00229, concrete.c9d08491474a12c182a450239bd596a13, 5);
-            Assert.Equal(0.00288, concrete.c910e9341c7c118ad864538aa8cb1ec67, 5);
-            Assert.Equal(concrete.c910e9341c7c118ad864538aa8cb1ec67, concrete.c5e08039c3c2b6853817a0be4799c7fb3, 9);
-            Assert.Equal(1.59, concrete.ce2c4fbc6e9de6795512b5c780354cdbb, 2);
-            Assert.Equal(0.00189, concrete.c1daeb90a03cb9892ced256b5a53acdfa, 5);
+            Assert.Equal(0.00229, concrete.m_eps_c2, 5);
+            Assert.Equal(0.00288, concrete.m_eps_cu2, 5);
+            Assert.Equal(concrete.m_eps_cu2, concrete.m_eps_cu3, 9);
+            Assert.Equal(1.59, concrete.m_n, 2);
+            Assert.Equal(0.00189, concrete.m_eps_c3, 5);
         }
 
         [Fact]
@@ -51,7 +51,7 @@ namespace App.Tests
         {
             ConcreteDesign design = NewDesign();
             var concrete = new ConcreteDesign.BondInfo("C30", 2.0, design);
-            Assert.Equal(0, concrete.c9fc71438e07c2a479901ff01b5482abd);
+            Assert.Equal(0, concrete.m_fck);
             Assert.Equal(0, concrete.MeanTensileStrength);
             Assert.Empty(design.Checks);
         }
@@ -66,12 +66,12 @@ namespace App.Tests
                 m_Ecm = 33000, m_eps_c3 = 0.002, m_eps_cu3 = 0.0035, m_n = 1.75
             });
             var concrete = new ConcreteDesign.BondInfo("C30/37", 2.0, design);
-            Assert.Equal(32, concrete.c9fc71438e07c2a479901ff01b5482abd);
+            Assert.Equal(32, concrete.m_fck);
             Assert.Equal(3.0, concrete.MeanTensileStrength);
             Assert.Equal(1.4, concrete.DesignTensileStrength, 9);
-            Assert.Equal(32 / 1.5 / 0.002, concrete.c6f8dd96d7fd93f26de190b956b29bcfe[0], 6);
-            Assert.Equal(1.75, concrete.ce2c4fbc6e9de6795512b5c780354cdbb);
-            Assert.Equal(33000 / 3.0, concrete.c6f8dd96d7fd93f26de190b956b29bcfe[3], 6);
+            Assert.Equal(32 / 1.5 / 0.002, concrete.m_moduli[0], 6);
+            Assert.Equal(1.75, concrete.m_n);
+            Assert.Equal(33000 / 3.0, concrete.m_moduli[3], 6);
         }
 
         // 2. Reinforcing steel and its stress-strain diagrams
