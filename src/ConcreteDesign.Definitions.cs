@@ -16,8 +16,8 @@ namespace App.Tables
         public double AlphaCC = 1.0;
         public double AlphaCT = 1.0;
         public double GammaCE = 1.2;
-        public char lengthUnit = char.ConvertFromUtf32(216)[0]; //Ø
-        public char Label = char.ConvertFromUtf32(8594)[0]; //→
+        public char diameterSign = char.ConvertFromUtf32(216)[0]; //Ø
+        public char Arrow = char.ConvertFromUtf32(8594)[0]; //→
         public CapacityResult Result = new CapacityResult();
         /// <summary>Table 7.2N (σs against φ*s for wk 0.4/0.3/0.2) and Table 7.3N (σs against smax).</summary>
         public List<ProfileSegment> points = new List<ProfileSegment>();

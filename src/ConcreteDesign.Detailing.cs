@@ -66,7 +66,7 @@ namespace App.Tables
 			{
 				position,
 				ratio,
-				Label.ToString(),
+				Arrow.ToString(),
 				result
 			});
 			check.AddLine(text);
@@ -97,7 +97,7 @@ namespace App.Tables
 			if (diameter < maxDiameter || Math.Abs(diameter - maxDiameter) < 0.01)
 			{
 				maxDiameter = ReportCrackWidth(strength, stressRatio, length, height, offset, key, ratio);
-				value = string.Format(ResourceStrings.ReadString(289175), this.lengthUnit.ToString(), diameter, maxDiameter);
+				value = string.Format(ResourceStrings.ReadString(289175), this.diameterSign.ToString(), diameter, maxDiameter);
 				check.AddLine(value);
 				passed = true;
 			}
@@ -112,7 +112,7 @@ namespace App.Tables
 			{
 				maxDiameter = ReportCrackWidth(strength, stressRatio, length, height, offset, key, ratio);
 				maxSpacing = InterpolateProfile(key, ratio);
-				value = string.Format(ResourceStrings.ReadString(289353), this.lengthUnit.ToString(), diameter, maxDiameter);
+				value = string.Format(ResourceStrings.ReadString(289353), this.diameterSign.ToString(), diameter, maxDiameter);
 				check.AddLine(value, CheckInfo.Error);
 				value = string.Format(ResourceStrings.ReadString(289446), spacing, maxSpacing);
 				check.AddLine(value, CheckInfo.Error);
@@ -139,7 +139,7 @@ namespace App.Tables
 			{
 				// For example, diameter 40 gives (132 − 40) / 100 = 0.92.
 				eta2 = (132.0 - diameter) / 100.0;
-				value = string.Format(ResourceStrings.ReadString(289531), this.lengthUnit.ToString(), diameter, eta2);
+				value = string.Format(ResourceStrings.ReadString(289531), this.diameterSign.ToString(), diameter, eta2);
 				check.AddLine(value);
 			}
 			double bondStrength = 2.25 * eta1 * eta2 * tensileStrength;
@@ -164,7 +164,7 @@ namespace App.Tables
 			double requiredLength = diameter / 4.0 * stress / bondStrength;
 			value = string.Format(ResourceStrings.ReadString(289826), new object[]
 			{
-				this.lengthUnit.ToString(),
+				this.diameterSign.ToString(),
 				diameter,
 				stress,
 				bondStrength,
@@ -198,7 +198,7 @@ namespace App.Tables
 				alpha2 = Math.Min(alpha2, 1.0);
 				value = string.Format(ResourceStrings.ReadString(289994), new object[]
 				{
-					this.lengthUnit.ToString(),
+					this.diameterSign.ToString(),
 					cover,
 					diameter,
 					alpha2
@@ -211,7 +211,7 @@ namespace App.Tables
 				alpha2 = Math.Min(alpha2, 1.0);
 				value = string.Format(ResourceStrings.ReadString(290136), new object[]
 				{
-					this.lengthUnit.ToString(),
+					this.diameterSign.ToString(),
 					cover,
 					diameter,
 					alpha2
@@ -232,7 +232,7 @@ namespace App.Tables
 			double minimumLength = Math.Max(0.3 * requiredLength, Math.Max(10.0 * diameter, 100.0));
 			value = string.Format(ResourceStrings.ReadString(290397), new object[]
 			{
-				this.lengthUnit.ToString(),
+				this.diameterSign.ToString(),
 				requiredLength,
 				diameter,
 				minimumLength
@@ -254,7 +254,7 @@ namespace App.Tables
 				(length < minimumLength) ? ResourceStrings.ReadString(36493) : ResourceStrings.ReadString(21783)
 			});
 			check.AddLine(value);
-			value = string.Format(ResourceStrings.ReadString(290893), this.Label.ToString(), designLength);
+			value = string.Format(ResourceStrings.ReadString(290893), this.Arrow.ToString(), designLength);
 			check.AddLine(value);
 			// Added after the bond and anchorage checks that the nested calls already put in
 			// Checks.

@@ -254,7 +254,7 @@ namespace App.Tables {
 
         public partial class CrackLimitInfo : Material {
 
-            ConcreteDesign section;
+            ConcreteDesign design;
             public double YieldStrength;
             public BarClass DuctilityClass;
             public double UltimateStrength;

@@ -14,7 +14,7 @@ namespace App.Tables {
                 if (barName == null) {
                     return;
                 }
-                section = design;
+                this.design = design;
                 Curves.Clear();
                 new EN1992Library.EN1992_CalcCheck(design.Verbose);
                 AddDefaultBars();
@@ -28,8 +28,8 @@ namespace App.Tables {
                         && Reinforcements[i].BarName.Replace(ResourceStrings.ReadString(10343), "") != barName) {
                         continue;
                     }
-                    // The yield strength comes from the matched entry's Area field.
-                    YieldStrength = Reinforcements[i].Area;
+                    // The yield strength comes from the matched entry.
+                    YieldStrength = Reinforcements[i].YieldStrength;
                     DuctilityClass = Reinforcements[i].DuctilityClass;
                     break;
                 }                
@@ -303,11 +303,11 @@ namespace App.Tables {
 
             public class BarSpec {
                 public string BarName;
-                public double Area;
+                public double YieldStrength;
                 public BarClass DuctilityClass;
-                public BarSpec(string barName, double area, BarClass ductilityClass) {
+                public BarSpec(string barName, double yieldStrength, BarClass ductilityClass) {
                     BarName = barName;
-                    Area = area;
+                    YieldStrength = yieldStrength;
                     DuctilityClass = ductilityClass;
                 }
             }
@@ -331,11 +331,11 @@ namespace App.Tables {
             public double High;
             public double Mid;
             public double Low;
-            public ProfileSegment(double x, double a, double b, double c) {
+            public ProfileSegment(double x, double high, double mid, double low) {
                 X = x;
-                High = a;
-                Mid = b;
-                Low = c;
+                High = high;
+                Mid = mid;
+                Low = low;
             }
         }
 

@@ -412,7 +412,7 @@ namespace App.Tables
             double factor = InterpolateBondFactor(key, ratio);
             message = string.Format(
                 ResourceStrings.ReadString(288169),
-                key, ratio, lengthUnit.ToString(), factor, Label.ToString());
+                key, ratio, diameterSign.ToString(), factor, Arrow.ToString());
             check.AddLine(message);
             check.AddLine(ResourceStrings.ReadString(288320));
             // height must differ from offset, otherwise the denominator is zero.
@@ -420,7 +420,7 @@ namespace App.Tables
             (2 * (height - offset));
             message = string.Format(
                 ResourceStrings.ReadString(288347),
-                lengthUnit.ToString(), factor, strength, stressRatio, length, height, offset, width);
+                diameterSign.ToString(), factor, strength, stressRatio, length, height, offset, width);
             check.AddLine(message);
             check.AddLine(ResourceStrings.ReadString(288320));
             // The check is stored only in verbose mode. The width is returned either way.
@@ -445,14 +445,14 @@ namespace App.Tables
             double factor = InterpolateBondFactor(key, ratio);
             message = string.Format(
                 ResourceStrings.ReadString(288169),
-                key, ratio, lengthUnit.ToString(), factor, Label.ToString());
+                key, ratio, diameterSign.ToString(), factor, Arrow.ToString());
             check.AddLine(message);
             // This equals the full form with stressRatio fixed at 0.25, since 0.25/2 = 1/8.
             double width = factor * (strength / 2.9) * length /
             (8 * (height - offset));
             message = string.Format(
                 ResourceStrings.ReadString(288691),
-                lengthUnit.ToString(), factor, strength, length, height, offset, width);
+                diameterSign.ToString(), factor, strength, length, height, offset, width);
             check.AddLine(message);
             if (Verbose)
             {
