@@ -209,7 +209,7 @@ namespace App.Tables {
 
                 var message = new CheckMessage();
                 message.Clause = ClauseId.Computed;
-                CurveTable curveTable = new CurveTable((MessageResources)null);
+                CurveTable curveTable = new CurveTable(null);
                 double tensionFactor, compressionFactor, stiffnessFactor;
                 curveTable.ComputeFactors(this, value, out tensionFactor, out compressionFactor, out stiffnessFactor);
 
