@@ -278,12 +278,12 @@ namespace App.Tables
 
 		private void DrawAxes()
 		{
-			this.Plotter.c58b7be91622f6d7d0d08e121c813324c(Color.RoyalBlue);
-			this.Plotter.c383e0c794dfef6b2704b642157d869bc(new Pen(Color.RoyalBlue, 2f));
-			this.Plotter.cffd297ad46b2523df1fb04248c44a389(this.PointX, (double)(-this.TickSize), this.PointX, (double)this.TickSize, Plotter.ArrowStyle.cc059cab3fe5a1764080c51d3030b1bf7);
+			this.Plotter.Brush_Set(Color.RoyalBlue);
+			this.Plotter.SetPen(new Pen(Color.RoyalBlue, 2f));
+			this.Plotter.DrawLine(this.PointX, (double)(-this.TickSize), this.PointX, (double)this.TickSize, Plotter.ArrowStyle.cc059cab3fe5a1764080c51d3030b1bf7);
 			// Length is divided by Scale; for example, Length 400 and Scale 20 give 20.
-			this.Plotter.c7b4732c7191dacdc5dee12597c81308c((double)this.Length / this.Scale, this.PointX, (double)(-this.TickSize), 0.0, true, Plotter.ArrowStyle.cc059cab3fe5a1764080c51d3030b1bf7);
-			this.Plotter.c7b4732c7191dacdc5dee12597c81308c((double)this.Length / this.Scale, this.PointX, (double)this.TickSize, 0.0, true, Plotter.ArrowStyle.cc059cab3fe5a1764080c51d3030b1bf7);
+			this.Plotter.DrawLineAtAngle((double)this.Length / this.Scale, this.PointX, (double)(-this.TickSize), 0.0, true, Plotter.ArrowStyle.cc059cab3fe5a1764080c51d3030b1bf7);
+			this.Plotter.DrawLineAtAngle((double)this.Length / this.Scale, this.PointX, (double)this.TickSize, 0.0, true, Plotter.ArrowStyle.cc059cab3fe5a1764080c51d3030b1bf7);
 		}
 
 		private void DrawTick(Brush brush, double dx)

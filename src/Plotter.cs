@@ -109,28 +109,18 @@ namespace App.Tables
             return screen;
         }
 
-        public void c58b7be91622f6d7d0d08e121c813324c(Color color)
-        {
-            Brush_Set(color);
-        }
-
-        public void c383e0c794dfef6b2704b642157d869bc(Pen pen)
-        {
-            SetPen(pen);
-        }
-
         /// <summary>The line from (x1, y1) to (x2, y2).</summary>
-        public void cffd297ad46b2523df1fb04248c44a389(double x1, double y1, double x2, double y2, ArrowStyle style)
+        public void DrawLine(double x1, double y1, double x2, double y2, ArrowStyle style)
         {
             DrawLines(new PointF[] { new PointF((float)x1, (float)y1), new PointF((float)x2, (float)y2) }, 2, style);
         }
 
         /// <summary>The line of the given length from (x, y) in the direction angleDeg, counted from the current
         /// rotation when relative is true, else from the x axis of the model.</summary>
-        public void c7b4732c7191dacdc5dee12597c81308c(double length, double x, double y, double angleDeg, bool relative, ArrowStyle style)
+        public void DrawLineAtAngle(double length, double x, double y, double angleDeg, bool relative, ArrowStyle style)
         {
             double a = (relative ? angleDeg : angleDeg - angle) * Math.PI / 180;
-            cffd297ad46b2523df1fb04248c44a389(x, y, x + length * Math.Cos(a), y + length * Math.Sin(a), style);
+            DrawLine(x, y, x + length * Math.Cos(a), y + length * Math.Sin(a), style);
         }
     }
 }
