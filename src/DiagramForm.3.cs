@@ -39,7 +39,7 @@ namespace App.Tables
 			int count = 0;
 			float size = 11f;
 			using Graphics graphics = Graphics.FromHwnd(this.Canvas.Handle);
-			using Pen pen = new Pen(this.Styles.c99573b0f85ba6fcbac0b14710521ab54.Color, 2f);
+			using Pen pen = new Pen(this.Styles.MarkerPen.Color, 2f);
 			x = (float)(this.OriginX + x * this.Scale);
 			y = (float)(this.OriginY - y * this.Scale);
 			switch (shape)
@@ -154,10 +154,10 @@ namespace App.Tables
 			using SolidBrush lineBrush = new SolidBrush(Color.DarkBlue);
 			using SolidBrush xBrush = new SolidBrush(Color.FromArgb(178, 51, 51));
 			using SolidBrush yBrush = new SolidBrush(Color.FromArgb(51, 51, 178));
-			this.cebbb59d446ee0814d1abe8f20b3bfa6c(g, (double)start.X, (double)start.Y, angle, lineBrush);
+			this.DrawArrowHead(g, (double)start.X, (double)start.Y, angle, lineBrush);
 			// The end mark gets the angle turned by 180 degrees, so it faces the opposite way from
 			// the start mark.
-			this.cebbb59d446ee0814d1abe8f20b3bfa6c(g, (double)end.X, (double)end.Y, angle - 180.0, lineBrush);
+			this.DrawArrowHead(g, (double)end.X, (double)end.Y, angle - 180.0, lineBrush);
 			double midX = (double)((start.X + end.X) / 2f);
 			double midY = (double)((start.Y + end.Y) / 2f);
 			Point location = this.PrimaryWindow.Location;
@@ -188,8 +188,8 @@ namespace App.Tables
 			}
 			if (changed)
 			{
-				this.PrimaryWindow.cdff2c6ea336a80a9f3c91952bdd70294.Enabled = true;
-				this.PrimaryWindow.cdff2c6ea336a80a9f3c91952bdd70294.Text = string.Format(ResourceStrings.ReadString(32128), length);
+				this.PrimaryWindow.ValueEdit.Enabled = true;
+				this.PrimaryWindow.ValueEdit.Text = string.Format(ResourceStrings.ReadString(32128), length);
 				this.StatusText = "";
 				this.PrimaryWindow.Show();
 				// Focus is taken back to the form after each pop-up is shown.
@@ -208,8 +208,8 @@ namespace App.Tables
 				g.DrawLine(guidePen, end, tip);
 				// The horizontal part points at 0 or 180 degrees, by the sign of dx.
 				angle = ((dx < 0.0) ? 180.0 : 0.0);
-				this.cebbb59d446ee0814d1abe8f20b3bfa6c(g, (double)start.X, (double)start.Y, angle, xBrush);
-				this.cebbb59d446ee0814d1abe8f20b3bfa6c(g, (double)end.X, (double)end.Y, angle - 180.0, xBrush);
+				this.DrawArrowHead(g, (double)start.X, (double)start.Y, angle, xBrush);
+				this.DrawArrowHead(g, (double)end.X, (double)end.Y, angle - 180.0, xBrush);
 				midX = (double)((start.X + end.X) / 2f);
 				midY = (double)((start.Y + end.Y) / 2f);
 				location = this.SecondaryWindow.Location;
@@ -227,8 +227,8 @@ namespace App.Tables
 				this.SecondaryWindow.Location = location;
 				if (changed)
 				{
-					this.SecondaryWindow.cdff2c6ea336a80a9f3c91952bdd70294.Enabled = true;
-					this.SecondaryWindow.cdff2c6ea336a80a9f3c91952bdd70294.Text = string.Format(ResourceStrings.ReadString(32128), Math.Abs(dx));
+					this.SecondaryWindow.ValueEdit.Enabled = true;
+					this.SecondaryWindow.ValueEdit.Text = string.Format(ResourceStrings.ReadString(32128), Math.Abs(dx));
 					this.StatusText = "";
 					this.SecondaryWindow.Show();
 					base.Focus();
@@ -239,8 +239,8 @@ namespace App.Tables
 				g.DrawLine(guidePen, end, tip);
 				// The vertical part points at 90 or -90 degrees, by the sign of dy.
 				angle = ((dy < 0.0) ? -90.0 : 90.0);
-				this.cebbb59d446ee0814d1abe8f20b3bfa6c(g, (double)start.X, (double)start.Y, angle, yBrush);
-				this.cebbb59d446ee0814d1abe8f20b3bfa6c(g, (double)end.X, (double)end.Y, angle - 180.0, yBrush);
+				this.DrawArrowHead(g, (double)start.X, (double)start.Y, angle, yBrush);
+				this.DrawArrowHead(g, (double)end.X, (double)end.Y, angle - 180.0, yBrush);
 				midX = (double)((start.X + end.X) / 2f);
 				midY = (double)((start.Y + end.Y) / 2f);
 				location = this.TertiaryWindow.Location;
@@ -261,8 +261,8 @@ namespace App.Tables
 				this.TertiaryWindow.Location = location;
 				if (changed)
 				{
-					this.TertiaryWindow.cdff2c6ea336a80a9f3c91952bdd70294.Enabled = true;
-					this.TertiaryWindow.cdff2c6ea336a80a9f3c91952bdd70294.Text = string.Format(ResourceStrings.ReadString(32128), Math.Abs(dy));
+					this.TertiaryWindow.ValueEdit.Enabled = true;
+					this.TertiaryWindow.ValueEdit.Text = string.Format(ResourceStrings.ReadString(32128), Math.Abs(dy));
 					this.StatusText = "";
 					this.TertiaryWindow.Show();
 					base.Focus();
@@ -299,8 +299,8 @@ namespace App.Tables
 			end.X = start.X;
 			end.Y = (float)(this.OriginY - this.TickSize * this.Scale);
 			g.DrawLine(pen, start, end);
-			this.cae4aa2c2d0198b78d44b075418034811(g, pen, this.OriginX + this.PointX * this.Scale + dx * this.Scale, this.OriginY + this.TickSize * this.Scale, 0.0);
-			this.cae4aa2c2d0198b78d44b075418034811(g, pen, this.OriginX + this.PointX * this.Scale + dx * this.Scale, this.OriginY - this.TickSize * this.Scale, 0.0);
+			this.DrawEndMark(g, pen, this.OriginX + this.PointX * this.Scale + dx * this.Scale, this.OriginY + this.TickSize * this.Scale, 0.0);
+			this.DrawEndMark(g, pen, this.OriginX + this.PointX * this.Scale + dx * this.Scale, this.OriginY - this.TickSize * this.Scale, 0.0);
 		}
 
 		private void DrawAngleGuide(double offset, double dx, double dy)
@@ -333,11 +333,11 @@ namespace App.Tables
 			// Ends are marked only when the vector is longer on screen than twice MinArcRadius.
 			if (length * this.Scale > 2f * this.MinArcRadius)
 			{
-				this.cae4aa2c2d0198b78d44b075418034811(g, pen, this.OriginX + (this.PointX + shiftX) * this.Scale, this.OriginY - (this.PointY - shiftY) * this.Scale, angle);
+				this.DrawEndMark(g, pen, this.OriginX + (this.PointX + shiftX) * this.Scale, this.OriginY - (this.PointY - shiftY) * this.Scale, angle);
 			}
 			if (length * this.Scale > 2f * this.MinArcRadius)
 			{
-				this.cae4aa2c2d0198b78d44b075418034811(g, pen, this.OriginX + (this.PointX + shiftX) * this.Scale + dx * this.Scale, this.OriginY - (this.PointY - shiftY) * this.Scale - dy * this.Scale, angle - 180.0);
+				this.DrawEndMark(g, pen, this.OriginX + (this.PointX + shiftX) * this.Scale + dx * this.Scale, this.OriginY - (this.PointY - shiftY) * this.Scale - dy * this.Scale, angle - 180.0);
 			}
 			double midX = (double)((start.X + end.X) / 2f);
 			double midY = (double)((start.Y + end.Y) / 2f);
@@ -365,8 +365,8 @@ namespace App.Tables
 			{
 				this.LastX = dx;
 				this.LastY = dy;
-				this.PrimaryWindow.cdff2c6ea336a80a9f3c91952bdd70294.Enabled = true;
-				this.PrimaryWindow.cdff2c6ea336a80a9f3c91952bdd70294.Text = string.Format(ResourceStrings.ReadString(32128), length);
+				this.PrimaryWindow.ValueEdit.Enabled = true;
+				this.PrimaryWindow.ValueEdit.Text = string.Format(ResourceStrings.ReadString(32128), length);
 				this.StatusText = "";
 				this.PrimaryWindow.Show();
 				base.Focus();

@@ -53,17 +53,17 @@ namespace App.Tables
     /// <summary>A small tool window showing one measured value.</summary>
     public class ReadoutForm : XtraForm
     {
-        public TextEdit cdff2c6ea336a80a9f3c91952bdd70294;
+        public TextEdit ValueEdit;
 
         public ReadoutForm()
         {
-            this.cdff2c6ea336a80a9f3c91952bdd70294 = new TextEdit();
+            this.ValueEdit = new TextEdit();
             this.SuspendLayout();
-            this.cdff2c6ea336a80a9f3c91952bdd70294.Dock = DockStyle.Fill;
-            this.cdff2c6ea336a80a9f3c91952bdd70294.ReadOnly = true;
-            this.cdff2c6ea336a80a9f3c91952bdd70294.TabStop = false;
+            this.ValueEdit.Dock = DockStyle.Fill;
+            this.ValueEdit.ReadOnly = true;
+            this.ValueEdit.TabStop = false;
             this.ClientSize = new Size(90, 20);
-            this.Controls.Add(this.cdff2c6ea336a80a9f3c91952bdd70294);
+            this.Controls.Add(this.ValueEdit);
             this.FormBorderStyle = FormBorderStyle.None;
             this.ShowInTaskbar = false;
             this.StartPosition = FormStartPosition.Manual;
@@ -74,7 +74,7 @@ namespace App.Tables
 
     public class Styles
     {
-        public Pen c99573b0f85ba6fcbac0b14710521ab54 = new Pen(Color.Red);
+        public Pen MarkerPen = new Pen(Color.Red);
     }
 
     /// <summary>The display options of the side panel.</summary>

@@ -245,7 +245,7 @@ namespace App.Tables
         }
 
         /// <summary>A filled arrowhead with its tip at the pixel (x, y), its body lying in the direction angle (degrees, anticlockwise).</summary>
-        private void cebbb59d446ee0814d1abe8f20b3bfa6c(Graphics g, double x, double y, double angle, Brush brush)
+        private void DrawArrowHead(Graphics g, double x, double y, double angle, Brush brush)
         {
             double a = angle * Math.PI / 180, length = 10, half = 3;
             double bx = x + length * Math.Cos(a), by = y - length * Math.Sin(a);
@@ -254,7 +254,7 @@ namespace App.Tables
         }
 
         /// <summary>The end mark of a line at the pixel (x, y): a half circle of MinArcRadius round it, open against the direction angle.</summary>
-        private void cae4aa2c2d0198b78d44b075418034811(Graphics g, Pen pen, double x, double y, double angle)
+        private void DrawEndMark(Graphics g, Pen pen, double x, double y, double angle)
         {
             g.DrawArc(pen, (float)(x - MinArcRadius), (float)(y - MinArcRadius), 2 * MinArcRadius, 2 * MinArcRadius, (float)(-angle - 90), 180f);
         }

@@ -112,7 +112,7 @@ namespace App.Tests
             Assert.Equal(Readout((x0 + x1) / 2f, y0), Window("SecondaryWindow").Location);
             Assert.Equal(Readout(x0, (y0 + y1) / 2f), Window("TertiaryWindow").Location);
             Assert.Equal(Window("TertiaryWindow").Location, Window("ReadoutWindow").Location);
-            Assert.Equal(ResourceStrings.ReadString(32128), ((ReadoutForm)Get("PrimaryWindow")).cdff2c6ea336a80a9f3c91952bdd70294.Text);
+            Assert.Equal(ResourceStrings.ReadString(32128), ((ReadoutForm)Get("PrimaryWindow")).ValueEdit.Text);
             // To the node above the start the vector is upright: it has no parts to show.
             Mouse("OnMouseMove", 0, 4000, 2);
             Assert.True(Window("PrimaryWindow").Visible);
