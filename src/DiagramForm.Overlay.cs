@@ -53,7 +53,7 @@ namespace App.Tables
 			{
 				// Scaled to 0.6 of the default 11, which is 6.6; the int casts below truncate it
 				// to 6 pixels.
-				size = (float)(0.6 * (double)size);
+				size = (float)(0.6 * size);
 				float left = x - size / 2f;
 				float top = y - size / 2f;
 				Rectangle rect = new Rectangle((int)left, (int)top, (int)size, (int)size);
@@ -133,7 +133,7 @@ namespace App.Tables
 			}
 			// Asin only yields -90 to 90 degrees, so vectors pointing left are mirrored below.
 			// Example: dx -1 and dy 1 give 45, which becomes 135.
-			double angle = Math.Asin(dy / length) * 180.0 / 3.1415926535897931;
+			double angle = Math.Asin(dy / length) * 180.0 / Math.PI;
 			if (dx < 0.0)
 			{
 				angle = 180.0 - angle;
@@ -154,26 +154,22 @@ namespace App.Tables
 			using SolidBrush lineBrush = new SolidBrush(Color.DarkBlue);
 			using SolidBrush xBrush = new SolidBrush(Color.FromArgb(178, 51, 51));
 			using SolidBrush yBrush = new SolidBrush(Color.FromArgb(51, 51, 178));
-			this.DrawArrowHead(g, (double)start.X, (double)start.Y, angle, lineBrush);
+			this.DrawArrowHead(g, start.X, start.Y, angle, lineBrush);
 			// The end mark gets the angle turned by 180 degrees, so it faces the opposite way from
 			// the start mark.
-			this.DrawArrowHead(g, (double)end.X, (double)end.Y, angle - 180.0, lineBrush);
-			double midX = (double)((start.X + end.X) / 2f);
-			double midY = (double)((start.Y + end.Y) / 2f);
+			this.DrawArrowHead(g, end.X, end.Y, angle - 180.0, lineBrush);
+			double midX = (start.X + end.X) / 2f;
+			double midY = (start.Y + end.Y) / 2f;
 			Point location = this.PrimaryWindow.Location;
-			int left = (int)midX;
-			Point formLocation = base.Location;
 			// Canvas coordinates become screen coordinates by adding the form position and the
 			// ribbon height, plus the side panel width when it is docked left and shown. The
 			// window is centred on the midpoint, then moved 8 pixels right.
-			location.X = left + formLocation.X - this.PrimaryWindow.Width / 2 + 8;
+			location.X = (int)midX + base.Location.X - this.PrimaryWindow.Width / 2 + 8;
 			if (this.SidePanel.Dock == DockingStyle.Left && this.SidePanel.Visibility == DockVisibility.Visible)
 			{
 				location.X += this.SidePanel.Width;
 			}
-			int top = (int)midY;
-			formLocation = base.Location;
-			location.Y = top + formLocation.Y + this.Ribbon.Height - this.PrimaryWindow.Height / 2;
+			location.Y = (int)midY + base.Location.Y + this.Ribbon.Height - this.PrimaryWindow.Height / 2;
 			this.ReadoutWindow.Location = location;
 			this.PrimaryWindow.Location = location;
 			bool changed = false;
@@ -208,21 +204,17 @@ namespace App.Tables
 				g.DrawLine(guidePen, end, tip);
 				// The horizontal part points at 0 or 180 degrees, by the sign of dx.
 				angle = ((dx < 0.0) ? 180.0 : 0.0);
-				this.DrawArrowHead(g, (double)start.X, (double)start.Y, angle, xBrush);
-				this.DrawArrowHead(g, (double)end.X, (double)end.Y, angle - 180.0, xBrush);
-				midX = (double)((start.X + end.X) / 2f);
-				midY = (double)((start.Y + end.Y) / 2f);
+				this.DrawArrowHead(g, start.X, start.Y, angle, xBrush);
+				this.DrawArrowHead(g, end.X, end.Y, angle - 180.0, xBrush);
+				midX = (start.X + end.X) / 2f;
+				midY = (start.Y + end.Y) / 2f;
 				location = this.SecondaryWindow.Location;
-				int secondLeft = (int)midX;
-				formLocation = base.Location;
-				location.X = secondLeft + formLocation.X - this.PrimaryWindow.Width / 2 + 8;
+				location.X = (int)midX + base.Location.X - this.PrimaryWindow.Width / 2 + 8;
 				if (this.SidePanel.Dock == DockingStyle.Left && this.SidePanel.Visibility == DockVisibility.Visible)
 				{
 					location.X += this.SidePanel.Width;
 				}
-				int secondTop = (int)midY;
-				formLocation = base.Location;
-				location.Y = secondTop + formLocation.Y + this.Ribbon.Height - this.PrimaryWindow.Height / 2;
+				location.Y = (int)midY + base.Location.Y + this.Ribbon.Height - this.PrimaryWindow.Height / 2;
 				this.ReadoutWindow.Location = location;
 				this.SecondaryWindow.Location = location;
 				if (changed)
@@ -239,14 +231,12 @@ namespace App.Tables
 				g.DrawLine(guidePen, end, tip);
 				// The vertical part points at 90 or -90 degrees, by the sign of dy.
 				angle = ((dy < 0.0) ? -90.0 : 90.0);
-				this.DrawArrowHead(g, (double)start.X, (double)start.Y, angle, yBrush);
-				this.DrawArrowHead(g, (double)end.X, (double)end.Y, angle - 180.0, yBrush);
-				midX = (double)((start.X + end.X) / 2f);
-				midY = (double)((start.Y + end.Y) / 2f);
+				this.DrawArrowHead(g, start.X, start.Y, angle, yBrush);
+				this.DrawArrowHead(g, end.X, end.Y, angle - 180.0, yBrush);
+				midX = (start.X + end.X) / 2f;
+				midY = (start.Y + end.Y) / 2f;
 				location = this.TertiaryWindow.Location;
-				int thirdLeft = (int)midX;
-				formLocation = base.Location;
-				location.X = thirdLeft + formLocation.X - this.PrimaryWindow.Width / 2 + 8;
+				location.X = (int)midX + base.Location.X - this.PrimaryWindow.Width / 2 + 8;
 				if (this.SidePanel.Dock == DockingStyle.Left)
 				{
 					if (this.SidePanel.Visibility == DockVisibility.Visible)
@@ -254,9 +244,7 @@ namespace App.Tables
 						location.X += this.SidePanel.Width;
 					}
 				}
-				int thirdTop = (int)midY;
-				formLocation = base.Location;
-				location.Y = thirdTop + formLocation.Y + this.Ribbon.Height - this.PrimaryWindow.Height / 2;
+				location.Y = (int)midY + base.Location.Y + this.Ribbon.Height - this.PrimaryWindow.Height / 2;
 				this.ReadoutWindow.Location = location;
 				this.TertiaryWindow.Location = location;
 				if (changed)
@@ -280,10 +268,10 @@ namespace App.Tables
 		{
 			this.Plotter.Brush_Set(Color.RoyalBlue);
 			this.Plotter.SetPen(new Pen(Color.RoyalBlue, 2f));
-			this.Plotter.DrawLine(this.PointX, (double)(-this.TickSize), this.PointX, (double)this.TickSize, Plotter.ArrowStyle.cc059cab3fe5a1764080c51d3030b1bf7);
+			this.Plotter.DrawLine(this.PointX, -this.TickSize, this.PointX, this.TickSize, Plotter.ArrowStyle.cc059cab3fe5a1764080c51d3030b1bf7);
 			// Length is divided by Scale; for example, Length 400 and Scale 20 give 20.
-			this.Plotter.DrawLineAtAngle((double)this.Length / this.Scale, this.PointX, (double)(-this.TickSize), 0.0, true, Plotter.ArrowStyle.cc059cab3fe5a1764080c51d3030b1bf7);
-			this.Plotter.DrawLineAtAngle((double)this.Length / this.Scale, this.PointX, (double)this.TickSize, 0.0, true, Plotter.ArrowStyle.cc059cab3fe5a1764080c51d3030b1bf7);
+			this.Plotter.DrawLineAtAngle(this.Length / this.Scale, this.PointX, -this.TickSize, 0.0, true, Plotter.ArrowStyle.cc059cab3fe5a1764080c51d3030b1bf7);
+			this.Plotter.DrawLineAtAngle(this.Length / this.Scale, this.PointX, this.TickSize, 0.0, true, Plotter.ArrowStyle.cc059cab3fe5a1764080c51d3030b1bf7);
 		}
 
 		private void DrawTick(Brush brush, double dx)
@@ -316,7 +304,7 @@ namespace App.Tables
 			// and shiftY 3.
 			double shiftX = offset / this.Scale * dy / length;
 			double shiftY = offset / this.Scale * dx / length;
-			double angle = Math.Asin(dy / length) * 180.0 / 3.1415926535897931;
+			double angle = Math.Asin(dy / length) * 180.0 / Math.PI;
 			if (dx < 0.0)
 			{
 				angle = 180.0 - angle;
@@ -339,12 +327,10 @@ namespace App.Tables
 			{
 				this.DrawEndMark(g, pen, this.OriginX + (this.PointX + shiftX) * this.Scale + dx * this.Scale, this.OriginY - (this.PointY - shiftY) * this.Scale - dy * this.Scale, angle - 180.0);
 			}
-			double midX = (double)((start.X + end.X) / 2f);
-			double midY = (double)((start.Y + end.Y) / 2f);
+			double midX = (start.X + end.X) / 2f;
+			double midY = (start.Y + end.Y) / 2f;
 			Point location = this.PrimaryWindow.Location;
-			int left = (int)midX;
-			Point formLocation = base.Location;
-			location.X = left + formLocation.X - this.PrimaryWindow.Width / 2 + 8;
+			location.X = (int)midX + base.Location.X - this.PrimaryWindow.Width / 2 + 8;
 			if (this.SidePanel.Dock == DockingStyle.Left)
 			{
 				if (this.SidePanel.Visibility == DockVisibility.Visible)
@@ -352,9 +338,7 @@ namespace App.Tables
 					location.X += this.SidePanel.Width;
 				}
 			}
-			int top = (int)midY;
-			formLocation = base.Location;
-			location.Y = top + formLocation.Y + this.Ribbon.Height - this.PrimaryWindow.Height / 2;
+			location.Y = (int)midY + base.Location.Y + this.Ribbon.Height - this.PrimaryWindow.Height / 2;
 			this.ReadoutWindow.Location = location;
 			this.PrimaryWindow.Location = location;
 			// The second pop-up sits to the right of the first, with a 4-pixel gap.

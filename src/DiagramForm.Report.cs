@@ -70,12 +70,12 @@ namespace App.Tables
 			// printing-system commands given by number are hidden.
 			if (reportMode == ReportMode.Diagramm_Ex_position)
 			{
-				((PageWatermark)((PrintingSystemBase)report.PrintingSystem).Watermark).Text = StringTable.GetText(317);
-				((PageWatermark)((PrintingSystemBase)report.PrintingSystem).Watermark).ShowBehind = false;
-				((PageWatermark)((PrintingSystemBase)report.PrintingSystem).Watermark).TextTransparency = 200;
-				((PageWatermark)((PrintingSystemBase)report.PrintingSystem).Watermark).ForeColor = System.Drawing.Color.Gray;
-				((PrintingSystemBase)report.PrintingSystem).SetCommandVisibility((PrintingSystemCommand)26, CommandVisibility.None);
-				((PrintingSystemBase)report.PrintingSystem).SetCommandVisibility((PrintingSystemCommand)68, CommandVisibility.None);
+				report.PrintingSystem.Watermark.Text = StringTable.GetText(317);
+				report.PrintingSystem.Watermark.ShowBehind = false;
+				report.PrintingSystem.Watermark.TextTransparency = 200;
+				report.PrintingSystem.Watermark.ForeColor = System.Drawing.Color.Gray;
+				report.PrintingSystem.SetCommandVisibility((PrintingSystemCommand)26, CommandVisibility.None);
+				report.PrintingSystem.SetCommandVisibility((PrintingSystemCommand)68, CommandVisibility.None);
 			}
 
 			// Lowest usable y for text: the client page height minus two lines of the current

@@ -188,7 +188,7 @@ namespace App.Tables
 
             this.errorProvider.ContainerControl = this;
 
-            this.negateFirstButton.Appearance.Font = new System.Drawing.Font(ResourceStrings.ReadString(18339), 8.25F, ((System.Drawing.FontStyle)(((System.Drawing.FontStyle.Bold)))));
+            this.negateFirstButton.Appearance.Font = new System.Drawing.Font(ResourceStrings.ReadString(18339), 8.25F, System.Drawing.FontStyle.Bold);
             this.negateFirstButton.Appearance.Options.UseFont = true;
             this.negateFirstButton.ImageOptions.ImageIndex = 0;
             this.negateFirstButton.ImageOptions.ImageList = this.imageList;
@@ -202,7 +202,7 @@ namespace App.Tables
             this.imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(componentResourceManager.GetObject(ResourceStrings.ReadString(23873))));
             this.imageList.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList.Images.SetKeyName(0, ResourceStrings.ReadString(96761));
-            this.negateSecondButton.Appearance.Font = new System.Drawing.Font(ResourceStrings.ReadString(18339), 8.25F, ((System.Drawing.FontStyle)(((System.Drawing.FontStyle.Bold)))));
+            this.negateSecondButton.Appearance.Font = new System.Drawing.Font(ResourceStrings.ReadString(18339), 8.25F, System.Drawing.FontStyle.Bold);
             this.negateSecondButton.Appearance.Options.UseFont = true;
             this.negateSecondButton.ImageOptions.ImageIndex = 0;
             this.negateSecondButton.ImageOptions.ImageList = this.imageList;
