@@ -14,9 +14,9 @@ namespace App.Tables
 			// Pending edits are committed first so the report reads the edited values.
 			CommitEdits();
 			ViewMode savedViewMode = viewMode;
-			// Selects tab page 2 and returns at once; the original index in aa is selected again
+			// Selects tab page 2 and returns at once; the original index in savedTabIndex is selected again
 			// after the document is built.
-			int aa = tabControl.SelectedTabPageIndex;  tabControl.SelectedTabPageIndex = 2; tabControl.SelectedTabPageIndex = aa;
+			int savedTabIndex = tabControl.SelectedTabPageIndex;  tabControl.SelectedTabPageIndex = 2; tabControl.SelectedTabPageIndex = savedTabIndex;
 			// The current case is saved because it is written back into the model after the report
 			// is built.
 			int nModuleCurrent = currentCase;
@@ -113,7 +113,7 @@ namespace App.Tables
 				AnalysisModel.result_combination_run = 1;
 
 				//# Ausgabe der Berechnung pro Balken
-				bool theFontBoldital = false;
+				bool bIntroWritten = false;
 				if (beamIndex != -1)
 				{
 					if ((AnalysisModel.IsSteel || AnalysisModel.IsTimber) && BeamList.Count > 0)
@@ -154,7 +154,7 @@ namespace App.Tables
 							report.WriteText(strCN + StringTable.GetText(2201), true, "");
 							report.SetFont(fontNormal);
 							gg_sel_found = false;
-							if (!theFontBoldital)
+							if (!bIntroWritten)
 								if (NumericHelpers.OutputDetail == OutputDetail.Common)
 								{
 									report.UseTabs(true);
@@ -164,13 +164,13 @@ namespace App.Tables
 									else if (AnalysisModel.IBeam[the_nNr].IsTimber)
 										report.WriteText(StringTable.GetText(2199), false, "");
 									report.AddLines(2);
-									theFontBoldital = true;
+									bIntroWritten = true;
 								}
 						}
 
 						// BeamList is indexed with the beam index, so it must hold an entry at
 						// beamIndex.
-						BeamEntry the_pr = BeamList[the_nNr];
+						BeamEntry the_entry = BeamList[the_nNr];
 						{
 
 							// The text colour is saved here so it can be restored after each
@@ -195,7 +195,7 @@ namespace App.Tables
 								// Picks the governing check: the first one with the strictly
 								// largest utilisation. It stays 0 when the list is empty or no
 								// utilisation exceeds 0. For 0.80, 0.95, 0.95 it gives 1.
-								for (var i = 0; i < the_pr.Checks.Count; ++i)
+								for (var i = 0; i < the_entry.Checks.Count; ++i)
 								{
 									EN1993Library.EN1993_CalcCheck m_einzel = BeamList[the_nNr].Checks[i].SteelCheck;
 									if (m_einzel.m_uc > maxuc)
@@ -205,18 +205,18 @@ namespace App.Tables
 									}
 								}
 
-								for (var i = 0; i < the_pr.Checks.Count; ++i)
+								for (var i = 0; i < the_entry.Checks.Count; ++i)
 								{
 									EN1993Library.EN1993_CalcCheck m_einzel = BeamList[the_nNr].Checks[i].SteelCheck;
-									ResultRow the_cime = BeamList[the_nNr].Checks[i].Result;
+									ResultRow the_result = BeamList[the_nNr].Checks[i].Result;
 
 									// Buckling checks that follow one another for the same region
 									// are printed only once; any other check, or a new region,
 									// prints and updates module. module starts at -1, so the first
 									// check is always printed.
-									if ((m_einzel.m_art != SteelCheckKind.Buckling) || the_cime.RegionNr != module)
+									if ((m_einzel.m_art != SteelCheckKind.Buckling) || the_result.RegionNr != module)
 									{
-										module = the_cime.RegionNr;
+										module = the_result.RegionNr;
 
 										report.AddLines(1);
 										report.AddSpacing(5);
@@ -239,35 +239,35 @@ namespace App.Tables
 										// Bx and By are divided by 1000 and SigmaXEd by 1,000,000.
 										// A stress of 235000000 prints as 235.
 										tmp = String.Format(ResourceStrings.ReadString(124278), new object[] {StringTable.GetText(4601),
-											RegionName(the_cime.RegionNr),
-											the_cime.Characteristic,
-											the_cime.Bx/1000.0,
-											the_cime.By/1000.0,
-											the_cime.SigmaXEd/1000000.0});
+											RegionName(the_result.RegionNr),
+											the_result.Characteristic,
+											the_result.Bx/1000.0,
+											the_result.By/1000.0,
+											the_result.SigmaXEd/1000000.0});
 										report.WriteText(tmp, false, "");
 
 										report.AddLines(1);
 										if (m_einzel.m_art == SteelCheckKind.LateralBuckling)
 										{
-											List<double> lyreb;
+											List<double> bounds;
 											// The sign of SigmaXEd chooses the load direction;
 											// zero counts as negative.
-											if (the_cime.SigmaXEd > 0)
-												lyreb = MaxEdgeTensionStressInterval(the_nNr, LoadDirection.Positive);
+											if (the_result.SigmaXEd > 0)
+												bounds = MaxEdgeTensionStressInterval(the_nNr, LoadDirection.Positive);
 											else
-												lyreb = MaxEdgeTensionStressInterval(the_nNr, LoadDirection.Negative);
+												bounds = MaxEdgeTensionStressInterval(the_nNr, LoadDirection.Negative);
 											{
 												report.AddLines(1);
 												tmp = String.Format(ResourceStrings.ReadString(8382),
-													StringTable.GetText(1102), lyreb.Count - 1);
+													StringTable.GetText(1102), bounds.Count - 1);
 												report.WriteText(tmp, false, "");
-												if (lyreb.Count > 1)
+												if (bounds.Count > 1)
 												{
 													string hstring = "";
 													int j;
-													for (j = 0; j < lyreb.Count; ++j)
+													for (j = 0; j < bounds.Count; ++j)
 													{
-														hstring += String.Format(ResourceStrings.ReadString(124444), lyreb[j]);
+														hstring += String.Format(ResourceStrings.ReadString(124444), bounds[j]);
 													}
 													report.AddLines(1);
 
@@ -407,7 +407,7 @@ namespace App.Tables
 								int imax = 0;
 								// Same governing-check search as for steel: the first strictly
 								// largest utilisation wins, and it defaults to index 0.
-								for (var i = 0; i < the_pr.Checks.Count; ++i)
+								for (var i = 0; i < the_entry.Checks.Count; ++i)
 								{
 									EN1995Library.EN1995_CalcCheck m_einzel = BeamList[the_nNr].Checks[i].TimberCheck;
 									if (m_einzel.m_uc > maxuc)
@@ -417,10 +417,10 @@ namespace App.Tables
 									}
 								}
 
-								for (var i = 0; i < the_pr.Checks.Count; ++i)
+								for (var i = 0; i < the_entry.Checks.Count; ++i)
 								{
 									EN1995Library.EN1995_CalcCheck m_einzel = BeamList[the_nNr].Checks[i].TimberCheck;
-									ResultRow the_cime = BeamList[the_nNr].Checks[i].Result;
+									ResultRow the_result = BeamList[the_nNr].Checks[i].Result;
 
 									report.AddLines(1);
 									report.AddSpacing(5);
@@ -440,17 +440,17 @@ namespace App.Tables
 
 									tmp = String.Format(ResourceStrings.ReadString(124514), new object[] {
 									StringTable.GetText(4601),
-									RegionName(the_cime.RegionNr),
-									the_cime.Characteristic,
-									the_cime.Bx/1000.0,
-									the_cime.By/1000.0,
-									the_cime.SigmaXEd/1000000.0});
+									RegionName(the_result.RegionNr),
+									the_result.Characteristic,
+									the_result.Bx/1000.0,
+									the_result.By/1000.0,
+									the_result.SigmaXEd/1000000.0});
 									report.WriteText(tmp, false, "");
 
 									report.AddLines(1);
 									// Timber checks also print the load duration of the check's
 									// region.
-									Options.MarginSettings loadDuration = GetLoadDuration(the_cime.RegionNr);
+									Options.MarginSettings loadDuration = GetLoadDuration(the_result.RegionNr);
 									tmp = String.Format(ResourceStrings.ReadString(80792), StringTable.GetText(1030003), TimberLibrary.GetLoadDurationName(loadDuration));
 									report.WriteText(tmp, false, "");
 									report.AddLines(1);
@@ -458,23 +458,23 @@ namespace App.Tables
 
 									if (m_einzel.m_art == TimberCheckKind.LateralBuckling)
 									{
-										List<double> lyreb;
-										if (the_cime.SigmaXEd > 0)
-											lyreb = MaxEdgeTensionStressInterval(the_nNr, LoadDirection.Positive);
+										List<double> bounds;
+										if (the_result.SigmaXEd > 0)
+											bounds = MaxEdgeTensionStressInterval(the_nNr, LoadDirection.Positive);
 										else
-											lyreb = MaxEdgeTensionStressInterval(the_nNr, LoadDirection.Negative);
+											bounds = MaxEdgeTensionStressInterval(the_nNr, LoadDirection.Negative);
 										{
 											report.AddLines(1);
 											tmp = String.Format(ResourceStrings.ReadString(8382),
-												StringTable.GetText(1102), lyreb.Count - 1);
+												StringTable.GetText(1102), bounds.Count - 1);
 											report.WriteText(tmp, false, "");
-											if (lyreb.Count > 1)
+											if (bounds.Count > 1)
 											{
 												string hstring = "";
 												int j;
-												for (j = 0; j < lyreb.Count; ++j)
+												for (j = 0; j < bounds.Count; ++j)
 												{
-													hstring += String.Format(ResourceStrings.ReadString(124444), lyreb[j]);
+													hstring += String.Format(ResourceStrings.ReadString(124444), bounds[j]);
 												}
 												report.AddLines(1);
 
@@ -598,7 +598,7 @@ namespace App.Tables
 			currentCase = AnalysisModel.current_case = nModuleCurrent;
 
 			viewMode = savedViewMode;
-			tabControl.SelectedTabPageIndex = aa;
+			tabControl.SelectedTabPageIndex = savedTabIndex;
 
 			string cTemp = "";
 
@@ -702,8 +702,8 @@ namespace App.Tables
 			// reset.
 			if (action == ReportAction.Export_HTML)
 			{
-				string strTempPDF = projectFileName.Substring(0, projectFileName.Length - 4) + ResourceStrings.ReadString(124879);
-				CopyHtmlReport(cTemp, strTempPDF);
+				string strReportHTML = projectFileName.Substring(0, projectFileName.Length - 4) + ResourceStrings.ReadString(124879);
+				CopyHtmlReport(cTemp, strReportHTML);
 			}
 			// Every call creates its own ReportGraphics and releases it here.
 			report.Release();

@@ -285,7 +285,7 @@ namespace App.Tables
             }
 
             // The caller's brush is saved here and restored after the labels.
-            SolidBrush bsh = Plotter.brushcolor;
+            SolidBrush savedBrush = Plotter.brushcolor;
 
             Plotter.Brush_Set(Color.Gray);
             float factor_dist = 0;
@@ -592,7 +592,7 @@ namespace App.Tables
                     }
                 }
             }
-            Plotter.Brush_Set(bsh);
+            Plotter.Brush_Set(savedBrush);
             // The loop only flushes a region at a sign change, so the last open region is flushed
             // here.
             if (root)
