@@ -52,12 +52,12 @@ namespace App.Tables
 
             if (kind == DiagramKind.Deflection)
             {
-                double d1 = 0, d2 = 0, d3 = 0, d4 = 0, d5 = 0, d6 = 0;
-                BeamMath.GetBeamResults(index_sub, ncase + 1, IR, ref d1, ref d2, ref d3, ref d4, ref d5, ref d6);
-                // Deflection is not drawn for beams with |m_type| above 10 when d1, d3, d4 and d6
-                // are all below 0.1.
-                if (Math.Abs(AnalysisModel.IBeam[beam_nr].m_type) > 10 && Math.Abs(d3) < 0.1 && Math.Abs(d6) < 0.1
-                    && Math.Abs(d1) < 0.1 && Math.Abs(d4) < 0.1)
+                double normalA = 0, shearA = 0, momentA = 0, normalE = 0, shearE = 0, momentE = 0;
+                BeamMath.GetBeamResults(index_sub, ncase + 1, IR, ref normalA, ref shearA, ref momentA, ref normalE, ref shearE, ref momentE);
+                // Deflection is not drawn for beams with |m_type| above 10 when the normal forces and
+                // moments at both ends are all below 0.1.
+                if (Math.Abs(AnalysisModel.IBeam[beam_nr].m_type) > 10 && Math.Abs(momentA) < 0.1 && Math.Abs(momentE) < 0.1
+                    && Math.Abs(normalA) < 0.1 && Math.Abs(normalE) < 0.1)
                 {
                     return;
                 }
